@@ -1,0 +1,246 @@
+using UnityEngine;
+using System.Collections;
+public class Char : MonoBehaviour {
+	public GUIStyle buttoni2;
+	public GUIStyle button35;
+	public GUIStyle gumbek;
+	public int test1;
+	public int test;
+	public Texture2D news_boxB;
+	public Texture2D news_boxB2;
+	public int note;
+	public static string herostyle = "";
+	public Texture buttonback;
+	public Texture newchar;
+	public Texture delete;
+	public Texture inputbar;
+	public GUIStyle pisava;
+	public GUIStyle inputbarus;
+	public GUIStyle fontfont;
+	public GUIStyle pisava2;
+	public GUIStyle pisava3;
+	public GUIStyle pisava4;
+	public GUIStyle pisava5;
+	public int policajjj;
+	public Texture buttonselect;
+	public Texture barbar;
+	public Texture bar;
+	public int checking;
+	public Texture cancel;
+	public Texture back;
+	public static object pname;
+	public static object pname1;
+	public Texture izberi;
+	public Texture izberi1;
+	public Texture hero1;
+	public Texture hero2;
+	public Texture background;
+	public Texture back2;
+	public Texture locked;
+	public Texture play;
+	public Texture goback;
+	public Texture charnamescreen;
+	public Texture redcross;
+	public int tekts;
+	public GUIStyle pisava87;
+	public int jure;
+	public int x;
+	public Texture hero3;
+	public Texture virus1;
+	public Texture virus2;
+	public Texture virus3;
+	public GUIStyle font1;
+	public GUIStyle font2;
+	public GUIStyle font3;
+	void	OnGUI (){
+		if(note == 1){
+			gumbek.fontSize= (int) (((float) Screen.width)*(0.02f));
+			GUI.DrawTexture(new Rect(((float) Screen.width)*(0.28f),((float) Screen.height)*(0.335f),((float) Screen.width)*(0.5f),((float) Screen.height)*(0.41f)), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
+			GUI.DrawTexture(new Rect(((float) Screen.width)*(0.29f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.48f),((float) Screen.height)*(0.38f)), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
+			if(GUI.Button(new Rect(((float) Screen.width)*(0.6f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "OK", gumbek)){
+				test = 1;
+			}
+			if(GUI.Button(new Rect(((float) Screen.width)*(0.26f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "取消", gumbek)){
+				note = 0;
+			}
+			GUI.Label(new Rect(((float) Screen.width)*(0.33f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.3f)), "你的当前进度将丢失。确定么？", fontfont);
+		}
+		if(test == 1){
+			GUI.DrawTexture(new Rect(((float) 0),((float) 0),((float) Screen.width),((float) Screen.height)), back, ScaleMode.StretchToFill, true, 10.0f);
+			GUI.Label(new Rect(((float) Screen.width)*(0.33f),((float) (Screen.height / 3)),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.2f)), "<size=30>输入角色姓名!</size>", pisava4);
+			vars.stringToEdit = GUI.TextField(new Rect(((float) Screen.width)*(0.3f),(Screen.height / 2.7f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.15f)), vars.stringToEdit, 8);
+		}
+		policajjj = PlayerPrefs.GetInt("policaj");
+		PlayerPrefs.SetInt("policaj",vars.policaj);
+		pisava5.fontSize= (int) (((float) Screen.width)*(0.07f));
+		pisava2.fontSize = Screen.width*2;
+		pisava2.fontSize= (int) (((float) Screen.height)*(0.07f));
+		pisava.fontSize= (int) (((float) Screen.height)*(0.05f));
+		pisava3.fontSize= (int) (((float) Screen.height)*(0.03f));
+		pisava4.fontSize= (int) (((float) Screen.height)*(0.03f));
+		pisava87.fontSize= (int) (((float) Screen.height)*(0.05f));
+		font2.fontSize= (int) (((float) Screen.height)*(0.03f));
+		font1.fontSize= (int) (((float) Screen.height)*(0.03f));
+		GUI.DrawTexture(new Rect(((float) 0),((float) 0),((float) Screen.width),((float) Screen.height)), background, ScaleMode.StretchToFill, true, 10.0f);
+		back2.wrapMode = TextureWrapMode.Repeat;
+		GUI.DrawTextureWithTexCoords(new Rect(((float) Screen.width)*(0.11f),((float) Screen.height)*(0.1f),((float) Screen.width)*(0.8f),((float) Screen.height)*(0.8f)), back2, new Rect(((float) 0),((float) 0),((float) Screen.width)*(1.4f) / back2.width,((float) Screen.height)*(1.5f) / back2.height));
+		if(checking == 0){
+			GUI.backgroundColor = new Color(((float) 0),((float) 0),((float) 0),((float) 0));
+			if(GUI.Button(new Rect(((float) Screen.width)*(0.12f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero1)){
+				herostyle = "trojan";
+				if(vars.firstrun != 0){
+					note = 1;
+				}
+				else{
+					test = 1;
+				}
+			}
+			if(GUI.Button(new Rect(((float) Screen.width)*(0.38f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero2)){
+				herostyle = "worm";
+				if(vars.firstrun != 0){
+					note = 1;
+				}
+				else{
+					test = 1;
+				}
+			}
+			if(GUI.Button(new Rect(((float) Screen.width)*(0.64f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero3)){
+				herostyle = "creeper";
+				if(vars.firstrun != 0){
+					note = 1;
+				}
+				else{
+					test = 1;
+				}
+			}
+			GUI.Label(new Rect(((float) Screen.width)*(0.26f),((float) Screen.height)*(0.12f),((float) Screen.width)*(0.3f),((float) Screen.height)*(0.3f)), "人物选择界面", pisava2);
+			font3.fontSize= (int) (((float) Screen.width)*(0.02f));
+			if(note == 1){
+				gumbek.fontSize= (int) (((float) Screen.width)*(0.02f));
+				GUI.DrawTexture(new Rect(((float) Screen.width)*(0.28f),((float) Screen.height)*(0.335f),((float) Screen.width)*(0.5f),((float) Screen.height)*(0.41f)), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
+				GUI.DrawTexture(new Rect(((float) Screen.width)*(0.29f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.48f),((float) Screen.height)*(0.38f)), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
+				if(GUI.Button(new Rect(((float) Screen.width)*(0.6f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "OK", gumbek)){
+					test = 1;
+				}
+				if(GUI.Button(new Rect(((float) Screen.width)*(0.26f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "取消", gumbek)){
+					note = 0;
+				}
+				GUI.Label(new Rect(((float) Screen.width)*(0.33f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.3f)), "你的当前进度将丢失。确定么？", fontfont);
+			}
+			if(GUI.Button(new Rect(((float) (Screen.width * 0)),((float) (Screen.height * 0)),((float) Screen.width)*(0.07f),((float) Screen.height)*(0.1f)), buttonback)){
+				Application.LoadLevel(0);
+			}
+			if(test == 1){
+				vars.moneyreq=1;
+				vars.moneyreq1=1;
+				vars.a = 5000;
+				cpufan.b = 0;
+				vars.perksupgraded=0;
+				vars.Traceability = 2;
+				vars.Detectability= 2;
+				vars.Spreadability = 2;
+				vars.Efficiency= 2;
+				vars.firstrun= 0;
+				vars.fbi= 0;
+				vars.progression1= 0;
+				vars.progression= 0;
+				vars.mask= 0;
+				vars.news_notread= 0;
+				vars.money= 0;
+				vars.Num_Infected=0;
+				vars.perk1prog=0;
+				vars.perk2prog=0;
+				vars.perk3prog=0;
+				vars.perk4prog=0;
+				vars.perk5prog=0;
+				vars.perk6prog=0;
+				vars.perk7prog=0;
+				vars.perk8prog=0;
+				vars.perk9prog=0;
+				vars.perk10prog=0;
+				vars.perk11prog=0;
+				vars.kontinent= "南美";
+				vars.boss_n_def =0;
+				vars.dperk1prog=0;
+				vars.dperk2prog=0;
+				vars.dperk3prog=0;
+				vars.dperk4prog=0;
+				vars.dperk5prog=0;
+				vars.dperk6prog=0;
+				vars.dperk7prog=0;
+				vars.dperk8prog=0;
+				
+				PlayerPrefsX.SetBool("infected_0_bol",false);
+				PlayerPrefsX.SetBool("infected_1_bol",false);
+				PlayerPrefsX.SetBool("infected_2_bol",false);
+				PlayerPrefsX.SetBool("infected_3_bol",false);
+				PlayerPrefsX.SetBool("infected_4_bol",false);
+				PlayerPrefsX.SetBool("infected_5_bol",false);
+				PlayerPrefsX.SetBool("money_0_bol",false);
+				PlayerPrefsX.SetBool("money_1_bol",false);
+				PlayerPrefsX.SetBool("money_2_bol",false);
+				PlayerPrefsX.SetBool("money_3_bol",false);
+				PlayerPrefsX.SetBool("money_4_bol",false);
+				
+				PlayerPrefs.SetString("new_continent","SAmerica");
+				PlayerPrefsX.SetBool("hardware_0_bol",false);
+				PlayerPrefsX.SetBool("rate_0_bol",false);
+				PlayerPrefsX.SetBool("rate_1_bol",false);
+				
+				PlayerPrefsX.SetBool("fbi_news_0_bol",false);
+				PlayerPrefsX.SetBool("fbi_news_1_bol",false);
+				PlayerPrefsX.SetBool("fbi_news_2_bol",false);
+				PlayerPrefsX.SetBool("fbi_news_3_bol",false);
+				PlayerPrefsX.SetBool("fbi_news_4_bol",false);
+				PlayerPrefsX.SetBool("fbi_news_5_bol",false);
+				
+				PlayerPrefsX.SetStringArray("news_list_txt", new string[0] );
+				PlayerPrefsX.SetStringArray("news_list_titles", new string[0] );
+				PlayerPrefsX.SetIntArray("news_list_red", new int[0] );
+				
+				float[] tt = new float[0] ;
+				
+				PlayerPrefs.DeleteKey("PIKE0_x");PlayerPrefs.DeleteKey("PIKE0_y");
+				PlayerPrefs.DeleteKey("PIKE1_x");PlayerPrefs.DeleteKey("PIKE1_y");
+				PlayerPrefs.DeleteKey("PIKE2_x");PlayerPrefs.DeleteKey("PIKE2_y");
+				PlayerPrefs.DeleteKey("PIKE3_x");PlayerPrefs.DeleteKey("PIKE3_y");
+				PlayerPrefs.DeleteKey("PIKE4_x");PlayerPrefs.DeleteKey("PIKE4_y");
+				PlayerPrefs.DeleteKey("PIKE5_x");PlayerPrefs.DeleteKey("PIKE5_y");
+				
+				int[] SA_inf = new int[10];
+				int[] NA_inf = new int[15];
+				int[] AF_inf = new int[10];
+				int[] AU_inf = new int[10];
+				int[] AS_inf = new int[12];
+				int[] EU_inf = new int[13];
+				
+				PlayerPrefs.SetInt("unread_newsss", 0);
+				PlayerPrefs.SetInt("bosses_defeated",0);
+				PlayerPrefsX.SetIntArray("SA_inf", SA_inf);
+				PlayerPrefsX.SetIntArray("NA_inf", NA_inf);
+				PlayerPrefsX.SetIntArray("AF_inf", AF_inf);
+				PlayerPrefsX.SetIntArray("AU_inf", AU_inf);
+				PlayerPrefsX.SetIntArray("AS_inf", AS_inf);
+				PlayerPrefsX.SetIntArray("EU_inf", EU_inf);
+				
+				vars.money=150;
+				
+				PlayerPrefs.DeleteAll();
+				Application.LoadLevel(8);
+			}
+			GUI.backgroundColor = new Color(((float) 1),((float) 1),((float) 1),((float) 1));
+		}
+		pname = PlayerPrefs.GetString("name");
+		pname1 = PlayerPrefs.GetString("name1");
+		GUI.backgroundColor = new Color(((float) 1),((float) 1),((float) 1),((float) 1));
+		buttoni2.fontSize= (int) (((float) Screen.width)*(0.018f));
+		if(tekts == 1){
+			StartCoroutine(lol());
+		}
+	}
+	public IEnumerator lol (){
+		GUI.Label(new Rect(((float) Screen.width)*(0.4f),Screen.height / 1.7f,((float) 400),((float) 100)), "<color=white><size=30>请先建立你的角色</size></color>");
+		yield return new WaitForSeconds(2);
+		tekts = 0;
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ClickSlot2 : MonoBehaviour
+{
+    public virtual void OnMouseDown()
+    {
+        bool isActive = true;
+        if (IntrusionController.SA_flag0 == isActive)
+        {
+            IntrusionController.clicked_AU = 2;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ClickSlot9 : MonoBehaviour
+{
+    public virtual void OnMouseDown()
+    {
+        bool isActive = true;
+        if (IntrusionController.SA_flag0 == isActive)
+        {
+            IntrusionController.clicked_AU = 9;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+[System.Serializable]
+public class ClickTarget1 : UnityEngine.MonoBehaviour
+{
+	public ClickTarget1()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		bool a = true;
+		if (HackTargetPanel.SA_flag0 == a)
+		{
+			HackTargetPanel.clicked_AF = 1;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
