@@ -68,10 +68,10 @@ public class Char : MonoBehaviour {
 		if(test == 1){
 			GUI.DrawTexture(new Rect(((float) 0),((float) 0),((float) Screen.width),((float) Screen.height)), back, ScaleMode.StretchToFill, true, 10.0f);
 			GUI.Label(new Rect(((float) Screen.width)*(0.33f),((float) (Screen.height / 3)),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.2f)), "<size=30>输入角色姓名!</size>", pisava4);
-			vars.stringToEdit = GUI.TextField(new Rect(((float) Screen.width)*(0.3f),(Screen.height / 2.7f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.15f)), vars.stringToEdit, 8);
+			GameVars.stringToEdit = GUI.TextField(new Rect(((float) Screen.width)*(0.3f),(Screen.height / 2.7f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.15f)), GameVars.stringToEdit, 8);
 		}
 		policajjj = PlayerPrefs.GetInt("policaj");
-		PlayerPrefs.SetInt("policaj",vars.policaj);
+		PlayerPrefs.SetInt("policaj",GameVars.policaj);
 		pisava5.fontSize= (int) (((float) Screen.width)*(0.07f));
 		pisava2.fontSize = Screen.width*2;
 		pisava2.fontSize= (int) (((float) Screen.height)*(0.07f));
@@ -88,7 +88,7 @@ public class Char : MonoBehaviour {
 			GUI.backgroundColor = new Color(((float) 0),((float) 0),((float) 0),((float) 0));
 			if(GUI.Button(new Rect(((float) Screen.width)*(0.12f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero1)){
 				herostyle = "trojan";
-				if(vars.firstrun != 0){
+				if(GameVars.firstrun != 0){
 					note = 1;
 				}
 				else{
@@ -97,7 +97,7 @@ public class Char : MonoBehaviour {
 			}
 			if(GUI.Button(new Rect(((float) Screen.width)*(0.38f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero2)){
 				herostyle = "worm";
-				if(vars.firstrun != 0){
+				if(GameVars.firstrun != 0){
 					note = 1;
 				}
 				else{
@@ -106,7 +106,7 @@ public class Char : MonoBehaviour {
 			}
 			if(GUI.Button(new Rect(((float) Screen.width)*(0.64f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero3)){
 				herostyle = "creeper";
-				if(vars.firstrun != 0){
+				if(GameVars.firstrun != 0){
 					note = 1;
 				}
 				else{
@@ -131,44 +131,44 @@ public class Char : MonoBehaviour {
 				Application.LoadLevel(0);
 			}
 			if(test == 1){
-				vars.moneyreq=1;
-				vars.moneyreq1=1;
-				vars.a = 5000;
+				GameVars.moneyreq=1;
+				GameVars.moneyreq1=1;
+				GameVars.a = 5000;
 				cpufan.b = 0;
-				vars.perksupgraded=0;
-				vars.Traceability = 2;
-				vars.Detectability= 2;
-				vars.Spreadability = 2;
-				vars.Efficiency= 2;
-				vars.firstrun= 0;
-				vars.fbi= 0;
-				vars.progression1= 0;
-				vars.progression= 0;
-				vars.mask= 0;
-				vars.news_notread= 0;
-				vars.money= 0;
-				vars.Num_Infected=0;
-				vars.perk1prog=0;
-				vars.perk2prog=0;
-				vars.perk3prog=0;
-				vars.perk4prog=0;
-				vars.perk5prog=0;
-				vars.perk6prog=0;
-				vars.perk7prog=0;
-				vars.perk8prog=0;
-				vars.perk9prog=0;
-				vars.perk10prog=0;
-				vars.perk11prog=0;
-				vars.kontinent= "南美";
-				vars.boss_n_def =0;
-				vars.dperk1prog=0;
-				vars.dperk2prog=0;
-				vars.dperk3prog=0;
-				vars.dperk4prog=0;
-				vars.dperk5prog=0;
-				vars.dperk6prog=0;
-				vars.dperk7prog=0;
-				vars.dperk8prog=0;
+				GameVars.perksupgraded=0;
+				GameVars.Traceability = 2;
+				GameVars.Detectability= 2;
+				GameVars.Spreadability = 2;
+				GameVars.Efficiency= 2;
+				GameVars.firstrun= 0;
+				GameVars.fbi= 0;
+				GameVars.progression1= 0;
+				GameVars.progression= 0;
+				GameVars.mask= 0;
+				GameVars.news_notread= 0;
+				GameVars.money= 0;
+				GameVars.Num_Infected=0;
+				GameVars.perk1prog=0;
+				GameVars.perk2prog=0;
+				GameVars.perk3prog=0;
+				GameVars.perk4prog=0;
+				GameVars.perk5prog=0;
+				GameVars.perk6prog=0;
+				GameVars.perk7prog=0;
+				GameVars.perk8prog=0;
+				GameVars.perk9prog=0;
+				GameVars.perk10prog=0;
+				GameVars.perk11prog=0;
+				GameVars.kontinent= "南美";
+				GameVars.boss_n_def =0;
+				GameVars.dperk1prog=0;
+				GameVars.dperk2prog=0;
+				GameVars.dperk3prog=0;
+				GameVars.dperk4prog=0;
+				GameVars.dperk5prog=0;
+				GameVars.dperk6prog=0;
+				GameVars.dperk7prog=0;
+				GameVars.dperk8prog=0;
 				
 				PlayerPrefsX.SetBool("infected_0_bol",false);
 				PlayerPrefsX.SetBool("infected_1_bol",false);
@@ -223,7 +223,7 @@ public class Char : MonoBehaviour {
 				PlayerPrefsX.SetIntArray("AS_inf", AS_inf);
 				PlayerPrefsX.SetIntArray("EU_inf", EU_inf);
 				
-				vars.money=150;
+				GameVars.money=150;
 				
 				PlayerPrefs.DeleteAll();
 				Application.LoadLevel(8);

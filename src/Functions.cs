@@ -17,41 +17,41 @@ public class Functions : MonoBehaviour {
 		int ababa = 0;
 		int buga = 1;
 		if(r == 0){
-			if(SA.chance_indicator == "中"){
+			if(HackingMinigame2.chance_indicator == "中"){
 				buga = 3;
-			}else if(SA.chance_indicator == "低"){
+			}else if(HackingMinigame2.chance_indicator == "低"){
 				buga = 6;
 			}else{
 				buga = 1;
 			}
-			vars.Spreadability += buga;
-			vars.txt_award = "覆盖性 +" + buga;
+			GameVars.Spreadability += buga;
+			GameVars.txt_award = "覆盖性 +" + buga;
 		}else{
-			if(SA.chance_indicator == "中"){
+			if(HackingMinigame2.chance_indicator == "中"){
 				buga = 3;
-			}else if(SA.chance_indicator == "低"){
+			}else if(HackingMinigame2.chance_indicator == "低"){
 				buga = 6;
 			}
-			vars.Efficiency += buga;
-			vars.txt_award = "效能 +" + buga;
+			GameVars.Efficiency += buga;
+			GameVars.txt_award = "效能 +" + buga;
 		}
 		r = UnityEngine.Random.Range(0, 2);
 		if(r == 0){
 			ababa = UnityEngine.Random.Range(1, 3);
-			vars.Traceability += ababa;
-			vars.txt_NOTaward = "追踪能力 +" + ababa;
+			GameVars.Traceability += ababa;
+			GameVars.txt_NOTaward = "追踪能力 +" + ababa;
 		}else{
 			ababa = UnityEngine.Random.Range(1, 3);
-			vars.Detectability += ababa;
-			vars.txt_NOTaward = "检查能力 +" + ababa;
+			GameVars.Detectability += ababa;
+			GameVars.txt_NOTaward = "检查能力 +" + ababa;
 		}
 	}
 	
 	public static void Give_Penalty (){
 		int a = UnityEngine.Random.Range(1, 7);
 		int b = UnityEngine.Random.Range(1, 7);
-		vars.Traceability += a;
-		vars.Detectability += b;
-		vars.txt_NOTaward = "追踪能力 +" + a + "\n检查能力 +" + b;
+		GameVars.Traceability += a;
+		GameVars.Detectability += b;
+		GameVars.txt_NOTaward = "追踪能力 +" + a + "\n检查能力 +" + b;
 	}
 }

@@ -14,7 +14,7 @@ public class HackingSound : MonoBehaviour {
 			}
 			banana = 1;
 			GetComponent<AudioSource>().volume = 1;
-			vars.fafalica = 1;
+			GameVars.fafalica = 1;
 		}
 		else{
 			if(playhack == 0){
@@ -33,7 +33,7 @@ public class HackingSound : MonoBehaviour {
 		else{
 			GetComponent<AudioSource>().Stop();
 			banana = 0;
-			vars.fafalica = 0;
+			GameVars.fafalica = 0;
 		}
 	}
 }

@@ -356,6 +356,8 @@ public class InfectionGame : MonoBehaviour
     [System.NonSerialized]
     public static int hit;
     [System.NonSerialized]
+    public static int omg;
+    [System.NonSerialized]
     public static int PanelOffsetNewsY = -40;
     [System.NonSerialized]
     public static int DisplayButtonWidth = 60;

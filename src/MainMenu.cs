@@ -58,14 +58,14 @@ public class MainMenu : MonoBehaviour
 	public virtual void  Start ()
 	{
 		
-		if (vars.ipadress1==0)
-		vars.ipadress1= UnityEngine.Random.Range(0,255);
-		if (vars.ipadress2==0)
-		vars.ipadress2= UnityEngine.Random.Range(0,255);
-		if (vars.ipadress3==0)
-		vars.ipadress3= UnityEngine.Random.Range(0,255);
-		if (vars.ipadress4==0)
-		vars.ipadress4=UnityEngine.Random.Range(0,255);
+		if (GameVars.ipadress1==0)
+		GameVars.ipadress1= UnityEngine.Random.Range(0,255);
+		if (GameVars.ipadress2==0)
+		GameVars.ipadress2= UnityEngine.Random.Range(0,255);
+		if (GameVars.ipadress3==0)
+		GameVars.ipadress3= UnityEngine.Random.Range(0,255);
+		if (GameVars.ipadress4==0)
+		GameVars.ipadress4=UnityEngine.Random.Range(0,255);
 	}
 	
 	public virtual void  OnGUI ()
@@ -77,10 +77,10 @@ public class MainMenu : MonoBehaviour
 		ip3 = PlayerPrefs.GetInt("ipadress3");
 		ip4 = PlayerPrefs.GetInt("ipadress4");
 		
-		PlayerPrefs.SetInt("ipadress1",vars.ipadress1);
-		PlayerPrefs.SetInt("ipadress2",vars.ipadress2);
-		PlayerPrefs.SetInt("ipadress3",vars.ipadress3);
-		PlayerPrefs.SetInt("ipadress4",vars.ipadress4);
+		PlayerPrefs.SetInt("ipadress1",GameVars.ipadress1);
+		PlayerPrefs.SetInt("ipadress2",GameVars.ipadress2);
+		PlayerPrefs.SetInt("ipadress3",GameVars.ipadress3);
+		PlayerPrefs.SetInt("ipadress4",GameVars.ipadress4);
 		if (a==0){
 			random1= UnityEngine.Random.Range(0,Screen.width);
 			random2= UnityEngine.Random.Range(450+200,1000);
@@ -143,7 +143,7 @@ public class MainMenu : MonoBehaviour
 		{
 			AudioListener.volume=0;
 		}
-		if (vars.firstrun==0){
+		if (GameVars.firstrun==0){
 			tekst="开始";
 		}else{
 			tekst="继续";
@@ -182,33 +182,33 @@ public class MainMenu : MonoBehaviour
 				GetComponent<AudioSource>().PlayOneShot(click);
 				played=true;
 			}
-			vars.news=PlayerPrefsX.GetStringArray("news_list_txt");
-			vars.news_tittle=PlayerPrefsX.GetStringArray("news_list_titles");
-			vars.news_red=PlayerPrefsX.GetIntArray("news_list_red");
+			GameVars.news=PlayerPrefsX.GetStringArray("news_list_txt");
+			GameVars.news_tittle=PlayerPrefsX.GetStringArray("news_list_titles");
+			GameVars.news_red=PlayerPrefsX.GetIntArray("news_list_red");
 			
-			vars.SAmericaInf_x=PlayerPrefsX.GetFloatArray("PIKE0_x");
-			vars.SAmericaInf_y=PlayerPrefsX.GetFloatArray("PIKE0_y");
-			vars.SAmerica_n=PlayerPrefsX.GetStringArray("PIKE0_n");
+			GameVars.SAmericaInf_x=PlayerPrefsX.GetFloatArray("PIKE0_x");
+			GameVars.SAmericaInf_y=PlayerPrefsX.GetFloatArray("PIKE0_y");
+			GameVars.SAmerica_n=PlayerPrefsX.GetStringArray("PIKE0_n");
 			
-			vars.NAmericaInf_x=PlayerPrefsX.GetFloatArray("PIKE1_x");
-			vars.NAmericaInf_y=PlayerPrefsX.GetFloatArray("PIKE1_y");
-			vars.NAmerica_n=PlayerPrefsX.GetStringArray("PIKE1_n");
+			GameVars.NAmericaInf_x=PlayerPrefsX.GetFloatArray("PIKE1_x");
+			GameVars.NAmericaInf_y=PlayerPrefsX.GetFloatArray("PIKE1_y");
+			GameVars.NAmerica_n=PlayerPrefsX.GetStringArray("PIKE1_n");
 			
-			vars.AfricaInf_x=PlayerPrefsX.GetFloatArray("PIKE2_x");
-			vars.AfricaInf_y=PlayerPrefsX.GetFloatArray("PIKE2_y");
-			vars.Africa_n=PlayerPrefsX.GetStringArray("PIKE2_n");
+			GameVars.AfricaInf_x=PlayerPrefsX.GetFloatArray("PIKE2_x");
+			GameVars.AfricaInf_y=PlayerPrefsX.GetFloatArray("PIKE2_y");
+			GameVars.Africa_n=PlayerPrefsX.GetStringArray("PIKE2_n");
 			
-			vars.AustraliaInf_x=PlayerPrefsX.GetFloatArray("PIKE3_x");
-			vars.AustraliaInf_y=PlayerPrefsX.GetFloatArray("PIKE3_y");
-			vars.Australia_n=PlayerPrefsX.GetStringArray("PIKE3_n");
+			GameVars.AustraliaInf_x=PlayerPrefsX.GetFloatArray("PIKE3_x");
+			GameVars.AustraliaInf_y=PlayerPrefsX.GetFloatArray("PIKE3_y");
+			GameVars.Australia_n=PlayerPrefsX.GetStringArray("PIKE3_n");
 			
-			vars.AsiaInf_x=PlayerPrefsX.GetFloatArray("PIKE4_x");
-			vars.AsiaInf_y=PlayerPrefsX.GetFloatArray("PIKE4_y");
-			vars.Asia_n=PlayerPrefsX.GetStringArray("PIKE4_n");
+			GameVars.AsiaInf_x=PlayerPrefsX.GetFloatArray("PIKE4_x");
+			GameVars.AsiaInf_y=PlayerPrefsX.GetFloatArray("PIKE4_y");
+			GameVars.Asia_n=PlayerPrefsX.GetStringArray("PIKE4_n");
 			
-			vars.EUInf_x=PlayerPrefsX.GetFloatArray("PIKE5_x");
-			vars.EUInf_y=PlayerPrefsX.GetFloatArray("PIKE5_y");
-			vars.EU_n=PlayerPrefsX.GetStringArray("PIKE5_n");
+			GameVars.EUInf_x=PlayerPrefsX.GetFloatArray("PIKE5_x");
+			GameVars.EUInf_y=PlayerPrefsX.GetFloatArray("PIKE5_y");
+			GameVars.EU_n=PlayerPrefsX.GetStringArray("PIKE5_n");
 			if (tekst=="开始"){
 				Application.LoadLevel(2);
 			}else{

@@ -21,7 +21,7 @@ public class flick : MonoBehaviour
 		bool n = true;
 		if ((ListSystem.overflow == n)
 					&&(Input.GetMouseButton(0))
-					&&(vars.slikanews == 1)
+					&&(GameVars.slikanews == 1)
 					&&(!(ListSystem.news_box))
 					&&(!(Input.mousePosition.x < (Screen.width * 0.18f)))
 					&&(!(Input.mousePosition.x > (Screen.width * 0.83f)))
@@ -47,7 +47,7 @@ public class flick : MonoBehaviour
 			ListSystem._y = 0;
 			pos_delta = 0;
 		}
-		else if (!(Screen.height * 0.13f + vars.news.Length * 50 + 10 + 40 + ListSystem._y > Screen.height - 50)){
+		else if (!(Screen.height * 0.13f + GameVars.news.Length * 50 + 10 + 40 + ListSystem._y > Screen.height - 50)){
 			pos_delta = 0;
 		}
 		else if (pos_delta >= 20){

@@ -36,27 +36,27 @@ public class ip : MonoBehaviour
 
 	public virtual void OnGUI ()
 	{
-		if (vars.mask == 1)
+		if (GameVars.mask == 1)
 		{
 			button.fontSize = (int)(Screen.height * 0.04f);
 			if (GUI.Button(new Rect(0, 0, Screen.width * 0.12f, Screen.height * 0.07f), "改变ip", button))
 			{
-				if (vars.canchangeip == 1)
+				if (GameVars.canchangeip == 1)
 				{
 					check = 1;
 					info.IP1 = UnityEngine.Random.Range(0, 255);
 					info.IP2 = UnityEngine.Random.Range(0, 255);
 					info.IP3 = UnityEngine.Random.Range(0, 255);
 					info.IP4 = UnityEngine.Random.Range(0, 255);
-					vars.fbi = vars.fbi - UnityEngine.Random.Range(1, 5);
-					vars.canchangeip = 0;
+					GameVars.fbi = GameVars.fbi - UnityEngine.Random.Range(1, 5);
+					GameVars.canchangeip = 0;
 				}
 				else
 				{
-					vars.skuzu = 1;
+					GameVars.skuzu = 1;
 					tekstbar = "每30s可以修改一次ip";
-					main.hit = 1;
-					main.omg = 0;
+					InfectionGame.hit = 1;
+					InfectionGame.omg = 0;
 					StartCoroutine_Auto(bu());
 				}
 			}
@@ -66,10 +66,10 @@ public class ip : MonoBehaviour
 			button1.fontSize = (int)(Screen.height * 0.04f);
 			if (GUI.Button(new Rect(0, 0, Screen.width * 0.12f, Screen.height * 0.07f), "改变ip", button1))
 			{
-				vars.skuzu = 1;
+				GameVars.skuzu = 1;
 				tekstbar = "为改变IP你需要额外购买动态网协";
-				main.hit = 1;
-				main.omg = 0;
+				InfectionGame.hit = 1;
+				InfectionGame.omg = 0;
 				StartCoroutine_Auto(bu());
 			}
 		}
@@ -78,9 +78,9 @@ public class ip : MonoBehaviour
 	public virtual IEnumerator bu ()
 	{
 		yield return new WaitForSeconds(7);
-		vars.skuzu = 0;
-		main.hit = 0;
-		main.omg = 1;
+		GameVars.skuzu = 0;
+		InfectionGame.hit = 0;
+		InfectionGame.omg = 1;
 		tekstbar = string.Empty;
 	}
 

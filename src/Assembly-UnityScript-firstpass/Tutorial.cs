@@ -11,17 +11,17 @@ public GUIStyle buttoni2;
 public System.Object tekst;
 public virtual void Start ()
 {
-main.hd = 0;
-main.ww = 0;
-main.hw = 0;
-main.wn = 0;
-main.hn = 0;
-main.xd= (int)(Screen.width*0.08f);
-main.yd= (int)(Screen.height*0.12f);
-main.xn= (int)(Screen.width*0.08f);
-main.yn= (int)(Screen.height*0.12f);
-main.xw= (int)(Screen.width*0.08f);
-main.yw= (int)(Screen.height*0.12f);	
+InfectionGame.DisplayButtonOffsetY = 0;
+InfectionGame.WorldButtonOffsetX = 0;
+InfectionGame.PanelOffsetWorldY = 0;
+InfectionGame.PanelOffsetNewsX = 0;
+InfectionGame.PanelOffsetNewsY = 0;
+InfectionGame.DisplayButtonWidth= (int)(Screen.width*0.08f);
+InfectionGame.DisplayButtonHeight= (int)(Screen.height*0.12f);
+InfectionGame.NewsButtonWidth= (int)(Screen.width*0.08f);
+InfectionGame.NewsButtonHeight= (int)(Screen.height*0.12f);
+InfectionGame.WorldButtonWidth= (int)(Screen.width*0.08f);
+InfectionGame.WorldButtonHeight= (int)(Screen.height*0.12f);	
 }
 
 public virtual void Update (){
@@ -29,16 +29,16 @@ public virtual void Update (){
 
 public virtual void OnGUI ()
 {
-if(vars.firstrun==0){
-if(vars.scena==6){
+if(GameVars.firstrun==0){
+if(GameVars.scena==6){
 //------------------------------------UI DRAWING
 GUI.DrawTexture(new Rect(Screen.width*0.12f,Screen.height*0.21f,Screen.width*0.51f,Screen.height*0.25f), news_boxB, ScaleMode.StretchToFill, true, 10);
 GUI.DrawTexture(new Rect(Screen.width*0.13f,Screen.height*0.23f,Screen.width*0.49f,Screen.height*0.2f), news_boxB2, ScaleMode.StretchToFill, true, 10);
 }
 
 //----------------------------------------SKIP TUT
-if(vars.scena<6 && vars.scena>=0){
-vars.tuthelp = 1;
+if(GameVars.scena<6 && GameVars.scena>=0){
+GameVars.tuthelp = 1;
 //----------------------------------UI DRAWING
 GUI.DrawTexture(new Rect(Screen.width*0.18f,Screen.height*0.15f,Screen.width*0.66f,Screen.height*0.7f), news_boxB, ScaleMode.StretchToFill, true, 10);
 GUI.DrawTexture(new Rect(Screen.width*0.2015f,Screen.height*0.172f,Screen.width*0.615f,Screen.height*0.65f), news_boxB2, ScaleMode.StretchToFill, true, 10);
@@ -52,14 +52,14 @@ buttoni2.fontSize= (int)(Screen.height*0.04f);
 //NEXT
 if(GUI.Button(new Rect(Screen.width*0.7f,Screen.height*0.15f,Screen.width*0.12f,Screen.height*0.07f), "继续", buttoni2))
   {
-  vars.scena ++;
+  GameVars.scena ++;
   }
 //SKIP
 if(GUI.Button(new Rect(Screen.width*0.2f,Screen.height*0.15f,Screen.width*0.12f,Screen.height*0.07f), "跳过", buttoni2))
   {
-  vars.scena --;
+  GameVars.scena --;
   tekst=""; 
-  vars.firstrun ++;
+  GameVars.firstrun ++;
   }
 }
 
@@ -69,90 +69,90 @@ pisava2.fontSize= (int)(Screen.height*0.04f);
 GUI.Label(new Rect(Screen.width*0.22f,Screen.height*0.3f,Screen.width*0.5f,Screen.height*0.5f), ""+tekst, pisava2);
 
 //-----------------------------------------------------------------------SCENA DEFINIRANJE
-switch(vars.scena){
+switch(GameVars.scena){
 //----------------SCENA0
 case 0:
 tekst = ("欢迎来到家教部门，我们将用几分钟的时间教你一些游戏基础。");
 //------------------RESETANJE POZICIJ ZA VSAKO SCENO
-		main.wd = 0;										
-		main.hd = 0;										
-		main.ww = 0;										
-		main.hw = 0;										
-		main.wn = 0;										
-		main.hn = 0;										
-		main.xd= (int)(Screen.width*0.08f);							
-		main.yd= (int)(Screen.height*0.12f);						
-		main.xn= (int)(Screen.width*0.08f);						
-		main.yn= (int)(Screen.height*0.12f);						
-		main.xw= (int)(Screen.width*0.08f);						
-		main.yw= (int)(Screen.height*0.12f);							
+		InfectionGame.DisplayButtonOffsetX = 0;										
+		InfectionGame.DisplayButtonOffsetY = 0;										
+		InfectionGame.WorldButtonOffsetX = 0;										
+		InfectionGame.PanelOffsetWorldY = 0;										
+		InfectionGame.PanelOffsetNewsX = 0;										
+		InfectionGame.PanelOffsetNewsY = 0;										
+		InfectionGame.DisplayButtonWidth= (int)(Screen.width*0.08f);							
+		InfectionGame.DisplayButtonHeight= (int)(Screen.height*0.12f);						
+		InfectionGame.NewsButtonWidth= (int)(Screen.width*0.08f);						
+		InfectionGame.NewsButtonHeight= (int)(Screen.height*0.12f);						
+		InfectionGame.WorldButtonWidth= (int)(Screen.width*0.08f);						
+		InfectionGame.WorldButtonHeight= (int)(Screen.height*0.12f);							
 
 break;
 //----------------SCENA1
 case 1:
 tekst = ("在主菜单你能看到三个图标。所有重要的事情都会在屏幕上显示出来。如果你希望再次阅读，你可以点击第一个图标：新闻。");
 //FOKUS NEWS
-		main.xn = 100;								
-		main.yn = 100;								
-		main.wn = 40;										
-		main.hn = -40;										
-		main.xd= (int)(Screen.width*0.08f);						
-		main.yd= (int)(Screen.height*0.12f);							
-		main.xw= (int)(Screen.width*0.08f);							
-		main.yw= (int)(Screen.height*0.12f);							
-		main.wd = 0;										
-		main.hd = 0;										
-		main.ww = 0;										
-		main.hw = 0;										
+		InfectionGame.NewsButtonWidth = 100;								
+		InfectionGame.NewsButtonHeight = 100;								
+		InfectionGame.PanelOffsetNewsX = 40;										
+		InfectionGame.PanelOffsetNewsY = -40;										
+		InfectionGame.DisplayButtonWidth= (int)(Screen.width*0.08f);						
+		InfectionGame.DisplayButtonHeight= (int)(Screen.height*0.12f);							
+		InfectionGame.WorldButtonWidth= (int)(Screen.width*0.08f);							
+		InfectionGame.WorldButtonHeight= (int)(Screen.height*0.12f);							
+		InfectionGame.DisplayButtonOffsetX = 0;										
+		InfectionGame.DisplayButtonOffsetY = 0;										
+		InfectionGame.WorldButtonOffsetX = 0;										
+		InfectionGame.PanelOffsetWorldY = 0;										
 break;
 
 //----------------SCENA2
 case 2:
 tekst = ("当你升级能力并打败Boss后你或许会想再看看。点击第二个图标信息，你就可以看到一切细节。");
 //FOKUS INFORMATION
-		main.xn = (int)(Screen.width*0.08f);							
-		main.yn = (int)(Screen.height*0.12f);						
-		main.xw = 100;											
-		main.yw = 100;											
-		main.wn = 30;											
-		main.hn = 0;											
-		main.ww = 40;											
-		main.hw = -40;											
-		main.xd= (int)(Screen.width*0.08f);							
-		main.yd= (int)(Screen.height*0.12f);							
-		main.wd = 0;										
-		main.hd = 0;									
+		InfectionGame.NewsButtonWidth = (int)(Screen.width*0.08f);							
+		InfectionGame.NewsButtonHeight = (int)(Screen.height*0.12f);						
+		InfectionGame.WorldButtonWidth = 100;											
+		InfectionGame.WorldButtonHeight = 100;											
+		InfectionGame.PanelOffsetNewsX = 30;											
+		InfectionGame.PanelOffsetNewsY = 0;											
+		InfectionGame.WorldButtonOffsetX = 40;											
+		InfectionGame.PanelOffsetWorldY = -40;											
+		InfectionGame.DisplayButtonWidth= (int)(Screen.width*0.08f);							
+		InfectionGame.DisplayButtonHeight= (int)(Screen.height*0.12f);							
+		InfectionGame.DisplayButtonOffsetX = 0;										
+		InfectionGame.DisplayButtonOffsetY = 0;									
 break;
 
 //----------------SCENA3
 case 3:
 tekst = ("点击最后一个图标配件来升级能力，从而击败Boss。每个项目可以升级五次。");
 //FOKUS ARMORY
-		main.xw = (int)(Screen.width*0.08f);							
-		main.yw = (int)(Screen.height*0.12f);						
-		main.xd = 100;											
-		main.yd = 100;											
-		main.ww = 30;												
-		main.hw = 0;											
-		main.wd = 40;											
-		main.hd = -40;											
+		InfectionGame.WorldButtonWidth = (int)(Screen.width*0.08f);							
+		InfectionGame.WorldButtonHeight = (int)(Screen.height*0.12f);						
+		InfectionGame.DisplayButtonWidth = 100;											
+		InfectionGame.DisplayButtonHeight = 100;											
+		InfectionGame.WorldButtonOffsetX = 30;												
+		InfectionGame.PanelOffsetWorldY = 0;											
+		InfectionGame.DisplayButtonOffsetX = 40;											
+		InfectionGame.DisplayButtonOffsetY = -40;											
 break;
 //----------------SCENA4
 case 4:
 tekst = ("配件共有三种。攻击性配件可以使你更快地传播并击败Boss。防守型配件可以使得你更难被侦测到。当你击败Boss并且有了更大的控制范围后，你需要更好的CPU性能和更快的电脑冷却速度。温度和CPU使用值在屏幕右下角。你可以在配件-硬件中升级他们。");
 //FOKUS DEFAULT
-		main.wd = 0;											
-		main.hd = 0;											
-		main.ww = 0;											
-		main.hw = 0;											
-		main.wn = 0;											
-		main.hn = 0;											
-		main.xd= (int)(Screen.width*0.08f);							
-		main.yd= (int)(Screen.height*0.12f);							
-		main.xn= (int)(Screen.width*0.08f);							
-		main.yn= (int)(Screen.height*0.12f);							
-		main.xw= (int)(Screen.width*0.08f);							
-		main.yw= (int)(Screen.height*0.12f);							
+		InfectionGame.DisplayButtonOffsetX = 0;											
+		InfectionGame.DisplayButtonOffsetY = 0;											
+		InfectionGame.WorldButtonOffsetX = 0;											
+		InfectionGame.PanelOffsetWorldY = 0;											
+		InfectionGame.PanelOffsetNewsX = 0;											
+		InfectionGame.PanelOffsetNewsY = 0;											
+		InfectionGame.DisplayButtonWidth= (int)(Screen.width*0.08f);							
+		InfectionGame.DisplayButtonHeight= (int)(Screen.height*0.12f);							
+		InfectionGame.NewsButtonWidth= (int)(Screen.width*0.08f);							
+		InfectionGame.NewsButtonHeight= (int)(Screen.height*0.12f);							
+		InfectionGame.WorldButtonWidth= (int)(Screen.width*0.08f);							
+		InfectionGame.WorldButtonHeight= (int)(Screen.height*0.12f);							
 break;
 //----------------SCENA4.5
 case 5:

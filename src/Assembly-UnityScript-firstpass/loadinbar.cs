@@ -18,9 +18,9 @@ public virtual void OnGUI ()
 	GUIUtility.RotateAroundPivot(rotAngle, pivotPoint);
   	rotAngle += 10;
     
-	if(vars.loadingbar==1){
+	if(GameVars.loadingbar==1){
 	GUI.DrawTexture (new Rect (Screen.width/2-25, Screen.height/2-25, 50, 50), bg, ScaleMode.StretchToFill, true, 10);}
-	if(vars.loadingbar1==1){
+	if(GameVars.loadingbar1==1){
 	GUI.DrawTexture (new Rect (Screen.width/2-25, Screen.height/2-25, 50, 50), bg, ScaleMode.StretchToFill, true, 10);}
 }
 }

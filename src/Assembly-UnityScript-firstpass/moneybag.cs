@@ -22,7 +22,7 @@ public Color TheColor = new Color();
 
 public virtual void OnMouseDown() {
 reward_rand = Random.Range(25,300);
-vars.money += reward_rand;
+GameVars.money += reward_rand;
 Spawn_Events.moneyz_clicked=true;
 pos_x = (int)Input.mousePosition.x;
 pos_y = (int)(Screen.height - Input.mousePosition.y);

@@ -71,6 +71,7 @@ public class IntrusionController5: MonoBehaviour {
 	public string result_txt = ""; //text that says whether you got in or not
 	
 	void Awake () {
+		GameVars.setPC_inst = this;
 		Main();
 	}
 	

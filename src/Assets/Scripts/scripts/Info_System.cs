@@ -43,7 +43,7 @@ public class info : UnityEngine.MonoBehaviour
     public void OnGUI()
     {
         bool isOpen = true;
-        if (vars.slikaworld == 1)
+        if (GameVars.slikaworld == 1)
         {
             UnityEngine.GUI.Box(new UnityEngine.Rect(((float)0), ((float)0), ((float)UnityEngine.Screen.width), ((float)UnityEngine.Screen.height)), string.Empty, this.backg);
             UnityEngine.GUI.Box(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.06f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), string.Empty, this.transGreen);
@@ -54,75 +54,75 @@ public class info : UnityEngine.MonoBehaviour
             this.font.fontSize = (int)((float)UnityEngine.Screen.height * 0.1f);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.07f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "你的恶意软件", this.font);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.52f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "统计", this.font);
-            if (vars.numberofchar == 1)
+            if (GameVars.numberofchar == 1)
             {
                 this.font.fontSize = (int)((float)UnityEngine.Screen.height * 0.05f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("效能", ((object)vars.Efficiency))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("效能", ((object)GameVars.Efficiency))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.31f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.315f, (float)UnityEngine.Screen.width * (0.345f * (vars.Efficiency / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.315f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Efficiency / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.025f, (float)UnityEngine.Screen.height * 0.05f), string.Empty, this.btn_inf))
                 {
-                    vars.slikaworldd = 1;
+                    GameVars.slikaworldd = 1;
                     this.info_screen = true;
                     this.inf_txt = "效能代表你侵入和编写恶意软件的速度，效能越大你就越能迅速感染云端和服务器。云端和服务器可以在大陆上找到。";
                 }
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.025f, (float)UnityEngine.Screen.height * 0.05f), string.Empty, this.btn_inf))
                 {
-                    vars.slikaworldd = 1;
+                    GameVars.slikaworldd = 1;
                     this.info_screen = true;
                     this.inf_txt = "覆盖性代表你的恶意软件扩展到其他电脑的速度，覆盖性越好你感染其他电脑就约精确，同时能获得更多的金钱。如果你有许多的感染机器你可以更快地获得金钱。被感染电脑被标记为红点。";
                 }
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.025f, (float)UnityEngine.Screen.height * 0.05f), string.Empty, this.btn_inf))
                 {
-                    vars.slikaworldd = 1;
+                    GameVars.slikaworldd = 1;
                     this.info_screen = true;
                     this.inf_txt = "检测能力代表你你防范杀毒软件的能力。换句话说你希望你的检测能力很低，或至少比扩展能力低，否则你将丢失已控制的电脑并金钱减少。";
                 }
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.025f, (float)UnityEngine.Screen.height * 0.05f), string.Empty, this.btn_inf))
                 {
-                    vars.slikaworldd = 1;
+                    GameVars.slikaworldd = 1;
                     this.info_screen = true;
                     this.inf_txt = "跟踪能力代表在别人追踪你地理位置时你的躲避能力。主要是躲避FBI。当你的追踪指数到达100，你将会很快被FBI抓到因而游戏结束。换句话说，如果不想输的话，这个数据越低越好。";
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("覆盖性", ((object)vars.Spreadability))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("覆盖性", ((object)GameVars.Spreadability))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.465f, (float)UnityEngine.Screen.width * (0.345f * (vars.Spreadability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("检测能力", ((object)vars.Detectability))), this.font);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.465f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Spreadability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("检测能力", ((object)GameVars.Detectability))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.61f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.615f, (float)UnityEngine.Screen.width * (0.345f * (vars.Detectability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("跟踪能力", ((object)vars.Traceability))), this.font);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.615f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Detectability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("跟踪能力", ((object)GameVars.Traceability))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.76f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.765f, (float)UnityEngine.Screen.width * (0.345f * (vars.Traceability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.765f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Traceability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
             }
-            else if (vars.numberofchar == 2)
+            else if (GameVars.numberofchar == 2)
             {
                 this.font.fontSize = (int)((float)UnityEngine.Screen.height * 0.05f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("效能", ((object)vars.Efficiency1))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("效能", ((object)GameVars.Efficiency1))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.31f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.315f, (float)UnityEngine.Screen.width * (0.345f * (vars.Efficiency1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("覆盖性", ((object)vars.Spreadability1))), this.font);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.315f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Efficiency1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("覆盖性", ((object)GameVars.Spreadability1))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.465f, (float)UnityEngine.Screen.width * (0.345f * (vars.Spreadability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("检测能力", ((object)vars.Detectability1))), this.font);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.465f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Spreadability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("检测能力", ((object)GameVars.Detectability1))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.61f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.615f, (float)UnityEngine.Screen.width * (0.345f * (vars.Detectability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("跟踪能力", ((object)vars.Traceability1))), this.font);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.615f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Detectability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("跟踪能力", ((object)GameVars.Traceability1))), this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.76f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.765f, (float)UnityEngine.Screen.width * (0.345f * (vars.Traceability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.765f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Traceability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
             }
-            if (vars.numberofchar == 1)
+            if (GameVars.numberofchar == 1)
             {
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.33f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("金钱：", ((object)vars.money)), "$")), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.41f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已感染：", ((object)UnityScript.Lang.UnityBuiltins.parseInt(vars.Num_Infected)))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.49f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("金币：", ((object)vars.coin))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.33f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("金钱：", ((object)GameVars.money)), "$")), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.41f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已感染：", ((object)UnityScript.Lang.UnityBuiltins.parseInt(GameVars.Num_Infected)))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.49f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("金币：", ((object)GameVars.coin))), this.font);
                 UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.57f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已解锁大陆：", ((object)Core.num))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.65f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已击败Boss：", ((object)vars.boss_n_def))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.73f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已升级特权：", ((object)vars.perksupgraded))), this.font);
-                if (vars.mask == 0)
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.65f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已击败Boss：", ((object)GameVars.boss_n_def))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.73f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已升级特权：", ((object)GameVars.perksupgraded))), this.font);
+                if (GameVars.mask == 0)
                 {
-                    UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("IP地址：", ((object)vars.ipadress1)), "."), ((object)vars.ipadress2)), "."), ((object)vars.ipadress3)), "."), ((object)vars.ipadress4))), this.font);
+                    UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("IP地址：", ((object)GameVars.ipadress1)), "."), ((object)GameVars.ipadress2)), "."), ((object)GameVars.ipadress3)), "."), ((object)GameVars.ipadress4))), this.font);
                 }
-                else if (vars.mask == 1)
+                else if (GameVars.mask == 1)
                 {
                     UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("IP地址：", info.IP1), "."), info.IP2), "."), info.IP3), "."), info.IP4)), this.font);
                 }
@@ -134,20 +134,20 @@ public class info : UnityEngine.MonoBehaviour
                     UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.07f, (float)UnityEngine.Screen.height * 0.175f, (float)UnityEngine.Screen.width * 0.85f, (float)UnityEngine.Screen.height), this.inf_txt, this.inf_font);
                     if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.07f, (float)UnityEngine.Screen.height * 0.85f, (float)UnityEngine.Screen.width * 0.15f, (float)UnityEngine.Screen.height * 0.08f), "back", this.inf_back))
                     {
-                        vars.slikaworldd = 0;
+                        GameVars.slikaworldd = 0;
                         this.info_screen = false;
                     }
                 }
             }
-            else if (vars.numberofchar == 2)
+            else if (GameVars.numberofchar == 2)
             {
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.81f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("level1:  ", ((object)vars.level1))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("金钱：", ((object)vars.money1))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.32f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已感染：", ((object)vars.infectedall))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.39f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("尚未感染：", ((object)vars.not_infected))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Infected/min:  ", ((object)vars.infectedpermin))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.53f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Money/min:  ", ((object)vars.moneypermin))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.6f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Money/infected:  ", ((object)vars.moneyperinfection))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.81f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("level1:  ", ((object)GameVars.level1))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("金钱：", ((object)GameVars.money1))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.32f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已感染：", ((object)GameVars.infectedall))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.39f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("尚未感染：", ((object)GameVars.not_infected))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Infected/min:  ", ((object)GameVars.infectedpermin))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.53f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Money/min:  ", ((object)GameVars.moneypermin))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.6f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Money/infected:  ", ((object)GameVars.moneyperinfection))), this.font);
                 UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.67f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已击败Boss：", this.font);
                 UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.74f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已升级特权：", this.font);
             }

@@ -70,7 +70,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public ListSystem()
 	{
-		scrollBoxY = UnityScript.Lang.Extensions.get_length(vars.news) * 50 + 10;
+		scrollBoxY = UnityScript.Lang.Extensions.get_length(GameVars.news) * 50 + 10;
 	}
 
 	public virtual void Start()
@@ -82,30 +82,30 @@ public class ListSystem : UnityEngine.MonoBehaviour
 		bool isTrue = true;
 		UnityEngine.GUI.skin = customSkin;
 		scrollPos = _y;
-		if (vars.slikanews == 1)
+		if (GameVars.slikanews == 1)
 		{
-			vars.newsdontopen = 1;
+			GameVars.newsdontopen = 1;
 			pisava.fontSize = (int)(Screen.height * 0.1f);
 			UnityEngine.GUI.Box(new UnityEngine.Rect(0f, -50f, Screen.width, Screen.height), string.Empty, back);
 			UnityEngine.GUI.Box(new UnityEngine.Rect((float)Screen.width * 0.18f, 0f, (float)Screen.width * 0.63f, (float)((float)Screen.height * 1.0)), string.Empty, list_bg);
-			overflow = (((float)Screen.height * 0.13f + (float)(UnityScript.Lang.Extensions.get_length(vars.news) * 50) + 10f <= (float)Screen.height - 50f) ? false : true);
+			overflow = (((float)Screen.height * 0.13f + (float)(UnityScript.Lang.Extensions.get_length(GameVars.news) * 50) + 10f <= (float)Screen.height - 50f) ? false : true);
 			buttoni.fontSize = (int)((float)Screen.height * 0.07f);
 			buttoni2.fontSize = (int)((float)Screen.height * 0.07f);
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length(vars.news); i++)
+			for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.news); i++)
 			{
-				if (!news_box && UnityEngine.GUI.Button(new UnityEngine.Rect((float)Screen.width * 0.21f, (float)((float)Screen.height * 0.13f + i * ((float)Screen.height * 0.085f)) + 10f + scrollPos, (float)Screen.width * 0.55f, (float)Screen.height * 0.07f), vars.news_tittle[i], buttoni))
+				if (!news_box && UnityEngine.GUI.Button(new UnityEngine.Rect((float)Screen.width * 0.21f, (float)((float)Screen.height * 0.13f + i * ((float)Screen.height * 0.085f)) + 10f + scrollPos, (float)Screen.width * 0.55f, (float)Screen.height * 0.07f), GameVars.news_tittle[i], buttoni))
 				{
-					if (vars.news_red[i] == 0)
+					if (GameVars.news_red[i] == 0)
 					{
-						vars.news_notread--;
-						UnityEngine.PlayerPrefs.SetInt("unread_newsss", vars.news_notread);
-						vars.news_red[i] = 1;
-						PlayerPrefsX.SetIntArray("news_list_red", vars.news_red);
+						GameVars.news_notread--;
+						UnityEngine.PlayerPrefs.SetInt("unread_newsss", GameVars.news_notread);
+						GameVars.news_red[i] = 1;
+						PlayerPrefsX.SetIntArray("news_list_red", GameVars.news_red);
 					}
 					news_selected = i;
 					news_box = true;
 				}
-				if (vars.news_red[i] == 1)
+				if (GameVars.news_red[i] == 1)
 				{
 					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)Screen.width * 0.21f + 5f, (float)((float)Screen.height * 0.13f + i * ((float)Screen.height * 0.085f)) + 16f + scrollPos, (float)Screen.width * 0.035f, (float)Screen.height * 0.05f), on, UnityEngine.ScaleMode.StretchToFill, true, 10f);
 				}
@@ -124,7 +124,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			pisava2.fontSize = (int)((float)Screen.height * 0.06f);
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), news_boxB, UnityEngine.ScaleMode.StretchToFill, true, 10f);
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)Screen.width * 0.16f, (float)Screen.height * 0.17f, (float)Screen.width * 0.68f, (float)Screen.height * 0.66f), news_boxB2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.2f, (float)Screen.width * 0.6f, (float)Screen.height * 0.5f), vars.news[news_selected], pisava2);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.2f, (float)Screen.width * 0.6f, (float)Screen.height * 0.5f), GameVars.news[news_selected], pisava2);
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)Screen.width * 0.18f, (float)Screen.height * 0.715f, (float)Screen.width * 0.2f, (float)Screen.height * 0.085f), "返回", buttoni2))
 			{
 				news_box = false;
@@ -152,78 +152,78 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void add_unread_news()
 	{
-		vars.news_notread++;
-		UnityEngine.PlayerPrefs.SetInt("unread_newsss", vars.news_notread);
+		GameVars.news_notread++;
+		UnityEngine.PlayerPrefs.SetInt("unread_newsss", GameVars.news_notread);
 	}
 
 	public virtual void fbi_news()
 	{
 		bool isTrue = true;
-		if (!PlayerPrefsX.GetBool("fbi_news_0_bol") && vars.Traceability >= 30)
+		if (!PlayerPrefsX.GetBool("fbi_news_0_bol") && GameVars.Traceability >= 30)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.fbi_messages[0];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.fbi_messages[0];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_0_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("fbi_news_1_bol") && vars.Traceability >= 40)
+		if (!PlayerPrefsX.GetBool("fbi_news_1_bol") && GameVars.Traceability >= 40)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.fbi_messages[1];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.fbi_messages[1];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_1_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("fbi_news_2_bol") && vars.Traceability >= 60)
+		if (!PlayerPrefsX.GetBool("fbi_news_2_bol") && GameVars.Traceability >= 60)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.fbi_messages[2];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.fbi_messages[2];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_2_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("fbi_news_3_bol") && vars.Traceability >= 70)
+		if (!PlayerPrefsX.GetBool("fbi_news_3_bol") && GameVars.Traceability >= 70)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.fbi_messages[3];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.fbi_messages[3];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_3_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("fbi_news_4_bol") && vars.Traceability >= 80)
+		if (!PlayerPrefsX.GetBool("fbi_news_4_bol") && GameVars.Traceability >= 80)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.fbi_messages[4];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.fbi_messages[4];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_4_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("fbi_news_4_bol") == isTrue && vars.Traceability < 80)
+		else if (PlayerPrefsX.GetBool("fbi_news_4_bol") == isTrue && GameVars.Traceability < 80)
 		{
 			PlayerPrefsX.SetBool("fbi_news_4_bol", false);
 		}
-		if (!PlayerPrefsX.GetBool("fbi_news_5_bol") && vars.Traceability >= 90)
+		if (!PlayerPrefsX.GetBool("fbi_news_5_bol") && GameVars.Traceability >= 90)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.fbi_messages[5];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.fbi_messages[5];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_5_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("fbi_news_5_bol") == isTrue && vars.Traceability < 90)
+		else if (PlayerPrefsX.GetBool("fbi_news_5_bol") == isTrue && GameVars.Traceability < 90)
 		{
 			PlayerPrefsX.SetBool("fbi_news_5_bol", false);
 		}
@@ -232,31 +232,31 @@ public class ListSystem : UnityEngine.MonoBehaviour
 	public virtual void spread_detect_rate_news_add()
 	{
 		bool isTrue = true;
-		if (!PlayerPrefsX.GetBool("rate_0_bol") && vars.Detectability == vars.Spreadability)
+		if (!PlayerPrefsX.GetBool("rate_0_bol") && GameVars.Detectability == GameVars.Spreadability)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[12];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[12];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			PlayerPrefsX.SetBool("rate_0_bol", true);
 			add_unread_news();
 		}
-		else if (PlayerPrefsX.GetBool("rate_0_bol") == isTrue && vars.Detectability < vars.Spreadability)
+		else if (PlayerPrefsX.GetBool("rate_0_bol") == isTrue && GameVars.Detectability < GameVars.Spreadability)
 		{
 			PlayerPrefsX.SetBool("rate_0_bol", false);
 		}
-		if (!PlayerPrefsX.GetBool("rate_1_bol") && vars.Detectability > vars.Spreadability)
+		if (!PlayerPrefsX.GetBool("rate_1_bol") && GameVars.Detectability > GameVars.Spreadability)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[13];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[13];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("rate_1_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("rate_1_bol") == isTrue && vars.Detectability <= vars.Spreadability)
+		else if (PlayerPrefsX.GetBool("rate_1_bol") == isTrue && GameVars.Detectability <= GameVars.Spreadability)
 		{
 			PlayerPrefsX.SetBool("rate_1_bol", false);
 		}
@@ -265,27 +265,27 @@ public class ListSystem : UnityEngine.MonoBehaviour
 	public virtual void misc_news_add()
 	{
 		bool isTrue = true;
-		if (UnityEngine.PlayerPrefs.GetString("new_continent") != vars.kontinent)
+		if (UnityEngine.PlayerPrefs.GetString("new_continent") != GameVars.kontinent)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[11];
-			vars.news_tittle[0] = "新大陆";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[11];
+			GameVars.news_tittle[0] = "新大陆";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
-			UnityEngine.PlayerPrefs.SetString("new_continent", vars.kontinent);
+			UnityEngine.PlayerPrefs.SetString("new_continent", GameVars.kontinent);
 		}
-		if (!PlayerPrefsX.GetBool("hardware_0_bol") && main.losingmoney == 1)
+		if (!PlayerPrefsX.GetBool("hardware_0_bol") && InfectionGame.losingmoney == 1)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[14];
-			vars.news_tittle[0] = "警告";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[14];
+			GameVars.news_tittle[0] = "警告";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("hardware_0_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("hardware_0_bol") == isTrue && main.losingmoney == 0)
+		else if (PlayerPrefsX.GetBool("hardware_0_bol") == isTrue && InfectionGame.losingmoney == 0)
 		{
 			PlayerPrefsX.SetBool("hardware_0_bol", false);
 		}
@@ -294,57 +294,57 @@ public class ListSystem : UnityEngine.MonoBehaviour
 	public virtual void money_news_add()
 	{
 		bool isTrue = true;
-		if (!PlayerPrefsX.GetBool("money_0_bol") && vars.money >= 500)
+		if (!PlayerPrefsX.GetBool("money_0_bol") && GameVars.money >= 500)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[6];
-			vars.news_tittle[0] = "新里程碑";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[6];
+			GameVars.news_tittle[0] = "新里程碑";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("money_0_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("money_1_bol") && vars.money >= 1000)
+		if (!PlayerPrefsX.GetBool("money_1_bol") && GameVars.money >= 1000)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[7];
-			vars.news_tittle[0] = "新里程碑";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[7];
+			GameVars.news_tittle[0] = "新里程碑";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("money_1_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("money_2_bol") && vars.money >= 2500)
+		if (!PlayerPrefsX.GetBool("money_2_bol") && GameVars.money >= 2500)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[8];
-			vars.news_tittle[0] = "金钱";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[8];
+			GameVars.news_tittle[0] = "金钱";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("money_2_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("money_3_bol") && vars.money >= 5000)
+		if (!PlayerPrefsX.GetBool("money_3_bol") && GameVars.money >= 5000)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[9];
-			vars.news_tittle[0] = "你太富！";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[9];
+			GameVars.news_tittle[0] = "你太富！";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("money_3_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("money_4_bol") && vars.money >= 10000)
+		if (!PlayerPrefsX.GetBool("money_4_bol") && GameVars.money >= 10000)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[10];
-			vars.news_tittle[0] = "太多钱";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[10];
+			GameVars.news_tittle[0] = "太多钱";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("money_4_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("money_4_bol") == isTrue && vars.money < 10000)
+		else if (PlayerPrefsX.GetBool("money_4_bol") == isTrue && GameVars.money < 10000)
 		{
 			PlayerPrefsX.SetBool("money_4_bol", false);
 		}
@@ -352,62 +352,62 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void infected_num_news_add()
 	{
-		if (!PlayerPrefsX.GetBool("infected_0_bol") && vars.Num_Infected >= 100)
+		if (!PlayerPrefsX.GetBool("infected_0_bol") && GameVars.Num_Infected >= 100)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[0];
-			vars.news_tittle[0] = "新里程碑";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[0];
+			GameVars.news_tittle[0] = "新里程碑";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("infected_0_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("infected_1_bol") && vars.Num_Infected >= 500)
+		if (!PlayerPrefsX.GetBool("infected_1_bol") && GameVars.Num_Infected >= 500)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[1];
-			vars.news_tittle[0] = "新里程碑";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[1];
+			GameVars.news_tittle[0] = "新里程碑";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("infected_1_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("infected_2_bol") && vars.Num_Infected >= 1000)
+		if (!PlayerPrefsX.GetBool("infected_2_bol") && GameVars.Num_Infected >= 1000)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[2];
-			vars.news_tittle[0] = "新里程碑";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[2];
+			GameVars.news_tittle[0] = "新里程碑";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("infected_2_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("infected_3_bol") && vars.Num_Infected >= 2500)
+		if (!PlayerPrefsX.GetBool("infected_3_bol") && GameVars.Num_Infected >= 2500)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[3];
-			vars.news_tittle[0] = "新里程碑";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[3];
+			GameVars.news_tittle[0] = "新里程碑";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("infected_3_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("infected_4_bol") && vars.Num_Infected >= 5000)
+		if (!PlayerPrefsX.GetBool("infected_4_bol") && GameVars.Num_Infected >= 5000)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[4];
-			vars.news_tittle[0] = "Master H4ckz0R";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[4];
+			GameVars.news_tittle[0] = "Master H4ckz0R";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("infected_4_bol", true);
 		}
-		if (!PlayerPrefsX.GetBool("infected_5_bol") && vars.Num_Infected >= 7000)
+		if (!PlayerPrefsX.GetBool("infected_5_bol") && GameVars.Num_Infected >= 7000)
 		{
 			resize_builtin_array_news();
-			vars.news[0] = vars.news_events[5];
-			vars.news_tittle[0] = "To much of a H4ckz0R";
-			vars.news_red[0] = 0;
+			GameVars.news[0] = GameVars.news_events[5];
+			GameVars.news_tittle[0] = "To much of a H4ckz0R";
+			GameVars.news_red[0] = 0;
 			save_news_data();
 			add_unread_news();
 			PlayerPrefsX.SetBool("infected_5_bol", true);
@@ -416,15 +416,15 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void resize_builtin_array_news()
 	{
-		UnityScript.Lang.Array newsList = new UnityScript.Lang.Array((System.Collections.IEnumerable)vars.news);
-		UnityScript.Lang.Array titleList = new UnityScript.Lang.Array((System.Collections.IEnumerable)vars.news_tittle);
-		UnityScript.Lang.Array readList = new UnityScript.Lang.Array((System.Collections.IEnumerable)vars.news_red);
+		UnityScript.Lang.Array newsList = new UnityScript.Lang.Array((System.Collections.IEnumerable)GameVars.news);
+		UnityScript.Lang.Array titleList = new UnityScript.Lang.Array((System.Collections.IEnumerable)GameVars.news_tittle);
+		UnityScript.Lang.Array readList = new UnityScript.Lang.Array((System.Collections.IEnumerable)GameVars.news_red);
 		newsList.unshift((object)string.Empty, new object[0]);
 		titleList.unshift((object)string.Empty, new object[0]);
 		readList.unshift((object)0, new object[0]);
-		vars.news = (string[])(object)newsList.ToBuiltin(typeof(string));
-		vars.news_tittle = (string[])(object)titleList.ToBuiltin(typeof(string));
-		vars.news_red = (int[])(object)readList.ToBuiltin(typeof(int));
+		GameVars.news = (string[])(object)newsList.ToBuiltin(typeof(string));
+		GameVars.news_tittle = (string[])(object)titleList.ToBuiltin(typeof(string));
+		GameVars.news_red = (int[])(object)readList.ToBuiltin(typeof(int));
 	}
 
 	public virtual void shift_array_str(string[] arr)
@@ -439,9 +439,9 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void save_news_data()
 	{
-		PlayerPrefsX.SetStringArray("news_list_txt", vars.news);
-		PlayerPrefsX.SetStringArray("news_list_titles", vars.news_tittle);
-		PlayerPrefsX.SetIntArray("news_list_red", vars.news_red);
+		PlayerPrefsX.SetStringArray("news_list_txt", GameVars.news);
+		PlayerPrefsX.SetStringArray("news_list_titles", GameVars.news_tittle);
+		PlayerPrefsX.SetIntArray("news_list_red", GameVars.news_red);
 	}
 
 	public virtual void Main()

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 [Serializable]
-public class vars : MonoBehaviour
+public class GameVars : MonoBehaviour
 {
 	[NonSerialized]
 	public static int fejs = 0;
@@ -169,6 +169,20 @@ public class vars : MonoBehaviour
 	public static float Efficiency1 = PlayerPrefs.GetInt("Efficiency1");
 	[NonSerialized]
 	public static int money1 = PlayerPrefs.GetInt("money1");
+	[NonSerialized]
+	public static string txt1 = "家教";
+	[NonSerialized]
+	public static string txt2 = "面对不同Boss的成功率都被标出，它取决于你的效率。你最好攻击成功率高的Boss，当然你也可以冒风险跳过几个Boss来攻击可能性较低的Boss。在你点击【开始侵入】后攻击开始。";
+	[NonSerialized]
+	public static string txt3 = "杀死最后一个Boss后你将被传送到新大陆。\n \n 祝你好运。";
+	[NonSerialized]
+	public static string txt5 = "侵入失败，毫无疑问你只能放弃。让我们希望FBI不会介入。";
+	[NonSerialized]
+	public static string txt8 = "你已成功侵入目标";
+	[NonSerialized]
+	public static string txt9 = "你成功侵入了目标，获得了经验和知识。但你依然需要警惕。";
+	[NonSerialized]
+	public static IntrusionController5 setPC_inst;
 	[NonSerialized]
 	public static string txt_award = string.Empty;
 	[NonSerialized]
