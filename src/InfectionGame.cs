@@ -486,6 +486,7 @@ public class InfectionGame : MonoBehaviour
         }
         else {
             MoneyLossActive = 0;
+            CancelInvoke ("losemoney");
         }
         if (cpufan.lol < 100) {
             losingeff = 0;
@@ -499,6 +500,7 @@ public class InfectionGame : MonoBehaviour
         }
         else {
             EffLossActive = 0;
+            CancelInvoke ("loseeff");
         }
         if (GameVars.skuzu == 0) {
             if (lolus == 0 && GameVars.money > 1000) {

@@ -22,7 +22,7 @@ public static class Program
 		PlayerPrefs.Save();
 	}
 
-	static void Command(string line)
+	public static void Command(string line)
 	{
 		int space = line.IndexOf(' ');
 		string verb = space < 0 ? line : line.Substring(0, space);

@@ -9,11 +9,12 @@ using Xunit;
 
 public static class Game
 {
-	// Every static of the engine and the game back to its first value; `save` fills PlayerPrefs before the
-	// game's statics read them; then the level loads and runs its first frame.
-	public static void Start(string level = "0", Action save = null)
+	// Every static of the engine and the game back to its first value; PlayerPrefs kept in `file` (or nowhere),
+	// and `save` fills them before the game's statics read them; then the level loads and runs its first frame.
+	public static void Start(string level = "0", Action save = null, string file = null)
 	{
 		Reset(typeof(Engine).Assembly);
+		PlayerPrefs.path = file;
 		if (save != null) save();
 		Reset(typeof(GameVars).Assembly);
 		Levels.Register();
@@ -49,6 +50,15 @@ public static class Game
 		Assert.True(button != null, "no button " + caption + " on the screen");
 		Engine.Click(button.rect.x + button.rect.width / 2, button.rect.y + button.rect.height / 2);
 		Frames(2);
+	}
+
+	// From the menu through the character select onto the world map, the tutorial skipped.
+	public static void NewGame(string hero = "hero1")
+	{
+		Start();
+		Click("新游戏");
+		Click(hero);
+		Click("跳过");
 	}
 
 	public static void Tap(string name)
