@@ -13,6 +13,7 @@ public static class Levels
 		Engine.levels["2"] = CharacterSelect;
 		Engine.levels["8"] = World;
 		Engine.levels["9"] = Info;
+		Engine.levels["end"] = End;
 	}
 
 	static GameObject Add(string name)
@@ -109,6 +110,12 @@ public static class Levels
 			map.SetPixel(i % width, height - 1 - i / width, new Color(numbers[at] / max, numbers[at + 1] / max, numbers[at + 2] / max, 1));
 		}
 		return map;
+	}
+
+	static void End()
+	{
+		Screen();
+		Add("TehEnd").AddComponent<TehEnd>();
 	}
 
 	static void Info()

@@ -90,6 +90,7 @@ public class TehEnd : MonoBehaviour
 				GameVars.dperk6prog = 0;
 				GameVars.dperk7prog = 0;
 				GameVars.dperk8prog = 0;
+				GameVars.win = false;
 
 				PlayerPrefsX.SetBool("infected_0_bol", false);
 				PlayerPrefsX.SetBool("infected_1_bol", false);

@@ -295,7 +295,7 @@ public class OnClick_Events : MonoBehaviour
 				if (rand <= 60)
 				{
 					event_txt = "只有一个密码是不够的，资料处还另有一个密码。那很复杂，但你成功破译出来并且扰乱了他们的工作。你也得到了一些经验。 \n\n追踪能力 -3\n覆盖性 +1\n效能 +1";
-					GameVars.Traceability += 3;
+					GameVars.Traceability -= 3;
 					GameVars.Spreadability += 1;
 					GameVars.Efficiency += 1;
 				}
@@ -340,7 +340,7 @@ public class OnClick_Events : MonoBehaviour
 				}
 				state = "end";
 			}
-			else if (state == "false")
+			else if (state == "no")
 			{
 				state = "end";
 			}
@@ -461,6 +461,7 @@ public class OnClick_Events : MonoBehaviour
 				if (rand <= 25)
 				{
 					event_txt = "你买了个新手机，但你不知道如何使用这东西。 \n\n金钱 -350";
+					GameVars.money -= 350;
 				}
 				else
 				{
@@ -764,7 +765,7 @@ public class OnClick_Events : MonoBehaviour
 					event_txt = "成功！这个网站已经掉线并且停止了工作。你也学到了一点东西。\n\n金钱 +600$\n效能 +1\n检测能力-1";
 					GameVars.money += 600;
 					GameVars.Efficiency += 1;
-					GameVars.Detectability += 1;
+					GameVars.Detectability -= 1;
 				}
 				else if (GameVars.Num_Infected < rand && GameVars.Num_Infected > 1000 && rand > 1000)
 				{
@@ -1102,7 +1103,7 @@ public class OnClick_Events : MonoBehaviour
 				{
 					if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.18, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "返回", btn_choice))
 					{
-						state = "empty";
+						state = "end";
 						new_event = false;
 						StartCoroutine(ResetRandomHelp());
 						Spawn_Events.timer2=((float)Spawn_Events.time2despawn + (float)1);
