@@ -11,6 +11,11 @@ public static class Levels
 		Engine.levels["0"] = Menu;
 		Engine.levels["1"] = World;
 		Engine.levels["2"] = CharacterSelect;
+		Engine.levels["3"] = () => Minigame(typeof(HackingMinigame2), Slots("PcSlot", 9, "boss"), Handlers(null, "ClickSelector", 0, 8, typeof(BossClickHandler)));
+		Engine.levels["4"] = () => Minigame(typeof(HackTargetPanel), Slots("PcSlot", 9, "BossSlot"), Handlers(typeof(MouseClickResetter), "ClickTarget", 1, 8, typeof(AF_boss_1)));
+		Engine.levels["5"] = () => Minigame(typeof(IntrusionController), Slots("PcTarget", 9, "BossTarget"), Handlers(typeof(ClickResetBehaviour), "ClickSlot", 1, 9, null));
+		Engine.levels["6"] = () => Minigame(typeof(HackingMinigame), Slots("PcTarget", 10, "BossTarget1", "BossTarget2"), Handlers(typeof(ClickResetter), "ClickHandler", 1, 11, null));
+		Engine.levels["7"] = () => Minigame(typeof(HackTargetScreen), Slots("PcTarget", 11, "BossTarget1", "BossTarget2"), Handlers(typeof(ClickResetter2), "ClickTargetEU", 1, 12, null));
 		Engine.levels["8"] = World;
 		Engine.levels["9"] = Info;
 		Engine.levels["end"] = End;
@@ -116,6 +121,44 @@ public static class Levels
 	{
 		Screen();
 		Add("TehEnd").AddComponent<TehEnd>();
+	}
+
+	// A continent's hacking minigame: its controller, the `selected` mark and the targets, each with its
+	// SpriteRenderer and click handler, in a view of 16 x 9 units.
+	static void Minigame(Type controllerType, List<string> targets, List<Type> handlers)
+	{
+		Engine.view = new Rect(0, 0, 16, 9);
+		Component controller = Add(controllerType.Name).AddComponent(controllerType);
+		GameObject selected = Add("selected");
+		selected.AddComponent<SpriteRenderer>();
+		controllerType.GetField("selected").SetValue(controller, selected);
+		for (int i = 0; i < targets.Count; i++)
+		{
+			GameObject target = Add(targets[i]);
+			target.transform.position = new Vector3(1 + i % 4 * 2, 8 - i / 4 * 2.5f, 0);
+			target.AddComponent<SpriteRenderer>();
+			target.AddComponent(handlers[i]);
+			controllerType.GetField(targets[i]).SetValue(controller, target);
+		}
+		Add("loadinbar").AddComponent<loadinbar>();
+	}
+
+	static List<string> Slots(string prefix, int count, params string[] bosses)
+	{
+		List<string> names = new List<string>();
+		for (int i = 0; i < count; i++) names.Add(prefix + i);
+		names.AddRange(bosses);
+		return names;
+	}
+
+	// The click handlers in target order: `first`, then prefix + from..to, then `last`.
+	static List<Type> Handlers(Type first, string prefix, int from, int to, Type last)
+	{
+		List<Type> types = new List<Type>();
+		if (first != null) types.Add(first);
+		for (int i = from; i <= to; i++) types.Add(typeof(GameVars).Assembly.GetType(prefix + i));
+		if (last != null) types.Add(last);
+		return types;
 	}
 
 	static void Info()

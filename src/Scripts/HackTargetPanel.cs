@@ -193,7 +193,7 @@ public class HackTargetPanel : MonoBehaviour
 			{
 				this.HackProgress += 0.01f * Time.deltaTime / 0.1f;
 			}
-			if (!(this.hack_txt_n <= 101))
+			if (!(this.hack_txt_n <= 99))
 			{
 				this.hack_txt_n = 0;
 			}

@@ -445,7 +445,7 @@ public class HackingMinigame2 : MonoBehaviour
 					{
 						HackProgress += 0.01f * Time.deltaTime / 0.1f;
 					}
-					if (!(hack_txt_n <= 101))
+					if (!(hack_txt_n <= 99))
 					{
 						hack_txt_n = 0;
 					}

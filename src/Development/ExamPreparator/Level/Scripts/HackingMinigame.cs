@@ -477,7 +477,7 @@ public class HackingMinigame : MonoBehaviour
 		    {
 		    	HackProgress += 0.01f * Time.deltaTime / 0.1f;
 		    }
-		    if(hack_txt_n > 101)
+		    if(hack_txt_n > 99)
 		    {
 		    	hack_txt_n = 0;
 		    }
