@@ -81,12 +81,14 @@ public static class Program
 				names.Add(go.name);
 		if (names.Count > 0) Console.WriteLine("objects: " + string.Join(", ", names));
 		int button = 0;
+		string last = null;
 		List<string> art = new List<string>();
 		foreach (Drawn d in Engine.drawn)
 		{
 			if (d.kind == "button") Console.WriteLine("[" + button++ + "] " + d.text);
 			else if (d.kind == "texture") { if (!art.Contains(d.text)) art.Add(d.text); }
-			else if (d.text != "") Console.WriteLine(d.text);
+			else if (d.text != "" && d.text != last) Console.WriteLine(d.text);
+			if (d.kind != "texture") last = d.text;
 		}
 		if (art.Count > 0) Console.WriteLine("art: " + string.Join(", ", art));
 	}

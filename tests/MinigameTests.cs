@@ -75,9 +75,16 @@ public class MinigameTests
 		Choose("samerica", "3", "PcSlot8", "当地小公司");
 		GameVars.Efficiency = 0;
 		GameVars.Traceability = 0;
-		Game.Click("开始进攻");
-		Game.Frames(30 * 14);
-		Assert.True(Game.ShowsPart("侵入失败"));
+		bool failed = false;
+		for (int attempt = 0; attempt < 3 && !failed; attempt++) // with no efficiency one try in a hundred still succeeds
+		{
+			Game.Tap("PcSlot" + (8 - attempt));
+			Game.Click("开始进攻");
+			Game.Frames(30 * 14);
+			failed = Game.ShowsPart("侵入失败");
+			Game.Click("Ok");
+		}
+		Assert.True(failed);
 		Assert.True(GameVars.Traceability > 0);
 	}
 

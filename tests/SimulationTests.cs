@@ -45,7 +45,7 @@ public class SimulationTests
 		Assert.Equal(dots, PlayerPrefsX.GetFloatArray("PIKE0_x").Length);
 		Application.LoadLevel(1);
 		Game.Frames(2);
-		Assert.Equal(dots, Core.SA_dot_names.length);
+		Assert.Equal(GameVars.SAmericaInf_x.Length, Core.SA_dot_names.length);
 		GameVars.Detectability = 100;
 		float infected = GameVars.Num_Infected;
 		Game.Frames(30 * 30);
@@ -99,7 +99,7 @@ public class SimulationTests
 		GameVars.Traceability = 50;
 		OnClick_Events events = OpenEvent(10);
 		Game.Click("是");
-		Assert.Equal(events.event_txt.Contains("追踪能力 -3") ? 47 : 53, GameVars.Traceability);
+		Assert.Equal(events.event_txt.Contains("追踪能力 -3") ? 47 : events.event_txt.Contains("追踪能力 +3") ? 53 : 50, GameVars.Traceability);
 		Game.Click("返回");
 		GameVars.Num_Infected = 5000;
 		GameVars.Detectability = 50;

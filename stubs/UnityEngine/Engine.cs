@@ -137,7 +137,7 @@ namespace UnityEngine
 
 		static bool Active(MonoBehaviour m)
 		{
-			return m.enabled && m.gameObject.active && objects.Contains(m.gameObject);
+			return m.gameObject.active && objects.Contains(m.gameObject);
 		}
 
 		static void Send(MonoBehaviour m, string message)

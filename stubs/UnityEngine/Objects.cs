@@ -37,7 +37,6 @@ namespace UnityEngine
 			go.persistent = true;
 		}
 
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object
@@ -46,8 +45,6 @@ namespace UnityEngine
 		public Transform transform;
 		internal bool persistent;
 		public List<Component> components = new List<Component>();
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name)
 		{
@@ -115,10 +112,7 @@ namespace UnityEngine
 		public Vector3 localScale = new Vector3(1, 1, 1);
 	}
 
-	public class Behaviour : Component
-	{
-		public bool enabled = true;
-	}
+	public class Behaviour : Component { }
 
 	public class Coroutine
 	{
@@ -175,9 +169,8 @@ namespace UnityEngine
 	public class AudioSource : Component
 	{
 		public float volume = 1;
-		public bool isPlaying;
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { }
+		public void Stop() { }
 		public void PlayOneShot(AudioClip clip) { }
 	}
 

@@ -71,7 +71,6 @@ namespace UnityEngine
 		}
 
 		public static int GetInt(string key) { return Get(key, 0); }
-		public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
 		public static float GetFloat(string key) { return Get(key, 0f); }
 		public static string GetString(string key) { return Get(key, ""); }
 		public static void SetInt(string key, int value) { Values[key] = value; }
