@@ -66,8 +66,12 @@ public class Core : UnityEngine.MonoBehaviour {
 			GameVars.kontinent = "南美";
 		}
 		core_state = @"waiting";
-		SA_dot_names = new UnityScript.Lang.Array(); NA_dot_names = new UnityScript.Lang.Array(); AF_dot_names = new UnityScript.Lang.Array();
-		AU_dot_names = new UnityScript.Lang.Array(); AS_dot_names = new UnityScript.Lang.Array(); EU_dot_names = new UnityScript.Lang.Array();
+		SA_dot_names = new UnityScript.Lang.Array();
+		NA_dot_names = new UnityScript.Lang.Array();
+		AF_dot_names = new UnityScript.Lang.Array();
+		AU_dot_names = new UnityScript.Lang.Array();
+		AS_dot_names = new UnityScript.Lang.Array();
+		EU_dot_names = new UnityScript.Lang.Array();
 		GameVars.testingcont = (int)(0);
 		UnityEngine.Application.targetFrameRate = (int)(GameVars.FPS);
 		green = new UnityEngine.Color((float)(1),(float)(0),(float)(0),(float)(1));
