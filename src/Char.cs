@@ -170,6 +170,7 @@ public class Char : MonoBehaviour {
 				GameVars.dperk7prog=0;
 				GameVars.dperk8prog=0;
 				
+				PlayerPrefs.DeleteAll();
 				PlayerPrefsX.SetBool("infected_0_bol",false);
 				PlayerPrefsX.SetBool("infected_1_bol",false);
 				PlayerPrefsX.SetBool("infected_2_bol",false);
@@ -225,7 +226,6 @@ public class Char : MonoBehaviour {
 				
 				GameVars.money=150;
 				
-				PlayerPrefs.DeleteAll();
 				Application.LoadLevel(8);
 			}
 			GUI.backgroundColor = new Color(((float) 1),((float) 1),((float) 1),((float) 1));

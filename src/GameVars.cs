@@ -188,9 +188,9 @@ public class GameVars : MonoBehaviour
 	[NonSerialized]
 	public static string txt_NOTaward = string.Empty;
 	[NonSerialized]
-	public static float money_chance = Num_Infected / 70;
-	[NonSerialized]
 	public static float Num_Infected = PlayerPrefs.GetFloat("infectedall");
+	[NonSerialized]
+	public static float money_chance = Num_Infected / 70;
 	[NonSerialized]
 	public static int pc_total = 100000000;
 	[NonSerialized]

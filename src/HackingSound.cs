@@ -20,7 +20,7 @@ public class HackingSound : MonoBehaviour {
 			if(playhack == 0){
 				if(GetComponent<AudioSource>().volume <= 0){
 				}
-				else{
+				else if(!IsInvoking("lowersound")){
 					InvokeRepeating("lowersound", 0, 0.5f);
 				}
 			}
@@ -33,6 +33,7 @@ public class HackingSound : MonoBehaviour {
 		else{
 			GetComponent<AudioSource>().Stop();
 			banana = 0;
+			CancelInvoke("lowersound");
 			GameVars.fafalica = 0;
 		}
 	}

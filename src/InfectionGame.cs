@@ -404,8 +404,8 @@ public class InfectionGame : MonoBehaviour
     public bool infoscreen;
     public GUIStyle inf_back;
 
-    public virtual void remove_label (float _delay) {
-        StartCoroutine (Functions.Wait (_delay));
+    public virtual IEnumerator remove_label (float _delay) {
+        yield return StartCoroutine (Functions.Wait (_delay));
         new_perk = false;
     }
     public virtual void changeip () {
@@ -1317,24 +1317,6 @@ public class InfectionGame : MonoBehaviour
             if (GameVars.slikadisplay == 1) {
                 playedclick = false;
                 pisava5.fontSize = (int)((float)Screen.height * .043f);
-                if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), perk9)) {
-                    if (!nomore9) {
-                        stats = 10;
-                        new_test = true;
-                    }
-                }
-                if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), perk10)) {
-                    if (!nomore10) {
-                        stats = 11;
-                        new_test = true;
-                    }
-                }
-                if (GUI.Button (new Rect ((float)Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), perk12)) {
-                    if (!nomore11) {
-                        stats = 12;
-                        new_test = true;
-                    }
-                }
                 GUI.DrawTexture (new Rect (Screen.width * .16f, (float)Screen.height / 5, (float)Screen.width * .22f, (float)Screen.height * .3f), up, ScaleMode.StretchToFill, true, 10.0f);
                 GUI.DrawTexture (new Rect (Screen.width * .145f, (float)Screen.height / 1.8f, (float)Screen.width * .25f, (float)Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
                 GUI.DrawTexture (new Rect ((float)Screen.width * .18f, (float)Screen.height / 1.92f, (float)Screen.width * .195f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
@@ -1389,6 +1371,24 @@ public class InfectionGame : MonoBehaviour
                 }
                 if (GameVars.perk10prog != 4) {
                     if (GUI.Button (new Rect ((float)Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    }
+                }
+                if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), perk9)) {
+                    if (!nomore9) {
+                        stats = 10;
+                        new_test = true;
+                    }
+                }
+                if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), perk10)) {
+                    if (!nomore10) {
+                        stats = 11;
+                        new_test = true;
+                    }
+                }
+                if (GUI.Button (new Rect ((float)Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), perk12)) {
+                    if (!nomore11) {
+                        stats = 12;
+                        new_test = true;
                     }
                 }
                 if (GameVars.perk1prog <= 5) {
@@ -2372,10 +2372,10 @@ public class InfectionGame : MonoBehaviour
                         played = false;
                         if (GameVars.numberofchar == 1) {
                             if (stats == 1) {
-                                if (GameVars.perk1prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 70 * (GameVars.perk1prog + 1)) {
+                                    if (GameVars.perk1prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 0;
                                     GameVars.Spreadability += 0;
                                     GameVars.Detectability += 1 + GameVars.perk1prog;
@@ -2390,10 +2390,10 @@ public class InfectionGame : MonoBehaviour
                                 }
                             }
                             if (stats == 2) {
-                                if (GameVars.perk2prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 100 * (GameVars.perk2prog + 1)) {
+                                    if (GameVars.perk2prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 1 + GameVars.perk2prog;
                                     GameVars.Spreadability += 2 + GameVars.perk2prog;
                                     GameVars.Detectability += 0;
@@ -2462,10 +2462,10 @@ public class InfectionGame : MonoBehaviour
                                 }
                             }
                             if (stats == 9) {
-                                if (GameVars.perk8prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 500 * (GameVars.perk8prog + 1)) {
+                                    if (GameVars.perk8prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 4 + GameVars.perk8prog;
                                     GameVars.Spreadability += 6 + GameVars.perk8prog;
                                     GameVars.Detectability += 6 + GameVars.perk8prog;
@@ -2480,10 +2480,10 @@ public class InfectionGame : MonoBehaviour
                                 }
                             }
                             if (stats == 7) {
-                                if (GameVars.perk7prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 500 * (GameVars.perk7prog + 1)) {
+                                    if (GameVars.perk7prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 6 + GameVars.perk7prog;
                                     GameVars.Spreadability += 4 + GameVars.perk7prog;
                                     GameVars.Detectability += 4 + GameVars.perk7prog;
@@ -2498,10 +2498,10 @@ public class InfectionGame : MonoBehaviour
                                 }
                             }
                             if (stats == 6) {
-                                if (GameVars.perk6prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 500 * (GameVars.perk6prog + 1)) {
+                                    if (GameVars.perk6prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 10 + GameVars.perk6prog;
                                     GameVars.Spreadability += 5 + GameVars.perk6prog;
                                     GameVars.Detectability += 0 + GameVars.perk6prog;
@@ -2516,10 +2516,10 @@ public class InfectionGame : MonoBehaviour
                                 }
                             }
                             if (stats == 10) {
-                                if (GameVars.perk9prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 650 * (GameVars.perk9prog + 1)) {
+                                    if (GameVars.perk9prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 7 + GameVars.perk9prog;
                                     GameVars.Spreadability += 7 + GameVars.perk9prog;
                                     GameVars.Detectability += 7 + GameVars.perk9prog;
@@ -2534,10 +2534,10 @@ public class InfectionGame : MonoBehaviour
                                 }
                             }
                             if (stats == 11) {
-                                if (GameVars.perk10prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 750 * (GameVars.perk10prog + 1)) {
+                                    if (GameVars.perk10prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 10 + GameVars.perk10prog;
                                     GameVars.Spreadability += 10 + GameVars.perk10prog;
                                     GameVars.Detectability += 7 + GameVars.perk10prog;
@@ -2552,10 +2552,10 @@ public class InfectionGame : MonoBehaviour
                                 }
                             }
                             if (stats == 12) {
-                                if (GameVars.perk11prog == 0) {
-                                    GameVars.perksupgraded++;
-                                }
                                 if (GameVars.money >= 5000 * (GameVars.perk11prog + 1)) {
+                                    if (GameVars.perk11prog == 0) {
+                                        GameVars.perksupgraded++;
+                                    }
                                     GameVars.Traceability += 14 + GameVars.perk11prog;
                                     GameVars.Spreadability += 5 + GameVars.perk11prog;
                                     GameVars.Detectability += 9 + GameVars.perk11prog;
@@ -2617,15 +2617,15 @@ public class InfectionGame : MonoBehaviour
         }
         if (bought == gv) {
             GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
-            if (GUI.Button (new Rect (Screen.width * .153f, (float)Screen.height / 1.3f, (float)Screen.width * .15f, (float)Screen.height * .06f), "购买", buttoni2)) {
+            if (GUI.Button (new Rect (Screen.width * .153f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "购买", buttoni2)) {
                 played = false;
                 bought = false;
                 if (GameVars.numberofchar == 1) {
                     if (dstats == 1) {
-                        if (GameVars.dperk1prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 200 * (GameVars.dperk1prog + 1)) {
+                            if (GameVars.dperk1prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.Traceability -= 2 + GameVars.dperk1prog;
                             GameVars.Spreadability += 0;
                             GameVars.Detectability -= 2 + GameVars.dperk1prog;
@@ -2639,10 +2639,10 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     if (dstats == 2) {
-                        if (GameVars.dperk2prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 250 * (GameVars.dperk2prog + 1)) {
+                            if (GameVars.dperk2prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.Traceability -= 1 + GameVars.dperk2prog;
                             GameVars.Spreadability += 0;
                             GameVars.Detectability -= 3 + GameVars.dperk2prog;
@@ -2656,10 +2656,10 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     if (dstats == 3) {
-                        if (GameVars.dperk3prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 20 * (GameVars.dperk3prog + 1)) {
+                            if (GameVars.dperk3prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.money -= 20 * (GameVars.dperk3prog + 1);
                             GameVars.dperk3prog += 5;
                             GameVars.mask++;
@@ -2670,10 +2670,10 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     if (dstats == 4) {
-                        if (GameVars.dperk4prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 700 * (GameVars.dperk4prog + 1)) {
+                            if (GameVars.dperk4prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.Traceability -= 4 + GameVars.dperk4prog;
                             GameVars.Spreadability += 0;
                             GameVars.Detectability -= 5 + GameVars.dperk4prog;
@@ -2687,10 +2687,10 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     if (dstats == 5) {
-                        if (GameVars.dperk5prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 900 * (GameVars.dperk5prog + 1)) {
+                            if (GameVars.dperk5prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.Traceability -= 4 + GameVars.dperk5prog;
                             GameVars.Spreadability += 0;
                             GameVars.Detectability -= 9 + GameVars.dperk5prog;
@@ -2704,10 +2704,10 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     if (dstats == 6) {
-                        if (GameVars.dperk6prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 1100 * (GameVars.dperk6prog + 1)) {
+                            if (GameVars.dperk6prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.Traceability -= 11 + GameVars.dperk6prog;
                             GameVars.Spreadability += 0;
                             GameVars.Detectability -= 5 + GameVars.dperk6prog;
@@ -2721,10 +2721,10 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     if (dstats == 7) {
-                        if (GameVars.dperk7prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 1400 * (GameVars.dperk7prog + 1)) {
+                            if (GameVars.dperk7prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.Traceability -= 10 + GameVars.dperk7prog;
                             GameVars.Spreadability += 0;
                             GameVars.Detectability -= 10 + GameVars.dperk7prog;
@@ -2738,10 +2738,10 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     if (dstats == 8) {
-                        if (GameVars.dperk8prog == 0) {
-                            GameVars.perksupgraded++;
-                        }
                         if (GameVars.money >= 2000 * (GameVars.dperk8prog + 1)) {
+                            if (GameVars.dperk8prog == 0) {
+                                GameVars.perksupgraded++;
+                            }
                             GameVars.Traceability -= 13 + GameVars.dperk8prog;
                             GameVars.Spreadability += 0;
                             GameVars.Detectability -= 15 + GameVars.dperk8prog;

@@ -418,10 +418,6 @@ if(HackProgress >= 1)
 				{
 				Functions.Give_Reward();
 				result_txt = "你成功侵入了目标，获得了经验和知识。但你依然需要警惕。" + GameVars.txt_award + "\n" + GameVars.txt_NOTaward;
-				
-				// Adding bosses defeated count
-				GameVars.boss_n_def++;
-				PlayerPrefs.SetInt("bosses_defeated", GameVars.boss_n_def);
 				}			
 			}
 		else
@@ -569,6 +565,7 @@ if(end == true)
 			b_txt = "开始攻击";
 			_chance = 0;
 			rand_chance = 0;	
+			timer = 0;
 			end = false;
   			}
 		}

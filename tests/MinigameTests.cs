@@ -15,13 +15,13 @@ public class MinigameTests
 	}
 
 	// Attacks the chosen target until it is infiltrated (each try can fail), pressing Ok after each result;
-	// the 3 s start shows on a level's first try (the controllers keep their timer after it).
-	static void Hack(string start, string key, int index, int seconds, bool first = true)
+	// every try waits its 3 s start.
+	static void Hack(string start, string key, int index, int seconds)
 	{
 		for (int attempt = 0; attempt < 6 && PlayerPrefsX.GetIntArray(key, 0, 13)[index] == 0; attempt++)
 		{
 			Game.Click(start);
-			if (attempt == 0 && first) Assert.NotNull(Game.Button("开始..."));
+			Assert.NotNull(Game.Button("开始..."));
 			Game.Frames(30 * 3 + 15);
 			Assert.NotNull(Game.Button("侵入中"));
 			Assert.Contains(Engine.drawn, d => System.Array.IndexOf(GameVars.hack_txt_array, d.text) >= 0);
@@ -48,7 +48,9 @@ public class MinigameTests
 		Game.NewGame();
 		Choose(continent, level, target, name);
 		Hack(start, key, index, 10);
-		Assert.True(GameVars.boss_n_def > 0);
+		Assert.Equal(0, GameVars.boss_n_def);
+		Game.Frames(30 * 5);
+		Assert.True(GameObject.Find("HackingSound").GetComponent<AudioSource>().volume > 0.9f); // one slow fade after the hack
 		Assert.Null(Game.Button("开始进攻"));
 		Back();
 	}
@@ -95,6 +97,7 @@ public class MinigameTests
 		Choose("samerica", "3", "boss", "当地警察局");
 		Hack("开始进攻", "SA_inf", 9, 50);
 		Assert.Equal("北美", GameVars.kontinent);
+		Assert.Equal(1, GameVars.boss_n_def);
 		Back();
 		Game.Frames(1);
 		Assert.Equal(2, Core.num);
@@ -108,7 +111,7 @@ public class MinigameTests
 		Choose("europe", "7", "BossTarget1", "欧洲中央银行");
 		Hack("开始进攻", "EU_inf", 11, 50);
 		Game.Tap("BossTarget2");
-		Hack("开始进攻", "EU_inf", 12, 50, false);
+		Hack("开始进攻", "EU_inf", 12, 50);
 		Assert.True(GameVars.win);
 		Game.Click("b_back");
 		Game.Frames(40);

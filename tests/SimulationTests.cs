@@ -48,10 +48,25 @@ public class SimulationTests
 		Assert.Equal(GameVars.SAmericaInf_x.Length, Core.SA_dot_names.length);
 		GameVars.Detectability = 100;
 		float infected = GameVars.Num_Infected;
+		for (int i = 0; i < 30 * 30 && GameVars.SAmericaInf_x.Length >= dots; i++) Game.Frames(1);
+		int erased = GameVars.SAmericaInf_x.Length;
+		Game.Frames(30);
+		Assert.True(GameVars.SAmericaInf_x.Length >= erased - 1); // one decision per spread interval
 		Game.Frames(30 * 30);
 		Assert.True(GameVars.SAmericaInf_x.Length < dots);
 		Assert.Equal(GameVars.SAmericaInf_x.Length, Core.SA_dot_names.length);
 		Assert.True(GameVars.Num_Infected < infected);
+		GameVars.Detectability = GameVars.Spreadability;
+		for (int second = 0; second < 60; second++)
+		{
+			Game.Frames(30);
+			for (int i = 0; i < Core.SA_dot_names.length; i++) // each dot once by name, at its saved place
+			{
+				Assert.Single(Engine.objects, go => go.name == (string)Core.SA_dot_names[i]);
+				Vector3 at = GameObject.Find((string)Core.SA_dot_names[i]).transform.position;
+				Assert.Equal(new Vector2(GameVars.SAmericaInf_x[i], GameVars.SAmericaInf_y[i]), new Vector2(at.x, at.y));
+			}
+		}
 		Assert.Empty(Engine.errors);
 	}
 
@@ -106,6 +121,16 @@ public class SimulationTests
 		OpenEvent(34);
 		Game.Click("是");
 		Assert.Equal(49, GameVars.Detectability);
+		Game.Click("返回");
+		GameVars.Traceability = 10;
+		OnClick_Events offer = OpenEvent(1);
+		for (int roll = 0; roll < 30; roll++) // with a low trace, a low roll buys the information too
+		{
+			GameVars.money = 1000;
+			offer.state = "yes";
+			Game.Frames(1);
+			Assert.Equal(0, GameVars.money);
+		}
 	}
 
 	[Fact]

@@ -15,6 +15,7 @@ public class WorldTests
 		Assert.Equal(5, GameVars.Efficiency);
 		Assert.Equal(1, GameVars.Spreadability);
 		Assert.Equal(150, GameVars.money);
+		Assert.Equal(10, PlayerPrefsX.GetIntArray("SA_inf").Length); // the new game's defaults are kept
 		Assert.Empty(Engine.errors);
 	}
 
@@ -117,6 +118,9 @@ public class WorldTests
 	{
 		Game.NewGame();
 		Game.Click("display");
+		Engine.Click(Screen.width * 0.8f, Screen.height / 5f + Screen.height * 0.1f);
+		Game.Frames(2);
+		Assert.Null(Game.Button("购买")); // the locked top-tier perk
 		Game.Click("peerk");
 		Game.Click("购买");
 		Assert.Equal(1, GameVars.perk1prog);
@@ -138,7 +142,8 @@ public class WorldTests
 		GameVars.Detectability = 10;
 		Game.Click("防御");
 		Game.Click("dperk1");
-		Game.Click("购买");
+		Engine.Click(Game.Button("购买").rect.x + 5, Game.Button("购买").rect.y + Game.Button("购买").rect.height - 1);
+		Game.Frames(2);
 		Assert.Equal(100, GameVars.money);
 		Assert.Equal(8, GameVars.Traceability);
 		Assert.Equal(8, GameVars.Detectability);

@@ -479,8 +479,6 @@ public class IntrusionController3 : MonoBehaviour
                     result_txt = "你成功侵入了目标，获得了经验和知识。但你依然需要警惕。" + GameVars.txt_award
                     + "\n"
                     + GameVars.txt_NOTaward;
-                    GameVars.boss_n_def = GameVars.boss_n_def+1;
-                    PlayerPrefs.SetInt("bosses_defeated", GameVars.boss_n_def);
                 }
             }
             else
@@ -621,6 +619,7 @@ public class IntrusionController3 : MonoBehaviour
                 b_txt = "开始进攻";
                 _chance = 0;
                 rand_chance = 0;
+                timer = 0;
                 end = false;
             }
         }

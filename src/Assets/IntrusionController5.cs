@@ -357,8 +357,6 @@ public class IntrusionController5: MonoBehaviour {
 						}
 					played = false;
 					result_txt = GameVars.txt9+GameVars.txt_award+"\n"+GameVars.txt_NOTaward;
-					GameVars.boss_n_def++;
-					PlayerPrefs.SetInt("bosses_defeated",GameVars.boss_n_def);
 					}
 				} else {  //you lost
 				Functions.Give_Penalty();
@@ -440,6 +438,7 @@ public class IntrusionController5: MonoBehaviour {
 				SA_flag0 = false;
 				GameVars.setPC_inst.gameObject.GetComponent<AudioSource>().Stop();
 				dontlower = 1;
+				CancelInvoke("lowersound");
 				if (!played){
 					GameVars.setPC_inst.gameObject.GetComponent<AudioSource>().volume = 1.0f;
 					GameVars.setPC_inst.gameObject.GetComponent<AudioSource>().PlayOneShot(GameVars.setPC_inst.sound);
@@ -497,6 +496,7 @@ public class IntrusionController5: MonoBehaviour {
 				b_txt = "开始进攻";
 				_chance = 0;
 				rand_chance = 0;
+				timer = 0;
 				 end = false;
 			}
 		}

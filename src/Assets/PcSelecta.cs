@@ -447,8 +447,6 @@ public class IntrusionController2 : MonoBehaviour
                 {
                     Functions.Give_Reward();
                     result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("你成功侵入了目标，获得了经验和知识。但你依然需要警惕。", GameVars.txt_award), "\n"), GameVars.txt_NOTaward);
-                    GameVars.boss_n_def++;
-                    PlayerPrefs.SetInt("bosses_defeated", GameVars.boss_n_def);
                 }
             }
             else
@@ -592,6 +590,7 @@ public class IntrusionController2 : MonoBehaviour
                 b_txt = "开始进攻";
                 _chance = 0;
                 rand_chance = 0;
+                timer = 0;
                 end = false;
             }
         }

@@ -232,8 +232,6 @@ public class HackTargetPanel : MonoBehaviour
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
 					this.result_txt = "你成功侵入了目标，获得了经验和知识。但你依然需要警惕。" + GameVars.txt_award + "\n" + GameVars.txt_NOTaward;
-					GameVars.boss_n_def++;
-					PlayerPrefs.SetInt("bosses_defeated", GameVars.boss_n_def);
 				}
 			}
 			else
@@ -361,6 +359,7 @@ public class HackTargetPanel : MonoBehaviour
 				this.b_txt = "开始进攻";
 				this._chance = 0;
 				this.rand_chance = 0;
+				this.timer = 0;
 				this.end = false;
 			}
 		}

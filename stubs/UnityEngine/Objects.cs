@@ -153,6 +153,11 @@ namespace UnityEngine
 		{
 			Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
 		}
+
+		public bool IsInvoking(string methodName)
+		{
+			return Engine.invokes.Exists(i => i.owner == this && i.method == methodName);
+		}
 	}
 
 	public class SpriteRenderer : Component

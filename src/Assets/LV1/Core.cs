@@ -285,8 +285,8 @@ public class Core : UnityEngine.MonoBehaviour {
 					if (UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) > (int)(0)) {
 						rand = (int)(UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand((int)(0), (int)(SA_dot_names.length))));
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(SA_dot_names[rand]))));
-						SA_num--;
-						SA_dot_names.splice(rand, (int)(1));
+						SA_dot_names[rand] = SA_dot_names[(SA_dot_names.length - 1)];
+						SA_dot_names.splice((SA_dot_names.length - 1), (int)(1));
 						GameVars.SAmericaInf_x[(int)(rand)] = (float)(GameVars.SAmericaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) - 1)]);
 						System.Array.Resize<float>(ref GameVars.SAmericaInf_x , (int)((UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) - 1)));
 						PlayerPrefsX.SetFloatArray((string)("PIKE0_x"), (float[])(GameVars.SAmericaInf_x));
@@ -300,8 +300,8 @@ public class Core : UnityEngine.MonoBehaviour {
 					if (UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) > (int)(0)) {
 						rand = (int)(UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand((int)(0), (int)(NA_dot_names.length))));
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(NA_dot_names[rand]))));
-						NA_num--;
-						NA_dot_names.splice(rand, (int)(1));
+						NA_dot_names[rand] = NA_dot_names[(NA_dot_names.length - 1)];
+						NA_dot_names.splice((NA_dot_names.length - 1), (int)(1));
 						GameVars.NAmericaInf_x[(int)(rand)] = (float)(GameVars.NAmericaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) - 1)]);
 						System.Array.Resize<float>(ref GameVars.NAmericaInf_x , (int)((UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) - 1)));
 						PlayerPrefsX.SetFloatArray((string)("PIKE1_x"), (float[])(GameVars.NAmericaInf_x));
@@ -315,8 +315,8 @@ public class Core : UnityEngine.MonoBehaviour {
 					if (UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) > (int)(0)) {
 						rand = (int)(UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand((int)(0), (int)(AF_dot_names.length))));
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(AF_dot_names[rand]))));
-						AF_num--;
-						AF_dot_names.splice(rand, (int)(1));
+						AF_dot_names[rand] = AF_dot_names[(AF_dot_names.length - 1)];
+						AF_dot_names.splice((AF_dot_names.length - 1), (int)(1));
 						GameVars.AfricaInf_x[(int)(rand)] = (float)(GameVars.AfricaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) - 1)]);
 						System.Array.Resize<float>(ref GameVars.AfricaInf_x , (int)((UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) - 1)));
 						PlayerPrefsX.SetFloatArray((string)("PIKE2_x"), (float[])(GameVars.AfricaInf_x));
@@ -330,8 +330,8 @@ public class Core : UnityEngine.MonoBehaviour {
 					if (UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) > (int)(0)) {
 						rand = (int)(UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand((int)(0), (int)(AU_dot_names.length))));
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(AU_dot_names[rand]))));
-						AU_num--;
-						AU_dot_names.splice(rand, (int)(1));
+						AU_dot_names[rand] = AU_dot_names[(AU_dot_names.length - 1)];
+						AU_dot_names.splice((AU_dot_names.length - 1), (int)(1));
 						GameVars.AustraliaInf_x[(int)(rand)] = (float)(GameVars.AustraliaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) - 1)]);
 						System.Array.Resize<float>(ref GameVars.AustraliaInf_x , (int)((UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) - 1)));
 						PlayerPrefsX.SetFloatArray((string)("PIKE3_x"), (float[])(GameVars.AustraliaInf_x));
@@ -345,8 +345,8 @@ public class Core : UnityEngine.MonoBehaviour {
 					if (UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) > (int)(0)) {
 						rand = (int)(UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand((int)(0), (int)(AS_dot_names.length))));
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(AS_dot_names[rand]))));
-						AS_num--;
-						AS_dot_names.splice(rand, (int)(1));
+						AS_dot_names[rand] = AS_dot_names[(AS_dot_names.length - 1)];
+						AS_dot_names.splice((AS_dot_names.length - 1), (int)(1));
 						GameVars.AsiaInf_x[(int)(rand)] = (float)(GameVars.AsiaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) - 1)]);
 						System.Array.Resize<float>(ref GameVars.AsiaInf_x , (int)((UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) - 1)));
 						PlayerPrefsX.SetFloatArray((string)("PIKE4_x"), (float[])(GameVars.AsiaInf_x));
@@ -360,8 +360,8 @@ public class Core : UnityEngine.MonoBehaviour {
 					if (UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) > (int)(0)) {
 						rand = (int)(UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand((int)(0), (int)(EU_dot_names.length))));
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(EU_dot_names[rand]))));
-						EU_num--;
-						EU_dot_names.splice(rand, (int)(1));
+						EU_dot_names[rand] = EU_dot_names[(EU_dot_names.length - 1)];
+						EU_dot_names.splice((EU_dot_names.length - 1), (int)(1));
 						GameVars.EUInf_x[(int)(rand)] = (float)(GameVars.EUInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) - 1)]);
 						System.Array.Resize<float>(ref GameVars.EUInf_x , (int)((UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) - 1)));
 						PlayerPrefsX.SetFloatArray((string)("PIKE5_x"), (float[])(GameVars.EUInf_x));
@@ -372,6 +372,7 @@ public class Core : UnityEngine.MonoBehaviour {
 					}
 				}
 				core_state = (string)("waiting");
+				inf_timer = (double)(0);
 				stanje = (string)("");
 			}
 		}

@@ -92,6 +92,7 @@ public class TehEnd : MonoBehaviour
 				GameVars.dperk8prog = 0;
 				GameVars.win = false;
 
+				PlayerPrefs.DeleteAll();
 				PlayerPrefsX.SetBool("infected_0_bol", false);
 				PlayerPrefsX.SetBool("infected_1_bol", false);
 				PlayerPrefsX.SetBool("infected_2_bol", false);
@@ -144,7 +145,6 @@ public class TehEnd : MonoBehaviour
 				PlayerPrefsX.SetIntArray("AS_inf", g);
 				PlayerPrefsX.SetIntArray("EU_inf", h);
 				GameVars.money = 150;
-				PlayerPrefs.DeleteAll();
 				Application.LoadLevel(2);
 			}
 		}

@@ -487,8 +487,6 @@ public class HackingMinigame2 : MonoBehaviour
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
 					result_txt = ("你成功侵入了目标，获得了经验和知识。但你依然需要警惕。" + GameVars.txt_award + "\n") + GameVars.txt_NOTaward;
-					GameVars.boss_n_def++;
-					PlayerPrefs.SetInt("bosses_defeated", GameVars.boss_n_def);
 				}
 			}
 			else
@@ -619,6 +617,7 @@ public class HackingMinigame2 : MonoBehaviour
 				b_txt = "开始进攻";
 				_chance = 0;
 				rand_chance = 0;
+				timer = 0;
 				end = false;
 			}
 		}

@@ -496,8 +496,6 @@ public class IntrusionController : MonoBehaviour
                     Functions.Give_Reward();
                     HackingSound.playhack = 0;
                     result_txt = "你成功侵入了目标，获得了经验和知识。但你依然需要警惕。" + GameVars.txt_award + "\n" + GameVars.txt_NOTaward;
-                    GameVars.boss_n_def++;
-                    PlayerPrefs.SetInt("bosses_defeated", GameVars.boss_n_def);
                 }
                 
             }

@@ -106,12 +106,12 @@ public class OnClick_Events : MonoBehaviour
 						}
 					}
 
-					else if (rand > 60)
+					if (rand > 60)
 					{
 						event_txt = "整个事情都是陷阱！黑客们无法被追踪而你失去了1000$";
 						GameVars.money -= 1000;
 					}
-					else
+					else if (rand > 20)
 					{
 						event_txt = "你成功地购买了信息，从这些信息之中你得到了很多你以前不知道的窍门。 \n\n覆盖性 +1 \n效能 +1 \n检测能力 -2 \n追踪能力 -1 \n金钱 -1000 $";
 						GameVars.Spreadability += 1;
@@ -195,7 +195,7 @@ public class OnClick_Events : MonoBehaviour
 					event_txt = "你为雇人花了一点钱，不过那家伙的确把事做成了。 \n\n金钱 -200$";
 					GameVars.money -= 200;
 				}
-				else if (rand > (int)50)
+				else if (rand >= (int)50)
 				{
 					event_txt = "你为雇人花了一点钱，那家伙也的确把事做成了。不过你怀疑他在你电脑上动了些手脚。 \n\n金钱 -200$\n追踪能力 +7";
 					GameVars.money -= 200;
@@ -716,7 +716,7 @@ public class OnClick_Events : MonoBehaviour
 					GameVars.money += 750;
 					GameVars.Traceability += 4;
 				}
-				else if (rand < 40 && rand > 20)
+				else if (rand <= 40 && rand >= 20)
 				{
 					event_txt = "他们无视了你，可能是因为他们每天都碰到这样的事情吧。";
 				}
@@ -772,7 +772,7 @@ public class OnClick_Events : MonoBehaviour
 					event_txt = "你没能成功让这个网站当机。但这个网站多少遍慢了一点并有了些小毛病。你的朋友决定给你一半的报酬。\n\n金钱 +300$";
 					GameVars.money += 300;
 				}
-				else if (GameVars.Num_Infected < rand && GameVars.Num_Infected < 1000)
+				else
 				{
 					event_txt = "你的攻击没有起到任何作用。可能是因为背后有许多的硬件保护措施。因为你什么都没有做到，你的朋友拒绝了给你报酬。";
 				}

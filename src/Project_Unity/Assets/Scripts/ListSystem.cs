@@ -425,6 +425,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 		GameVars.news = (string[])(object)newsList.ToBuiltin(typeof(string));
 		GameVars.news_tittle = (string[])(object)titleList.ToBuiltin(typeof(string));
 		GameVars.news_red = (int[])(object)readList.ToBuiltin(typeof(int));
+		news_selected++;
 	}
 
 	public virtual void shift_array_str(string[] arr)

@@ -516,8 +516,6 @@ public class HackingMinigame : MonoBehaviour
         			Functions.Give_Reward();
         			HackingSound.playhack = 0;
         			result_txt = "你成功侵入了目标，获得了经验和知识。但你依然需要警惕。" + GameVars.txt_award + "\n" + GameVars.txt_NOTaward;
-        			GameVars.boss_n_def += 1;
-					PlayerPrefs.SetInt("bosses_defeated",GameVars.boss_n_def);
 		    	}
 	    	}
 	    	else
@@ -650,6 +648,7 @@ public class HackingMinigame : MonoBehaviour
 	    		b_txt = "开始进攻";
 	    		_chance = 0;
 	    		rand_chance = 0;
+	    		timer = 0;
 	    		end = false;
 	    		
 	    	}

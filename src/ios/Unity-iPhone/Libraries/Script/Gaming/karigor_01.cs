@@ -206,7 +206,7 @@ public class CharacterSelectScreen : MonoBehaviour {
 				PlayerPrefsX.SetIntArray("NA_inf", val6);
 				PlayerPrefsX.SetIntArray("AF_inf", val7);
 				PlayerPrefsX.SetIntArray("AU_inf", val8);
-				PlayerPrefsX.SetIntArray("SA_inf", val9);
+				PlayerPrefsX.SetIntArray("AS_inf", val9);
 				PlayerPrefsX.SetIntArray("EU_inf", val10);
 				Application.LoadLevel(1);
 			}
