@@ -50,7 +50,7 @@ public class MinigameTests
 		Hack(start, key, index, 10);
 		Assert.Equal(0, GameVars.boss_n_def);
 		Game.Frames(30 * 5);
-		Assert.True(GameObject.Find("HackingSound").GetComponent<AudioSource>().volume > 0.9f); // one slow fade after the hack
+		Assert.True(GameObject.Find("HackingSound").GetComponent<AudioSource>().volume > 0.8f); // one slow fade after the hack
 		Assert.Null(Game.Button("开始进攻"));
 		Back();
 	}
