@@ -5,8 +5,7 @@ public class Functions : MonoBehaviour {
 	public static void PixelMagic (){
 	}
 	public static int Rand (int min, int max){
-		var x = UnityEngine.Random.Range(min, max);
-		return x;
+		return UnityEngine.Random.Range(min, max);
 	}
 	public static IEnumerator Wait (float delay){
 		yield return new WaitForSeconds(delay);
@@ -14,36 +13,36 @@ public class Functions : MonoBehaviour {
 	
 	public static void Give_Reward (){
 		int r = UnityEngine.Random.Range(0, 2);
-		int ababa = 0;
-		int buga = 1;
+		int penalty = 0;
+		int bonus = 1;
 		if(r == 0){
 			if(HackingMinigame2.chance_indicator == "中"){
-				buga = 3;
+				bonus = 3;
 			}else if(HackingMinigame2.chance_indicator == "低"){
-				buga = 6;
+				bonus = 6;
 			}else{
-				buga = 1;
+				bonus = 1;
 			}
-			GameVars.Spreadability += buga;
-			GameVars.txt_award = "覆盖性 +" + buga;
+			GameVars.Spreadability += bonus;
+			GameVars.txt_award = "覆盖性 +" + bonus;
 		}else{
 			if(HackingMinigame2.chance_indicator == "中"){
-				buga = 3;
+				bonus = 3;
 			}else if(HackingMinigame2.chance_indicator == "低"){
-				buga = 6;
+				bonus = 6;
 			}
-			GameVars.Efficiency += buga;
-			GameVars.txt_award = "效能 +" + buga;
+			GameVars.Efficiency += bonus;
+			GameVars.txt_award = "效能 +" + bonus;
 		}
 		r = UnityEngine.Random.Range(0, 2);
 		if(r == 0){
-			ababa = UnityEngine.Random.Range(1, 3);
-			GameVars.Traceability += ababa;
-			GameVars.txt_NOTaward = "追踪能力 +" + ababa;
+			penalty = UnityEngine.Random.Range(1, 3);
+			GameVars.Traceability += penalty;
+			GameVars.txt_NOTaward = "追踪能力 +" + penalty;
 		}else{
-			ababa = UnityEngine.Random.Range(1, 3);
-			GameVars.Detectability += ababa;
-			GameVars.txt_NOTaward = "检查能力 +" + ababa;
+			penalty = UnityEngine.Random.Range(1, 3);
+			GameVars.Detectability += penalty;
+			GameVars.txt_NOTaward = "检查能力 +" + penalty;
 		}
 	}
 	

@@ -10,7 +10,7 @@ public class GameVars : MonoBehaviour
 	[NonSerialized]
 	public static bool win = false;
 	[NonSerialized]
-	public static int skuzu = 0;
+	public static int ipmessage_on = 0;
 	[NonSerialized]
 	public static int newsdontopen = 0;
 	[NonSerialized]
@@ -116,7 +116,7 @@ public class GameVars : MonoBehaviour
 	[NonSerialized]
 	public static double sum1;
 	[NonSerialized]
-	public static int fafalica;
+	public static int hacksound_on;
 	[NonSerialized]
 	public static int infectedall;
 	[NonSerialized]

@@ -14,7 +14,7 @@ public class HackingSound : MonoBehaviour {
 			}
 			banana = 1;
 			GetComponent<AudioSource>().volume = 1;
-			GameVars.fafalica = 1;
+			GameVars.hacksound_on = 1;
 		}
 		else{
 			if(playhack == 0){
@@ -34,7 +34,7 @@ public class HackingSound : MonoBehaviour {
 			GetComponent<AudioSource>().Stop();
 			banana = 0;
 			CancelInvoke("lowersound");
-			GameVars.fafalica = 0;
+			GameVars.hacksound_on = 0;
 		}
 	}
 }

@@ -350,15 +350,15 @@ public class InfectionGame : MonoBehaviour
     [System.NonSerialized]
     public static int WorldButtonOffsetX;
     [System.NonSerialized]
-    public static int PanelOffsetWorldY = 0;
+    public static int WorldButtonOffsetY = 0;
     [System.NonSerialized]
-    public static int PanelOffsetNewsX = 40;
+    public static int NewsButtonOffsetX = 40;
     [System.NonSerialized]
     public static int hit;
     [System.NonSerialized]
     public static int omg;
     [System.NonSerialized]
-    public static int PanelOffsetNewsY = -40;
+    public static int NewsButtonOffsetY = -40;
     [System.NonSerialized]
     public static int DisplayButtonWidth = 60;
     [System.NonSerialized]
@@ -414,7 +414,7 @@ public class InfectionGame : MonoBehaviour
     public virtual void Start () {
         InvokeRepeating ("fbi", 2f, 75f);
         InvokeRepeating ("changeip", 2f, 35f);
-        GameVars.fafalica = 0;
+        GameVars.hacksound_on = 0;
         HackingSound.playhack = 0;
         perkerino.fontSize = (int)((float)Screen.width * 0.025f);
         perkerino1.fontSize = (int)((float)Screen.width * 0.025f);
@@ -464,9 +464,9 @@ public class InfectionGame : MonoBehaviour
             DisplayButtonOffsetX = 0;
             DisplayButtonOffsetY = 0;
             WorldButtonOffsetX = 0;
-            PanelOffsetWorldY = 0;
-            PanelOffsetNewsX = 0;
-            PanelOffsetNewsY = 0;
+            WorldButtonOffsetY = 0;
+            NewsButtonOffsetX = 0;
+            NewsButtonOffsetY = 0;
             DisplayButtonWidth = (int)((float)Screen.width * 0.08f);
             DisplayButtonHeight = (int)((float)Screen.height * 0.12f);
             NewsButtonWidth = (int)((float)Screen.width * 0.08f);
@@ -488,10 +488,10 @@ public class InfectionGame : MonoBehaviour
             MoneyLossActive = 0;
             CancelInvoke ("losemoney");
         }
-        if (cpufan.lol < 100) {
+        if (cpufan.temperature < 100) {
             losingeff = 0;
         }
-        if (cpufan.lol > 100) {
+        if (cpufan.temperature > 100) {
             losingeff = 1;
             if (EffLossActive == 0) {
                 InvokeRepeating ("loseeff", 0f, 2f);
@@ -502,7 +502,7 @@ public class InfectionGame : MonoBehaviour
             EffLossActive = 0;
             CancelInvoke ("loseeff");
         }
-        if (GameVars.skuzu == 0) {
+        if (GameVars.ipmessage_on == 0) {
             if (lolus == 0 && GameVars.money > 1000) {
                 resize = 0;
                 resizex = 0;
@@ -720,7 +720,7 @@ public class InfectionGame : MonoBehaviour
             ip.tekstbar = "你的CPU使用率到达100时你将每秒失去5$。去硬件界面尽快降低它。";
             newspause ();
         }
-        if (cpufan.lol >= 150) {
+        if (cpufan.temperature >= 150) {
             hit = 1;
             NewsMessagePending = 0;
             resize = (int)((float)Screen.width * 0.19f);
@@ -798,9 +798,9 @@ public class InfectionGame : MonoBehaviour
         pisava8.fontSize = (int)((float)Screen.width * .018f);
         pisava9.fontSize = (int)((float)Screen.width * .018f);
         pisava2.fontSize = (int)((float)Screen.width * .018f);
-        int temperatureLow = cpufan.lol;
-        int temperatureMid = cpufan.lol;
-        int temperatureHigh = cpufan.lol;
+        int temperatureLow = cpufan.temperature;
+        int temperatureMid = cpufan.temperature;
+        int temperatureHigh = cpufan.temperature;
         if (GameVars.slikaworldd == 0) {
             GUI.DrawTexture (new Rect ((float)0, Screen.height - (float)Screen.height * .12f, (float)Screen.width, (float)Screen.height * 2), bar, ScaleMode.StretchToFill, true, 10.0f);
             GUI.DrawTexture (new Rect ((float)Screen.width * .02f, Screen.height - (float)Screen.height * .095f, (float)Screen.width * .05f, (float)Screen.height * .085f), money, ScaleMode.StretchToFill, true, 10.0f);
@@ -828,18 +828,18 @@ public class InfectionGame : MonoBehaviour
             if (cpufan.usage < 0) {
                 GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, (float)Screen.width * .6f, (float)Screen.height * .1f), "0" + " %", pisava7);
             }
-            if (cpufan.lol <= 0) {
+            if (cpufan.temperature <= 0) {
                 GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "Ice°", pisava7);
             }
-            if (cpufan.lol > 0 && cpufan.lol <= 40) {
+            if (cpufan.temperature > 0 && cpufan.temperature <= 40) {
                 GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + temperatureLow + "C°", pisava7);
             }
             else 
-            if (cpufan.lol >= 41 && cpufan.lol <= 80) {
+            if (cpufan.temperature >= 41 && cpufan.temperature <= 80) {
                 GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + temperatureMid + "C°", pisava8);
             }
             else 
-            if (cpufan.lol >= 81) {
+            if (cpufan.temperature >= 81) {
                 GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + temperatureHigh + "C°", pisava9);
             }
         }
@@ -978,7 +978,7 @@ public class InfectionGame : MonoBehaviour
         }
         if (GameVars.slikaworldd == 0 && !infoscreen) {
             if (GameVars.changingbuttonnews == 0) {
-                if (GUI.Button (new Rect (Screen.width * .70f - PanelOffsetNewsX, Screen.height - (float)Screen.height * .121f + PanelOffsetNewsY, (float)NewsButtonWidth, (float)NewsButtonHeight), news)) {
+                if (GUI.Button (new Rect (Screen.width * .70f - NewsButtonOffsetX, Screen.height - (float)Screen.height * .121f + NewsButtonOffsetY, (float)NewsButtonWidth, (float)NewsButtonHeight), news)) {
                     playedclick = false;
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);
@@ -999,7 +999,7 @@ public class InfectionGame : MonoBehaviour
             }
             else 
             if (GameVars.changingbuttonnews == 1) {
-                if (GUI.Button (new Rect (Screen.width * .70f - PanelOffsetNewsX, Screen.height - (float)Screen.height * .121f + PanelOffsetNewsY, (float)NewsButtonWidth, (float)NewsButtonHeight), newsblue)) {
+                if (GUI.Button (new Rect (Screen.width * .70f - NewsButtonOffsetX, Screen.height - (float)Screen.height * .121f + NewsButtonOffsetY, (float)NewsButtonWidth, (float)NewsButtonHeight), newsblue)) {
                     playedclick = false;
                     StartCoroutine (ReopenNewsDelay ());
                     if (!playedclick) {
@@ -1015,7 +1015,7 @@ public class InfectionGame : MonoBehaviour
                 }
             }
             if (GameVars.changingbuttonworld == 0) {
-                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - (float)Screen.height * .121f + PanelOffsetWorldY, (float)WorldButtonWidth, (float)WorldButtonHeight), world)) {
+                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - (float)Screen.height * .121f + WorldButtonOffsetY, (float)WorldButtonWidth, (float)WorldButtonHeight), world)) {
                     playedclick = false;
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);
@@ -1035,7 +1035,7 @@ public class InfectionGame : MonoBehaviour
             }
             else 
             if (GameVars.changingbuttonworld == 1) {
-                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - (float)Screen.height * .121f + PanelOffsetWorldY, (float)WorldButtonWidth, (float)WorldButtonHeight), worldblue)) {
+                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - (float)Screen.height * .121f + WorldButtonOffsetY, (float)WorldButtonWidth, (float)WorldButtonHeight), worldblue)) {
                     playedclick = false;
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);

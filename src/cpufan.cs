@@ -7,7 +7,7 @@ public class cpufan : MonoBehaviour {
 	public static int b;
 	public int test;
 	public Texture display;
-	public static int lol  = GameVars.temp;
+	public static int temperature  = GameVars.temp;
 	public static int usage;
 	public double racunminus;
 	void	Start (){
@@ -22,6 +22,6 @@ public class cpufan : MonoBehaviour {
 			GameVars.racunplus = GameVars.Num_Infected / GameVars.a - b;
 		}
 		usage = (int)(GameVars.Spreadability * 2.3654f - GameVars.moneyreq * 20);
-		lol = (int)(GameVars.Spreadability * 1.43f - GameVars.cooling + GameVars.racunplus - GameVars.moneyreq1 * 20);
+		temperature = (int)(GameVars.Spreadability * 1.43f - GameVars.cooling + GameVars.racunplus - GameVars.moneyreq1 * 20);
 	}
 }

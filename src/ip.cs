@@ -53,7 +53,7 @@ public class ip : MonoBehaviour
 				}
 				else
 				{
-					GameVars.skuzu = 1;
+					GameVars.ipmessage_on = 1;
 					tekstbar = "每30s可以修改一次ip";
 					InfectionGame.hit = 1;
 					InfectionGame.omg = 0;
@@ -66,7 +66,7 @@ public class ip : MonoBehaviour
 			button1.fontSize = (int)(Screen.height * 0.04f);
 			if (GUI.Button(new Rect(0, 0, Screen.width * 0.12f, Screen.height * 0.07f), "改变ip", button1))
 			{
-				GameVars.skuzu = 1;
+				GameVars.ipmessage_on = 1;
 				tekstbar = "为改变IP你需要额外购买动态网协";
 				InfectionGame.hit = 1;
 				InfectionGame.omg = 0;
@@ -78,7 +78,7 @@ public class ip : MonoBehaviour
 	public virtual IEnumerator bu ()
 	{
 		yield return new WaitForSeconds(7);
-		GameVars.skuzu = 0;
+		GameVars.ipmessage_on = 0;
 		InfectionGame.hit = 0;
 		InfectionGame.omg = 1;
 		tekstbar = string.Empty;

@@ -47,7 +47,7 @@ public class WorldTests
 		Assert.True(Game.ShowsPart("欢迎来到家教部门"));
 		Game.Click("继续");
 		Assert.Equal(100, InfectionGame.NewsButtonWidth);
-		Assert.Equal(40, InfectionGame.PanelOffsetNewsX);
+		Assert.Equal(40, InfectionGame.NewsButtonOffsetX);
 		Game.Click("继续");
 		Assert.Equal(100, InfectionGame.WorldButtonWidth);
 		Assert.True(Game.ShowsPart("点击第二个图标信息"));
@@ -69,7 +69,7 @@ public class WorldTests
 		Assert.True(Game.Shows("温度：") && Game.Shows("用法") && Game.Shows("0%"));
 		GameVars.Spreadability = 40;
 		Game.Frames(100);
-		Assert.True(Game.Shows(cpufan.usage + "%") && Game.Shows(cpufan.lol + "C°"));
+		Assert.True(Game.Shows(cpufan.usage + "%") && Game.Shows(cpufan.temperature + "C°"));
 		Assert.True(GameVars.fbi > 0);
 		Assert.True(Game.Shows(GameVars.fbi + "%"));
 	}
@@ -212,7 +212,7 @@ public class WorldTests
 		Game.Frames(130);
 		Assert.True(GameVars.Efficiency < 50);
 		Game.Click("+");
-		Assert.True(cpufan.lol < 100);
+		Assert.True(cpufan.temperature < 100);
 		float efficiency = GameVars.Efficiency;
 		Game.Frames(130);
 		Assert.Equal(efficiency, GameVars.Efficiency);
