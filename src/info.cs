@@ -45,12 +45,12 @@ public class info : UnityEngine.MonoBehaviour
         bool isOpen = true;
         if (GameVars.slikaworld == 1)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect(((float)0), ((float)0), ((float)UnityEngine.Screen.width), ((float)UnityEngine.Screen.height)), string.Empty, this.backg);
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty, this.backg);
             UnityEngine.GUI.Box(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.06f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), string.Empty, this.transGreen);
             UnityEngine.GUI.Box(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.51f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), string.Empty, this.transGreen);
             this.back2.wrapMode = UnityEngine.TextureWrapMode.Repeat;
-            UnityEngine.GUI.DrawTextureWithTexCoords(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.06f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.1f), this.back2, new UnityEngine.Rect(((float)0), ((float)0), (float)UnityEngine.Screen.width * 0.6f / ((float)this.back2.width), (float)UnityEngine.Screen.height * 0.15f / ((float)this.back2.height)));
-            UnityEngine.GUI.DrawTextureWithTexCoords(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.51f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.1f), this.back2, new UnityEngine.Rect(((float)0), ((float)0), (float)UnityEngine.Screen.width * 0.6f / ((float)this.back2.width), (float)UnityEngine.Screen.height * 0.15f / ((float)this.back2.height)));
+            UnityEngine.GUI.DrawTextureWithTexCoords(new UnityEngine.Rect(UnityEngine.Screen.width * 0.06f, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.43f, UnityEngine.Screen.height * 0.1f), this.back2, new UnityEngine.Rect(0, 0, UnityEngine.Screen.width * 0.6f / this.back2.width, UnityEngine.Screen.height * 0.15f / this.back2.height));
+            UnityEngine.GUI.DrawTextureWithTexCoords(new UnityEngine.Rect(UnityEngine.Screen.width * 0.51f, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.43f, UnityEngine.Screen.height * 0.1f), this.back2, new UnityEngine.Rect(0, 0, UnityEngine.Screen.width * 0.6f / this.back2.width, UnityEngine.Screen.height * 0.15f / this.back2.height));
             this.font.fontSize = (int)((float)UnityEngine.Screen.height * 0.1f);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.07f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "你的恶意软件", this.font);
             UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.52f, (float)UnityEngine.Screen.height * 0.1f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "统计", this.font);
@@ -128,7 +128,7 @@ public class info : UnityEngine.MonoBehaviour
                 }
                 if (this.info_screen == isOpen)
                 {
-                    UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float)0), ((float)0), ((float)UnityEngine.Screen.width), ((float)UnityEngine.Screen.height)), this.inf_b1, UnityEngine.ScaleMode.StretchToFill, true, 10f);
+                    UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), this.inf_b1, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.02f, (float)UnityEngine.Screen.height * 0.04f, (float)UnityEngine.Screen.width * 0.96f, (float)UnityEngine.Screen.height * 0.92f), this.inf_b2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                     this.inf_font.fontSize = (int)((float)UnityEngine.Screen.width * 0.035f);
                     UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.07f, (float)UnityEngine.Screen.height * 0.175f, (float)UnityEngine.Screen.width * 0.85f, (float)UnityEngine.Screen.height), this.inf_txt, this.inf_font);
