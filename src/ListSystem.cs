@@ -79,7 +79,6 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool isTrue = true;
 		UnityEngine.GUI.skin = customSkin;
 		scrollPos = _y;
 		if (GameVars.slikanews == 1)
@@ -87,8 +86,8 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			GameVars.newsdontopen = 1;
 			pisava.fontSize = (int)(Screen.height * 0.1f);
 			UnityEngine.GUI.Box(new UnityEngine.Rect(0f, -50f, Screen.width, Screen.height), string.Empty, back);
-			UnityEngine.GUI.Box(new UnityEngine.Rect((float)Screen.width * 0.18f, 0f, (float)Screen.width * 0.63f, (float)((float)Screen.height * 1.0)), string.Empty, list_bg);
-			overflow = (((float)Screen.height * 0.13f + (float)(UnityScript.Lang.Extensions.get_length(GameVars.news) * 50) + 10f <= (float)Screen.height - 50f) ? false : true);
+			UnityEngine.GUI.Box(new UnityEngine.Rect((float)Screen.width * 0.18f, 0f, (float)Screen.width * 0.63f, Screen.height), string.Empty, list_bg);
+			overflow = (((float)Screen.height * 0.13f + UnityScript.Lang.Extensions.get_length(GameVars.news) * 50 + 10f <= (float)Screen.height - 50f) ? false : true);
 			buttoni.fontSize = (int)((float)Screen.height * 0.07f);
 			buttoni2.fontSize = (int)((float)Screen.height * 0.07f);
 			for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.news); i++)
@@ -119,7 +118,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)Screen.width * 0.18f, 0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.13f), news_icon, UnityEngine.ScaleMode.StretchToFill, true, 10f);
 			UnityEngine.GUI.Label(new UnityEngine.Rect((float)Screen.width * 0.4f, (float)Screen.height * 0.02f, (float)Screen.width * 0.2f, (float)Screen.height * 0.3f), "新闻列表", pisava);
 		}
-		if (news_box == isTrue)
+		if (news_box)
 		{
 			pisava2.fontSize = (int)((float)Screen.height * 0.06f);
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), news_boxB, UnityEngine.ScaleMode.StretchToFill, true, 10f);
@@ -130,11 +129,11 @@ public class ListSystem : UnityEngine.MonoBehaviour
 				news_box = false;
 			}
 		}
-		if (results == isTrue)
+		if (results)
 		{
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), news_boxB, UnityEngine.ScaleMode.StretchToFill, true, 10f);
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)Screen.width * 0.16f, (float)Screen.height * 0.17f, (float)Screen.width * 0.68f, (float)Screen.height * 0.66f), news_boxB2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-			if (need_rands == isTrue)
+			if (need_rands)
 			{
 				rands = UnityEngine.Random.Range(1, 100);
 			}
@@ -158,7 +157,6 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void fbi_news()
 	{
-		bool isTrue = true;
 		if (!PlayerPrefsX.GetBool("fbi_news_0_bol") && GameVars.Traceability >= 30)
 		{
 			resize_builtin_array_news();
@@ -209,7 +207,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_4_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("fbi_news_4_bol") == isTrue && GameVars.Traceability < 80)
+		else if (PlayerPrefsX.GetBool("fbi_news_4_bol") && GameVars.Traceability < 80)
 		{
 			PlayerPrefsX.SetBool("fbi_news_4_bol", false);
 		}
@@ -223,7 +221,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			add_unread_news();
 			PlayerPrefsX.SetBool("fbi_news_5_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("fbi_news_5_bol") == isTrue && GameVars.Traceability < 90)
+		else if (PlayerPrefsX.GetBool("fbi_news_5_bol") && GameVars.Traceability < 90)
 		{
 			PlayerPrefsX.SetBool("fbi_news_5_bol", false);
 		}
@@ -231,7 +229,6 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void spread_detect_rate_news_add()
 	{
-		bool isTrue = true;
 		if (!PlayerPrefsX.GetBool("rate_0_bol") && GameVars.Detectability == GameVars.Spreadability)
 		{
 			resize_builtin_array_news();
@@ -242,7 +239,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			PlayerPrefsX.SetBool("rate_0_bol", true);
 			add_unread_news();
 		}
-		else if (PlayerPrefsX.GetBool("rate_0_bol") == isTrue && GameVars.Detectability < GameVars.Spreadability)
+		else if (PlayerPrefsX.GetBool("rate_0_bol") && GameVars.Detectability < GameVars.Spreadability)
 		{
 			PlayerPrefsX.SetBool("rate_0_bol", false);
 		}
@@ -256,7 +253,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			add_unread_news();
 			PlayerPrefsX.SetBool("rate_1_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("rate_1_bol") == isTrue && GameVars.Detectability <= GameVars.Spreadability)
+		else if (PlayerPrefsX.GetBool("rate_1_bol") && GameVars.Detectability <= GameVars.Spreadability)
 		{
 			PlayerPrefsX.SetBool("rate_1_bol", false);
 		}
@@ -264,7 +261,6 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void misc_news_add()
 	{
-		bool isTrue = true;
 		if (UnityEngine.PlayerPrefs.GetString("new_continent") != GameVars.kontinent)
 		{
 			resize_builtin_array_news();
@@ -285,7 +281,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			add_unread_news();
 			PlayerPrefsX.SetBool("hardware_0_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("hardware_0_bol") == isTrue && InfectionGame.losingmoney == 0)
+		else if (PlayerPrefsX.GetBool("hardware_0_bol") && InfectionGame.losingmoney == 0)
 		{
 			PlayerPrefsX.SetBool("hardware_0_bol", false);
 		}
@@ -293,7 +289,6 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void money_news_add()
 	{
-		bool isTrue = true;
 		if (!PlayerPrefsX.GetBool("money_0_bol") && GameVars.money >= 500)
 		{
 			resize_builtin_array_news();
@@ -344,7 +339,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			add_unread_news();
 			PlayerPrefsX.SetBool("money_4_bol", true);
 		}
-		else if (PlayerPrefsX.GetBool("money_4_bol") == isTrue && GameVars.money < 10000)
+		else if (PlayerPrefsX.GetBool("money_4_bol") && GameVars.money < 10000)
 		{
 			PlayerPrefsX.SetBool("money_4_bol", false);
 		}
@@ -419,12 +414,12 @@ public class ListSystem : UnityEngine.MonoBehaviour
 		UnityScript.Lang.Array newsList = new UnityScript.Lang.Array((System.Collections.IEnumerable)GameVars.news);
 		UnityScript.Lang.Array titleList = new UnityScript.Lang.Array((System.Collections.IEnumerable)GameVars.news_tittle);
 		UnityScript.Lang.Array readList = new UnityScript.Lang.Array((System.Collections.IEnumerable)GameVars.news_red);
-		newsList.unshift((object)string.Empty, new object[0]);
-		titleList.unshift((object)string.Empty, new object[0]);
-		readList.unshift((object)0, new object[0]);
-		GameVars.news = (string[])(object)newsList.ToBuiltin(typeof(string));
-		GameVars.news_tittle = (string[])(object)titleList.ToBuiltin(typeof(string));
-		GameVars.news_red = (int[])(object)readList.ToBuiltin(typeof(int));
+		newsList.unshift(string.Empty, new object[0]);
+		titleList.unshift(string.Empty, new object[0]);
+		readList.unshift(0, new object[0]);
+		GameVars.news = (string[])newsList.ToBuiltin(typeof(string));
+		GameVars.news_tittle = (string[])titleList.ToBuiltin(typeof(string));
+		GameVars.news_red = (int[])readList.ToBuiltin(typeof(int));
 		news_selected++;
 	}
 
