@@ -705,7 +705,6 @@ public class InfectionGame : MonoBehaviour
         GameVars.fbi += UnityEngine.Random.Range (1, 7);
     }
     public virtual void OnGUI () {
-        bool gv = true;
         buttoni2.fontSize = (int)((float)Screen.height * 0.07f);
         pisavatekst.fontSize = (int)((float)Screen.width * 0.025f);
         if (GameVars.firstrun == 0) {
@@ -798,9 +797,6 @@ public class InfectionGame : MonoBehaviour
         pisava8.fontSize = (int)((float)Screen.width * .018f);
         pisava9.fontSize = (int)((float)Screen.width * .018f);
         pisava2.fontSize = (int)((float)Screen.width * .018f);
-        int temperatureLow = cpufan.temperature;
-        int temperatureMid = cpufan.temperature;
-        int temperatureHigh = cpufan.temperature;
         if (GameVars.slikaworldd == 0) {
             GUI.DrawTexture (new Rect ((float)0, Screen.height - (float)Screen.height * .12f, (float)Screen.width, (float)Screen.height * 2), bar, ScaleMode.StretchToFill, true, 10.0f);
             GUI.DrawTexture (new Rect ((float)Screen.width * .02f, Screen.height - (float)Screen.height * .095f, (float)Screen.width * .05f, (float)Screen.height * .085f), money, ScaleMode.StretchToFill, true, 10.0f);
@@ -832,15 +828,15 @@ public class InfectionGame : MonoBehaviour
                 GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "Ice°", pisava7);
             }
             if (cpufan.temperature > 0 && cpufan.temperature <= 40) {
-                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + temperatureLow + "C°", pisava7);
+                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.temperature + "C°", pisava7);
             }
             else 
             if (cpufan.temperature >= 41 && cpufan.temperature <= 80) {
-                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + temperatureMid + "C°", pisava8);
+                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.temperature + "C°", pisava8);
             }
             else 
             if (cpufan.temperature >= 81) {
-                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + temperatureHigh + "C°", pisava9);
+                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.temperature + "C°", pisava9);
             }
         }
         GameVars.loadingbar1 = 0;
@@ -950,7 +946,7 @@ public class InfectionGame : MonoBehaviour
         PlayerPrefs.SetInt ("Detectability1", (int)GameVars.Detectability1);
         PlayerPrefs.SetInt ("Efficiency1", (int)GameVars.Efficiency1);
         PlayerPrefs.SetString ("namekont", GameVars.kontinent);
-        if (new_test == gv) {
+        if (new_test) {
             if (GUI.Button (new Rect (Screen.width * .54f, (float)Screen.height / 1.4f, (float)200, (float)50), "<size=40>Cancel</size>")) {
                 new_test = false;
             }
@@ -960,7 +956,7 @@ public class InfectionGame : MonoBehaviour
         GameVars.moneypermin = (int)(GameVars.money / 60);
         GameVars.moneyperinfection = (int)(GameVars.money / (GameVars.Num_Infected + 1));
         GameVars.infectedall = UnityBuiltins.parseInt (GameVars.Num_Infected);
-        if (GameVars.slikanews == 1 || GameVars.slikaworld == 1 || GameVars.slikadisplay == 1 || infoscreen == gv) {
+        if (GameVars.slikanews == 1 || GameVars.slikaworld == 1 || GameVars.slikadisplay == 1 || infoscreen) {
             samerica.active = false;
             af.active = false;
             australia.active = false;
@@ -1084,7 +1080,7 @@ public class InfectionGame : MonoBehaviour
                 }
             }
         }
-        if (new_test == gv) {
+        if (new_test) {
             if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 1.4f, (float)Screen.width * .15f, (float)Screen.height * .01f), "购买", buttoni2)) {
                 new_perk = true;
                 played = false;
@@ -1302,7 +1298,7 @@ public class InfectionGame : MonoBehaviour
                 inf_text = "电脑温度：如果电脑超过150度，你会在每两秒失去一点效率。你可以在硬件界面采购电风扇来为电脑降温。\n CPU占用：如果CPU的占用超过100，你会每秒失去5$。你可以在硬件界面采购CPU来降低CPU占用。\n FBI:FBI每分每秒都在接近你，你可以频繁更换地址来躲避他们的搜索。点击左上角的更改IP来切换地址。每半分钟你只能更改一次。注意：当FBI指数到达100，你就完了。";
             }
         }
-        if (infoscreen == gv) {
+        if (infoscreen) {
             GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
             GUI.DrawTexture (new Rect ((float)0, (float)0, Screen.width, Screen.height), inf_b1, ScaleMode.StretchToFill, true, 10.0f);
             GUI.DrawTexture (new Rect (Screen.width * .02f, Screen.height * .04f, Screen.width * .96f, Screen.height * .92f), inf_b2, ScaleMode.StretchToFill, true, 10.0f);
@@ -2057,12 +2053,12 @@ public class InfectionGame : MonoBehaviour
                     }
                     GUI.Label (new Rect ((float)Screen.width * .897f, (float)Screen.height / 2.06f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (5000 * (GameVars.perk11prog + 1)), pisava5);
                 }
-                if (new_test == gv) {
+                if (new_test) {
                     if (GUI.Button (new Rect (Screen.width * .54f, (float)Screen.height / 1.4f, (float)200, (float)50), "<size=40>取消</size>")) {
                         new_test = false;
                     }
                 }
-                if (new_test == gv) {
+                if (new_test) {
                     if (!played) {
                         GetComponent<AudioSource> ().PlayOneShot (click);
                         played = true;
@@ -2615,7 +2611,7 @@ public class InfectionGame : MonoBehaviour
                 }
             }
         }
-        if (bought == gv) {
+        if (bought) {
             GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
             if (GUI.Button (new Rect (Screen.width * .153f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "购买", buttoni2)) {
                 played = false;
@@ -3243,7 +3239,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     GUI.Label (new Rect ((float)Screen.width * .69f, (float)Screen.height / 1.74f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (2000 * (GameVars.dperk8prog + 1)), pisava5);
                 }
-                if (bought == gv) {
+                if (bought) {
                     if (!played) {
                         GetComponent<AudioSource> ().PlayOneShot (click);
                         played = true;
@@ -3251,7 +3247,7 @@ public class InfectionGame : MonoBehaviour
                     GUI.DrawTexture (new Rect (Screen.width * .15f, Screen.height * .15f, Screen.width * .7f, Screen.height * .7f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
                     GUI.DrawTexture (new Rect (Screen.width * .16f, Screen.height * .17f, Screen.width * .68f, Screen.height * .66f), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
                 }
-                if (bought == gv) {
+                if (bought) {
                     GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
                     if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
                         bought = false;
@@ -3638,7 +3634,7 @@ public class InfectionGame : MonoBehaviour
                 }
             }
         }
-        if (new_perk == gv) {
+        if (new_perk) {
             if (!playedbought) {
                 if (nobuy != 1) {
                     GetComponent<AudioSource> ().PlayOneShot (boughtsound);
@@ -3676,7 +3672,7 @@ public class InfectionGame : MonoBehaviour
         new_test = false;
     }
     public virtual void timeoutt () {
-        rand = UnityBuiltins.parseInt (Functions.Rand (0, GameVars.SAmerica_x.length));
+        rand = Functions.Rand (0, GameVars.SAmerica_x.length);
         random = UnityEngine.Random.Range (0, 5000);
     }
     public virtual IEnumerator HideFlagDelayed () {

@@ -10,32 +10,32 @@ using Boo.Lang.Runtime;
 [Serializable()]
 public class OnClick_Events : MonoBehaviour
 {
-	public bool new_event = new bool();
+	public bool new_event = false;
 
-	public Texture2D news_boxB = (Texture2D)null;
+	public Texture2D news_boxB = null;
 
-	public Texture2D news_boxB2 = (Texture2D)null;
+	public Texture2D news_boxB2 = null;
 
-	public GUIStyle event_font = (GUIStyle)null;
+	public GUIStyle event_font = null;
 
-	public string event_txt = new string(char.MinValue, 0);
+	public string event_txt = string.Empty;
 
-	public int event_selector = new int();
+	public int event_selector = 0;
 
-	public GUIStyle btn_choice = (GUIStyle)null;
+	public GUIStyle btn_choice = null;
 
-	public string state = new string(char.MinValue, 0);
+	public string state = string.Empty;
 
-	private object EndEvent = (Spawn_Events)null;
+	private object EndEvent = null;
 
-	public int rand = new int();
+	public int rand = 0;
 
 	[NonSerialized]
-	public static int expense1 = new int();
+	public static int expense1 = 0;
 
 	public void Start()
 	{
-		event_font.fontSize = (int)((float)UnityEngine.Screen.height * 0.05f);
+		event_font.fontSize = (int)(UnityEngine.Screen.height * 0.05f);
 		EndEvent = (Spawn_Events)this.GetComponent(typeof(Spawn_Events));
 	}
 
@@ -45,7 +45,7 @@ public class OnClick_Events : MonoBehaviour
 		if (changeScene.canMouseDown) {
 			if (!new_event) {
 				new_event = true;
-				event_selector = UnityEngine.Random.Range (0, Extensions.get_length ((System.Array)GameVars.events));
+				event_selector = UnityEngine.Random.Range (0, Extensions.get_length (GameVars.events));
 				event_txt = GameVars.events [event_selector] [0];
 				state = "start";
 			}
@@ -55,7 +55,7 @@ public class OnClick_Events : MonoBehaviour
 
 	public void Update()
 	{
-		if (event_selector == (int)(0) & state != "end")
+		if (event_selector == 0 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -82,7 +82,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(1) & state != "end")
+		else if (event_selector == 1 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -130,14 +130,14 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(2) & state != "end")
+		else if (event_selector == 2 & state != "end")
 		{
 			if (state == "yes")
 			{
 				rand = UnityEngine.Random.Range(1, 100);
 				if (rand <= 50)
 				{
-					int a = (int)((float)(GameVars.money)*0.07f);
+					int a = (int)(GameVars.money * 0.07f);
 					if (a<20)
 					{
 						a = 20;
@@ -163,39 +163,39 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(3) & state != "end")
+		else if (event_selector == 3 & state != "end")
 		{
 			GameVars.Spreadability += 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(4) & state != "end")
+		else if (event_selector == 4 & state != "end")
 		{
 			GameVars.Efficiency += 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(5) & state != "end")
+		else if (event_selector == 5 & state != "end")
 		{
 			GameVars.Detectability -= 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(6) & state != "end")
+		else if (event_selector == 6 & state != "end")
 		{
 			GameVars.Traceability += 2;
 			GameVars.Detectability += 1;
 			GameVars.Spreadability -= 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(7) & state != "end")
+		else if (event_selector == 7 & state != "end")
 		{
 			if (state == "yes")
 			{
 				rand = UnityEngine.Random.Range(1, 100);
-				if (rand < (int)50)
+				if (rand < 50)
 				{
 					event_txt = "你为雇人花了一点钱，不过那家伙的确把事做成了。 \n\n金钱 -200$";
 					GameVars.money -= 200;
 				}
-				else if (rand >= (int)50)
+				else if (rand >= 50)
 				{
 					event_txt = "你为雇人花了一点钱，那家伙也的确把事做成了。不过你怀疑他在你电脑上动了些手脚。 \n\n金钱 -200$\n追踪能力 +7";
 					GameVars.money -= 200;
@@ -224,9 +224,9 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(8) & state != "end")
+		else if (event_selector == 8 & state != "end")
 		{
-			int a = (int)((float)(GameVars.money) * 0.3f);
+			int a = (int)(GameVars.money * 0.3f);
 			if (a < 50 && GameVars.money >= 50)
 			{
 				a = 50;
@@ -259,7 +259,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(9) & state != "end")
+		else if (event_selector == 9 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -287,7 +287,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(10) & state != "end")
+		else if (event_selector == 10 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -316,7 +316,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(11) & state != "end")
+		else if (event_selector == 11 & state != "end")
 		{
 
 			if (state == "yes")
@@ -345,12 +345,12 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(12) & state != "end")
+		else if (event_selector == 12 & state != "end")
 		{
 			GameVars.money += 200;
 			state = "end";
 		}
-		else if (event_selector == (int)(13) & state != "end")
+		else if (event_selector == 13 & state != "end")
 		{
 
 			if (state == "a")
@@ -382,12 +382,12 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(14) & state != "end")
+		else if (event_selector == 14 & state != "end")
 		{
 			GameVars.money -= 200;
 			state = "end";
 		}
-		else if (event_selector == (int)(15) & state != "end")
+		else if (event_selector == 15 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -411,7 +411,7 @@ public class OnClick_Events : MonoBehaviour
 			}
 
 		}
-		else if (event_selector == (int)(16) & state != "end")
+		else if (event_selector == 16 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -453,7 +453,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(17) & state != "end")
+		else if (event_selector == 17 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -477,7 +477,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(18) & state != "end")
+		else if (event_selector == 18 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -500,7 +500,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(19) & state != "end")
+		else if (event_selector == 19 & state != "end")
 		{
 			if (state == "a")
 			{
@@ -532,7 +532,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(20) & state != "end")
+		else if (event_selector == 20 & state != "end")
 		{
 			if (state == "a")
 			{
@@ -572,12 +572,12 @@ public class OnClick_Events : MonoBehaviour
 
 			}
 		}
-		else if (event_selector == (int)(21) & state != "end")
+		else if (event_selector == 21 & state != "end")
 		{
 			GameVars.money -= 370;
 			state = "end";
 		}
-		else if (event_selector == (int)(22) & state != "end")
+		else if (event_selector == 22 & state != "end")
 		{
 			if (state == "a")
 			{
@@ -604,7 +604,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(23) & state != "end")
+		else if (event_selector == 23 & state != "end")
 		{
 
 			if (state == "yes")
@@ -621,37 +621,37 @@ public class OnClick_Events : MonoBehaviour
 			}
 
 		}
-		else if (event_selector == (int)(24) & state != "end")
+		else if (event_selector == 24 & state != "end")
 		{
 			GameVars.money += 500;
 			state = "end";
 		}
-		else if (event_selector == (int)(25) & state != "end")
+		else if (event_selector == 25 & state != "end")
 		{
 			GameVars.Spreadability += 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(26) & state != "end")
+		else if (event_selector == 26 & state != "end")
 		{
 			GameVars.Efficiency += 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(27) & state != "end")
+		else if (event_selector == 27 & state != "end")
 		{
 			GameVars.Detectability -= 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(28) & state != "end")
+		else if (event_selector == 28 & state != "end")
 		{
 			GameVars.Traceability -= 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(29) & state != "end")
+		else if (event_selector == 29 & state != "end")
 		{
 			GameVars.Traceability -= 1;
 			state = "end";
 		}
-		else if (event_selector == (int)(30) & state != "end")
+		else if (event_selector == 30 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -681,7 +681,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(31) & state != "end")
+		else if (event_selector == 31 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -705,7 +705,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(32) & state != "end")
+		else if (event_selector == 32 & state != "end")
 		{
 			if (state == "a")
 			{
@@ -750,12 +750,12 @@ public class OnClick_Events : MonoBehaviour
 
 			}
 		}
-		else if (event_selector == (int)(33) & state != "end")
+		else if (event_selector == 33 & state != "end")
 		{
 			GameVars.money -= 177;
 			state = "end";
 		}
-		else if (event_selector == (int)(34) & state != "end")
+		else if (event_selector == 34 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -784,7 +784,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(35) & state != "end")
+		else if (event_selector == 35 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -802,7 +802,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(36) & state != "end")
+		else if (event_selector == 36 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -830,7 +830,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(37) & state != "end")
+		else if (event_selector == 37 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -891,7 +891,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)38 & state != "end")
+		else if (event_selector == 38 & state != "end")
 		{
 			if (state == "yes")
 			{
@@ -952,7 +952,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector==(int)39 & state !="end")
+		else if (event_selector==39 & state !="end")
 		{
 			if (state == "yes")
 			{
@@ -1013,7 +1013,7 @@ public class OnClick_Events : MonoBehaviour
 				state = "end";
 			}
 		}
-		else if (event_selector == (int)(40) & state != "end")
+		else if (event_selector == 40 & state != "end")
 		{
 			if (state == "a")
 			{
@@ -1056,16 +1056,16 @@ public class OnClick_Events : MonoBehaviour
 	{
 		if (new_event == true)
 		{
-			GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * (float)0.15, (float)UnityEngine.Screen.height * (float)0.15, (float)UnityEngine.Screen.width * (float)0.7, (float)UnityEngine.Screen.height * (float)0.7), (Texture)news_boxB, ScaleMode.StretchToFill, true, (float)10);
-			GUI.DrawTexture(new Rect((float)UnityEngine.Screen.width * (float)0.16, (float)UnityEngine.Screen.height * (float)0.17, (float)UnityEngine.Screen.width * (float)0.68, (float)UnityEngine.Screen.height * (float)0.66), (Texture)news_boxB2, ScaleMode.StretchToFill, true, (float)10);
-			GUI.Label(new Rect((float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.2, (float)UnityEngine.Screen.width * (float)0.6, (float)UnityEngine.Screen.height * (float)0.5), event_txt, event_font);
+			GUI.DrawTexture(new Rect(UnityEngine.Screen.width * 0.15f, UnityEngine.Screen.height * 0.15f, UnityEngine.Screen.width * 0.7f, UnityEngine.Screen.height * 0.7f), news_boxB, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(UnityEngine.Screen.width * 0.16f, UnityEngine.Screen.height * 0.17f, UnityEngine.Screen.width * 0.68f, UnityEngine.Screen.height * 0.66f), news_boxB2, ScaleMode.StretchToFill, true, 10f);
+			GUI.Label(new Rect(UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.2f, UnityEngine.Screen.width * 0.6f, UnityEngine.Screen.height * 0.5f), event_txt, event_font);
 			if (GameVars.events[event_selector][1] == "1" && state == "start")
 			{
-				if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.18, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "不", btn_choice))
+				if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "不", btn_choice))
 				{
 					state = "no";
 				}
-				if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.62, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "是", btn_choice))
+				if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.62f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "是", btn_choice))
 				{
 					state = "yes";
 				}
@@ -1073,26 +1073,26 @@ public class OnClick_Events : MonoBehaviour
 			}
 			else if (GameVars.events[event_selector][1] == "2" && state == "start")
 			{
-				if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.18, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "a", btn_choice))
+				if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "a", btn_choice))
 				{
 					state = "a";
 				}
-				if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.62, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "b", btn_choice))
+				if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.62f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "b", btn_choice))
 				{
 					state = "b";
 				}
 			}
 			else if (GameVars.events[event_selector][1] == "3" && state == "start")
 			{
-				if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.18, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "a", btn_choice))
+				if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "a", btn_choice))
 				{
 					state = "a";
 				}
-				if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.4, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "b", btn_choice))
+				if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.4f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "b", btn_choice))
 				{
 					state = "b";
 				}
-				if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.62, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "c", btn_choice))
+				if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.62f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "c", btn_choice))
 				{
 					state = "c";
 				}
@@ -1101,12 +1101,12 @@ public class OnClick_Events : MonoBehaviour
 			{
 				if (state == "end" || GameVars.events[event_selector][1] == "0")
 				{
-					if (GUI.Button(new Rect((float)UnityEngine.Screen.width * (float)0.18, (float)UnityEngine.Screen.height * (float)0.72, (float)UnityEngine.Screen.width * (float)0.2, (float)UnityEngine.Screen.height * (float)0.08), "返回", btn_choice))
+					if (GUI.Button(new Rect(UnityEngine.Screen.width * 0.18f, UnityEngine.Screen.height * 0.72f, UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.08f), "返回", btn_choice))
 					{
 						state = "end";
 						new_event = false;
 						StartCoroutine(ResetRandomHelp());
-						Spawn_Events.timer2=((float)Spawn_Events.time2despawn + (float)1);
+						Spawn_Events.timer2=Spawn_Events.time2despawn + 1;
 					}
 				}
 			}

@@ -83,7 +83,7 @@ public class Spawn_Events : MonoBehaviour
 
             if (GameVars.kontinent == "南美" && pixel_color == red)
             {
-                rand_location = UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand(0, GameVars.SAmerica_x.length));
+                rand_location = Functions.Rand(0, GameVars.SAmerica_x.length);
                 @event.transform.position = new Vector3(EventSpawnX, EventSpawnY, -0.5f);
                 event_pos_x = EventSpawnX;
                 event_pos_y = EventSpawnY;
@@ -93,7 +93,7 @@ public class Spawn_Events : MonoBehaviour
             {
                 if (GameVars.kontinent == "北美" && (pixel_color == red || pixel_color == green))
                 {
-                    rand_location = UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand(0, GameVars.NAmerica_x.length));
+                    rand_location = Functions.Rand(0, GameVars.NAmerica_x.length);
                     @event.transform.position = new Vector3(EventSpawnX, EventSpawnY, -0.5f);
                     event_pos_x = EventSpawnX;
                     event_pos_y = EventSpawnY;
@@ -103,7 +103,7 @@ public class Spawn_Events : MonoBehaviour
                 {
                     if (GameVars.kontinent == "非洲" && (pixel_color == red || pixel_color == green || pixel_color == blue))
                     {
-                        rand_location = UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand(0, GameVars.Africa_x.length));
+                        rand_location = Functions.Rand(0, GameVars.Africa_x.length);
                         @event.transform.position = new Vector3(EventSpawnX, EventSpawnY, -0.5f);
                         event_pos_x = EventSpawnX;
                         event_pos_y = EventSpawnY;
@@ -117,7 +117,7 @@ public class Spawn_Events : MonoBehaviour
                                 || pixel_color == blue
                                 || pixel_color == yellow))
                         {
-                            rand_location = UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand(0, GameVars.Australia_x.length));
+                            rand_location = Functions.Rand(0, GameVars.Australia_x.length);
                             @event.transform.position = new Vector3(EventSpawnX, EventSpawnY, -0.5f);
                             event_pos_x = EventSpawnX;
                             event_pos_y = EventSpawnY;
@@ -132,7 +132,7 @@ public class Spawn_Events : MonoBehaviour
                                     || pixel_color == yellow
                                     || pixel_color == cyan))
                             {
-                                rand_location = UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand(0, GameVars.AS_x.length));
+                                rand_location = Functions.Rand(0, GameVars.AS_x.length);
                                 @event.transform.position = new Vector3(EventSpawnX, EventSpawnY, -0.5f);
                                 event_pos_x = EventSpawnX;
                                 event_pos_y = EventSpawnY;
@@ -148,7 +148,7 @@ public class Spawn_Events : MonoBehaviour
                                         || pixel_color == cyan
                                         || pixel_color == magenta))
                                 {
-                                    rand_location = UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand(0, GameVars.EU_x.length));
+                                    rand_location = Functions.Rand(0, GameVars.EU_x.length);
                                     @event.transform.position = new Vector3(EventSpawnX, EventSpawnY, -0.5f);
                                     event_pos_x = EventSpawnX;
                                     event_pos_y = EventSpawnY;
@@ -166,7 +166,6 @@ public class Spawn_Events : MonoBehaviour
 
     public virtual void Spawn_moneyz()
     {
-        bool a = true;
 
         if (mon_state == "需要生成")
         {
@@ -205,7 +204,7 @@ public class Spawn_Events : MonoBehaviour
         {
             mon_timer_2 += Time.deltaTime * 1;
 
-            if (mon_timer_2 > mon_time2despawn || moneyz_clicked == a)
+            if (mon_timer_2 > mon_time2despawn || moneyz_clicked)
             {
                 mon_timer_2 = 0;
                 mon_state = "需要生成";

@@ -16,11 +16,10 @@ public class TehEnd : MonoBehaviour
 
 	void OnGUI()
 	{
-		bool a = true;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), greenBox, ScaleMode.StretchToFill, true, 10.0f);
 		GUI.DrawTexture(new Rect(Screen.width * 0.025f, Screen.height * 0.03f, Screen.width * 0.95f, Screen.height * 0.94f), greenerBox, ScaleMode.StretchToFill, true, 10.0f);
 
-		if (GameVars.win == a && flag1 != a)
+		if (GameVars.win && !flag1)
 		{
 			tittle_text = "Congratulations!";
 			end_text = "你感染了一些全球防备最完善的网络和服务器，你已经达成了UL71M473 H4XX0R。\n换句话说你通关了。";
@@ -43,9 +42,9 @@ public class TehEnd : MonoBehaviour
 		GUI.Label(new Rect(Screen.width * 0.15f, Screen.height * 0.35f, Screen.width * 0.7f, Screen.height), end_text, endStyle);
 		if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.85f, Screen.width * 0.2f, Screen.height * 0.1f), btn_txt, btn_style))
 		{
-			if (GameVars.win == a && !flag1)
+			if (GameVars.win && !flag1)
 			{
-				flag1 = a;
+				flag1 = true;
 				btn_txt = "回到主菜单";
 				tittle_text = "游戏主创";
 				end_text = "\nProgramming: Ivan Novak\nPogramming: Marko Horvat\nGraphics: anonymous\n \n\nStudioPR|Demo d.o.o";
