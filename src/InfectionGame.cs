@@ -416,9 +416,9 @@ public class InfectionGame : MonoBehaviour
         InvokeRepeating ("changeip", 2f, 35f);
         GameVars.hacksound_on = 0;
         HackingSound.playhack = 0;
-        perkerino.fontSize = (int)((float)Screen.width * 0.025f);
-        perkerino1.fontSize = (int)((float)Screen.width * 0.025f);
-        perkerino2.fontSize = (int)((float)Screen.width * 0.025f);
+        perkerino.fontSize = (int)(Screen.width * 0.025f);
+        perkerino1.fontSize = (int)(Screen.width * 0.025f);
+        perkerino2.fontSize = (int)(Screen.width * 0.025f);
         if (GameVars.firstrun == 0) {
             if (Char.herostyle == "trojan") {
                 GameVars.Efficiency = 1;
@@ -467,12 +467,12 @@ public class InfectionGame : MonoBehaviour
             WorldButtonOffsetY = 0;
             NewsButtonOffsetX = 0;
             NewsButtonOffsetY = 0;
-            DisplayButtonWidth = (int)((float)Screen.width * 0.08f);
-            DisplayButtonHeight = (int)((float)Screen.height * 0.12f);
-            NewsButtonWidth = (int)((float)Screen.width * 0.08f);
-            NewsButtonHeight = (int)((float)Screen.height * 0.12f);
-            WorldButtonWidth = (int)((float)Screen.width * 0.08f);
-            WorldButtonHeight = (int)((float)Screen.height * 0.12f);
+            DisplayButtonWidth = (int)(Screen.width * 0.08f);
+            DisplayButtonHeight = (int)(Screen.height * 0.12f);
+            NewsButtonWidth = (int)(Screen.width * 0.08f);
+            NewsButtonHeight = (int)(Screen.height * 0.12f);
+            WorldButtonWidth = (int)(Screen.width * 0.08f);
+            WorldButtonHeight = (int)(Screen.height * 0.12f);
         }
         if (cpufan.usage < 100) {
             losingmoney = 0;
@@ -527,8 +527,8 @@ public class InfectionGame : MonoBehaviour
             if (newsIndex == 1) {
                 hit = 1;
                 NewsMessagePending = 0;
-                resize = (int)((float)Screen.width * 0.19f);
-                resizex = (int)((float)Screen.width * 0.13f);
+                resize = (int)(Screen.width * 0.19f);
+                resizex = (int)(Screen.width * 0.13f);
                 resizey = 0;
                 ip.tekstbar = ("你的数据：效能：" + GameVars.Efficiency) + "感染能力" + GameVars.Spreadability + "探测能力" + GameVars.Detectability + "跟踪能力" + GameVars.Traceability;
                 newspause ();
@@ -631,7 +631,7 @@ public class InfectionGame : MonoBehaviour
                 resizey = 0;
                 hit = 1;
                 NewsMessagePending = 0;
-                resizey = (int)((float)Screen.height * 0.1f);
+                resizey = (int)(Screen.height * 0.1f);
                 ip.tekstbar = "想一想如果你入侵了最大的公司之一，你会获得什么。";
                 newspause ();
             }
@@ -639,7 +639,7 @@ public class InfectionGame : MonoBehaviour
             if (newsIndex == 13) {
                 resize = 0;
                 resizex = 0;
-                resizey = (int)((float)Screen.height * 0.1f);
+                resizey = (int)(Screen.height * 0.1f);
                 hit = 1;
                 NewsMessagePending = 0;
                 ip.tekstbar = "忘记一些信息的意义？点击信息页面来观看详情。";
@@ -650,7 +650,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.fbi > 40) {
                     resize = 0;
                     resizex = 0;
-                    resizey = (int)((float)Screen.height * 0.1f);
+                    resizey = (int)(Screen.height * 0.1f);
                     hit = 1;
                     NewsMessagePending = 0;
                     ip.tekstbar = "当你FBI指数到达100你就输了！更改IP来降低。";
@@ -662,7 +662,7 @@ public class InfectionGame : MonoBehaviour
                 resize = 0;
                 resizex = 0;
                 resizey = 0;
-                resizey = (int)((float)Screen.height * 0.1f);
+                resizey = (int)(Screen.height * 0.1f);
                 hit = 1;
                 NewsMessagePending = 0;
                 ip.tekstbar = "巫师从不迟到，也从不遭到。他永远能选中最好的时间。";
@@ -705,55 +705,55 @@ public class InfectionGame : MonoBehaviour
         GameVars.fbi += UnityEngine.Random.Range (1, 7);
     }
     public virtual void OnGUI () {
-        buttoni2.fontSize = (int)((float)Screen.height * 0.07f);
-        pisavatekst.fontSize = (int)((float)Screen.width * 0.025f);
+        buttoni2.fontSize = (int)(Screen.height * 0.07f);
+        pisavatekst.fontSize = (int)(Screen.width * 0.025f);
         if (GameVars.firstrun == 0) {
             GameVars.coin = 5;
         }
         if (cpufan.usage >= 100) {
             hit = 1;
             NewsMessagePending = 0;
-            resize = (int)((float)Screen.width * 0.19f);
-            resizex = (int)((float)Screen.width * 0.13f);
-            resizey = (int)((float)Screen.height * 0.1f);
+            resize = (int)(Screen.width * 0.19f);
+            resizex = (int)(Screen.width * 0.13f);
+            resizey = (int)(Screen.height * 0.1f);
             ip.tekstbar = "你的CPU使用率到达100时你将每秒失去5$。去硬件界面尽快降低它。";
             newspause ();
         }
         if (cpufan.temperature >= 150) {
             hit = 1;
             NewsMessagePending = 0;
-            resize = (int)((float)Screen.width * 0.19f);
-            resizex = (int)((float)Screen.width * 0.13f);
-            resizey = (int)((float)Screen.height * 0.1f);
+            resize = (int)(Screen.width * 0.19f);
+            resizex = (int)(Screen.width * 0.13f);
+            resizey = (int)(Screen.height * 0.1f);
             ip.tekstbar = "你的CPU超过150度了。你会每秒丢失1点效能。快添置风扇！";
             newspause ();
         }
         if (GameVars.slikadisplay == 1) {
             GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
-            GUI.DrawTexture (new Rect ((float)0, (float)0, (float)Screen.width, ((float)Screen.height - 50)), perksback, ScaleMode.StretchToFill, true, 10.0f);
+            GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height - 50), perksback, ScaleMode.StretchToFill, true, 10.0f);
             if (krava == 1) {
-                if (GUI.Button (new Rect ((float)Screen.width * .04f, Screen.height * 0, (float)Screen.width * .25f, (float)Screen.height * .1f), "攻击", perkerino)) {
-                    perkerino.fontSize = (int)((float)Screen.width * .035f);
-                    perkerino1.fontSize = (int)((float)Screen.width * 0.025f);
-                    perkerino2.fontSize = (int)((float)Screen.width * 0.025f);
+                if (GUI.Button (new Rect (Screen.width * .04f, Screen.height * 0, Screen.width * .25f, Screen.height * .1f), "攻击", perkerino)) {
+                    perkerino.fontSize = (int)(Screen.width * .035f);
+                    perkerino1.fontSize = (int)(Screen.width * 0.025f);
+                    perkerino2.fontSize = (int)(Screen.width * 0.025f);
                     GameVars.offensive = 1;
                     GameVars.defensive = 0;
                     GameVars.hardware = 0;
                     new_test = false;
                 }
-                if (GUI.Button (new Rect ((float)Screen.width * 0.36f, Screen.height * 0, (float)Screen.width * .25f, (float)Screen.height * .1f), "防御", perkerino1)) {
-                    perkerino1.fontSize = (int)((float)Screen.width * 0.035f);
-                    perkerino.fontSize = (int)((float)Screen.width * 0.025f);
-                    perkerino2.fontSize = (int)((float)Screen.width * 0.025f);
+                if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0, Screen.width * .25f, Screen.height * .1f), "防御", perkerino1)) {
+                    perkerino1.fontSize = (int)(Screen.width * 0.035f);
+                    perkerino.fontSize = (int)(Screen.width * 0.025f);
+                    perkerino2.fontSize = (int)(Screen.width * 0.025f);
                     GameVars.defensive = 1;
                     GameVars.offensive = 0;
                     GameVars.hardware = 0;
                     new_test = false;
                 }
-                if (GUI.Button (new Rect ((float)Screen.width * 0.67f, Screen.height * 0, (float)Screen.width * .25f, (float)Screen.height * .1f), "硬件", perkerino2)) {
-                    perkerino2.fontSize = (int)((float)Screen.width * .035f);
-                    perkerino.fontSize = (int)((float)Screen.width * 0.025f);
-                    perkerino1.fontSize = (int)((float)Screen.width * 0.025f);
+                if (GUI.Button (new Rect (Screen.width * 0.67f, Screen.height * 0, Screen.width * .25f, Screen.height * .1f), "硬件", perkerino2)) {
+                    perkerino2.fontSize = (int)(Screen.width * .035f);
+                    perkerino.fontSize = (int)(Screen.width * 0.025f);
+                    perkerino1.fontSize = (int)(Screen.width * 0.025f);
                     GameVars.hardware = 1;
                     GameVars.offensive = 0;
                     GameVars.defensive = 0;
@@ -763,8 +763,8 @@ public class InfectionGame : MonoBehaviour
             GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
         }
         if (GameVars.slikanews == 0 && GameVars.slikaworld == 0 && GameVars.slikadisplay == 0 && NewsMessagePending == 0) {
-            fontic.fontSize = (int)((float)Screen.width * 0.03f);
-            GUI.Label (new Rect ((float)Screen.width * .27f - resizex, (float)Screen.height * (float)0, (float)Screen.width * .55f + resize, (float)Screen.height * .12f + resizey), "" + ip.tekstbar, fontic);
+            fontic.fontSize = (int)(Screen.width * 0.03f);
+            GUI.Label (new Rect (Screen.width * .27f - resizex, Screen.height * 0, Screen.width * .55f + resize, Screen.height * .12f + resizey), "" + ip.tekstbar, fontic);
         }
         if (!(GameVars.Efficiency <= 100)) {
             GameVars.Efficiency = 100;
@@ -779,7 +779,7 @@ public class InfectionGame : MonoBehaviour
             GameVars.Detectability = 100;
         }
         GUI.depth = guiDepth;
-        GUI.backgroundColor = new Color ((float)0, (float)0, (float)0, (float)0);
+        GUI.backgroundColor = new Color (0f, 0f, 0f, 0f);
         if (!(GameVars.Spreadability >= 0)) {
             GameVars.Spreadability = 0;
         }
@@ -793,66 +793,66 @@ public class InfectionGame : MonoBehaviour
             GameVars.Efficiency = 0;
         }
         random++;
-        pisava7.fontSize = (int)((float)Screen.width * .018f);
-        pisava8.fontSize = (int)((float)Screen.width * .018f);
-        pisava9.fontSize = (int)((float)Screen.width * .018f);
-        pisava2.fontSize = (int)((float)Screen.width * .018f);
+        pisava7.fontSize = (int)(Screen.width * .018f);
+        pisava8.fontSize = (int)(Screen.width * .018f);
+        pisava9.fontSize = (int)(Screen.width * .018f);
+        pisava2.fontSize = (int)(Screen.width * .018f);
         if (GameVars.slikaworldd == 0) {
-            GUI.DrawTexture (new Rect ((float)0, Screen.height - (float)Screen.height * .12f, (float)Screen.width, (float)Screen.height * 2), bar, ScaleMode.StretchToFill, true, 10.0f);
-            GUI.DrawTexture (new Rect ((float)Screen.width * .02f, Screen.height - (float)Screen.height * .095f, (float)Screen.width * .05f, (float)Screen.height * .085f), money, ScaleMode.StretchToFill, true, 10.0f);
+            GUI.DrawTexture (new Rect (0, Screen.height - Screen.height * .12f, Screen.width, Screen.height * 2), bar, ScaleMode.StretchToFill, true, 10.0f);
+            GUI.DrawTexture (new Rect (Screen.width * .02f, Screen.height - Screen.height * .095f, Screen.width * .05f, Screen.height * .085f), money, ScaleMode.StretchToFill, true, 10.0f);
         }
         if (GameVars.slikanews == 0 && GameVars.slikadisplay == 0 && GameVars.slikaworld == 0) {
-            GUI.DrawTexture (new Rect (Screen.width * .8958f, Screen.height * .01f, (float)Screen.width * .1f, Screen.height * .15f), bar, ScaleMode.StretchToFill, true, 10.0f);
-            GUI.Label (new Rect (Screen.width * .9f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "温度：", pisava2);
-            GUI.Label (new Rect (Screen.width * .9f, Screen.height * .07f, (float)Screen.width * .6f, (float)Screen.height * .1f), "用法", pisava2);
-            GUI.Label (new Rect (Screen.width * .9f, Screen.height * .12f, (float)Screen.width * .6f, (float)Screen.height * .1f), "FBI:", pisava2);
-            GUI.Label (new Rect (Screen.width * .945f, Screen.height * .12f, (float)Screen.width * .6f, (float)Screen.height * 0.5f), "" + GameVars.fbi + "%", pisava7);
+            GUI.DrawTexture (new Rect (Screen.width * .8958f, Screen.height * .01f, Screen.width * .1f, Screen.height * .15f), bar, ScaleMode.StretchToFill, true, 10.0f);
+            GUI.Label (new Rect (Screen.width * .9f, Screen.height * .02f, Screen.width * .6f, Screen.height * .1f), "温度：", pisava2);
+            GUI.Label (new Rect (Screen.width * .9f, Screen.height * .07f, Screen.width * .6f, Screen.height * .1f), "用法", pisava2);
+            GUI.Label (new Rect (Screen.width * .9f, Screen.height * .12f, Screen.width * .6f, Screen.height * .1f), "FBI:", pisava2);
+            GUI.Label (new Rect (Screen.width * .945f, Screen.height * .12f, Screen.width * .6f, Screen.height * 0.5f), "" + GameVars.fbi + "%", pisava7);
             if (cpufan.usage >= 0) {
                 if (cpufan.usage <= 40) {
-                    GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.usage + "%", pisava7);
+                    GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, Screen.width * .6f, Screen.height * .1f), "" + cpufan.usage + "%", pisava7);
                 }
                 else 
                 if (cpufan.usage >= 41 && cpufan.usage <= 80) {
-                    GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.usage + "%", pisava8);
+                    GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, Screen.width * .6f, Screen.height * .1f), "" + cpufan.usage + "%", pisava8);
                 }
                 else 
                 if (cpufan.usage >= 81) {
-                    GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.usage + "%", pisava9);
+                    GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, Screen.width * .6f, Screen.height * .1f), "" + cpufan.usage + "%", pisava9);
                 }
             }
             else 
             if (cpufan.usage < 0) {
-                GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, (float)Screen.width * .6f, (float)Screen.height * .1f), "0" + " %", pisava7);
+                GUI.Label (new Rect (Screen.width * .96f, Screen.height * .07f, Screen.width * .6f, Screen.height * .1f), "0" + " %", pisava7);
             }
             if (cpufan.temperature <= 0) {
-                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "Ice°", pisava7);
+                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, Screen.width * .6f, Screen.height * .1f), "Ice°", pisava7);
             }
             if (cpufan.temperature > 0 && cpufan.temperature <= 40) {
-                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.temperature + "C°", pisava7);
+                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, Screen.width * .6f, Screen.height * .1f), "" + cpufan.temperature + "C°", pisava7);
             }
             else 
             if (cpufan.temperature >= 41 && cpufan.temperature <= 80) {
-                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.temperature + "C°", pisava8);
+                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, Screen.width * .6f, Screen.height * .1f), "" + cpufan.temperature + "C°", pisava8);
             }
             else 
             if (cpufan.temperature >= 81) {
-                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, (float)Screen.width * .6f, (float)Screen.height * .1f), "" + cpufan.temperature + "C°", pisava9);
+                GUI.Label (new Rect (Screen.width * .95f, Screen.height * .02f, Screen.width * .6f, Screen.height * .1f), "" + cpufan.temperature + "C°", pisava9);
             }
         }
         GameVars.loadingbar1 = 0;
-        font123.fontSize = (int)((float)Screen.width * .02f);
+        font123.fontSize = (int)(Screen.width * .02f);
         if (GameVars.slikaworldd == 0) {
             if (GameVars.mask == 0) {
-                font.fontSize = (int)((float)Screen.height * .04f);
-                GUI.Label (new Rect (Screen.width * .33f, Screen.height * 1 - (float)Screen.height * .073f, (float)Screen.width * .3f, (float)Screen.height * .06f), "IP地址：" + GameVars.ipadress1 + "." + GameVars.ipadress2 + "." + GameVars.ipadress3 + "." + GameVars.ipadress4, font);
+                font.fontSize = (int)(Screen.height * .04f);
+                GUI.Label (new Rect (Screen.width * .33f, Screen.height * 1 - Screen.height * .073f, Screen.width * .3f, Screen.height * .06f), "IP地址：" + GameVars.ipadress1 + "." + GameVars.ipadress2 + "." + GameVars.ipadress3 + "." + GameVars.ipadress4, font);
             }
             else 
             if (GameVars.mask == 1) {
-                font.fontSize = (int)((float)Screen.height * .04f);
-                GUI.Label (new Rect (Screen.width * .33f, Screen.height * 1 - (float)Screen.height * .073f, (float)Screen.width * .3f, (float)Screen.height * .06f), "IP地址：" + info.IP1 + "." + info.IP2 + "." + info.IP3 + "." + info.IP4, font);
+                font.fontSize = (int)(Screen.height * .04f);
+                GUI.Label (new Rect (Screen.width * .33f, Screen.height * 1 - Screen.height * .073f, Screen.width * .3f, Screen.height * .06f), "IP地址：" + info.IP1 + "." + info.IP2 + "." + info.IP3 + "." + info.IP4, font);
             }
-            font123.fontSize = (int)((float)Screen.height * .04f);
-            GUI.Label (new Rect (Screen.width * .083f, Screen.height - (float)Screen.height * .073f, (float)Screen.width * .3f, (float)Screen.height * .06f), "" + GameVars.money + " $", font123);
+            font123.fontSize = (int)(Screen.height * .04f);
+            GUI.Label (new Rect (Screen.width * .083f, Screen.height - Screen.height * .073f, Screen.width * .3f, Screen.height * .06f), "" + GameVars.money + " $", font123);
         }
         pmask = PlayerPrefs.GetInt ("ipmask");
         pantalon = PlayerPrefs.GetInt ("perkupgraded");
@@ -947,13 +947,13 @@ public class InfectionGame : MonoBehaviour
         PlayerPrefs.SetInt ("Efficiency1", (int)GameVars.Efficiency1);
         PlayerPrefs.SetString ("namekont", GameVars.kontinent);
         if (new_test) {
-            if (GUI.Button (new Rect (Screen.width * .54f, (float)Screen.height / 1.4f, (float)200, (float)50), "<size=40>Cancel</size>")) {
+            if (GUI.Button (new Rect (Screen.width * .54f, Screen.height / 1.4f, 200, 50), "<size=40>Cancel</size>")) {
                 new_test = false;
             }
         }
         GameVars.not_infected = (int)(GameVars.pc_total - GameVars.Num_Infected);
         GameVars.infectedpermin = (int)(GameVars.Num_Infected / 60);
-        GameVars.moneypermin = (int)(GameVars.money / 60);
+        GameVars.moneypermin = GameVars.money / 60;
         GameVars.moneyperinfection = (int)(GameVars.money / (GameVars.Num_Infected + 1));
         GameVars.infectedall = UnityBuiltins.parseInt (GameVars.Num_Infected);
         if (GameVars.slikanews == 1 || GameVars.slikaworld == 1 || GameVars.slikadisplay == 1 || infoscreen) {
@@ -974,7 +974,7 @@ public class InfectionGame : MonoBehaviour
         }
         if (GameVars.slikaworldd == 0 && !infoscreen) {
             if (GameVars.changingbuttonnews == 0) {
-                if (GUI.Button (new Rect (Screen.width * .70f - NewsButtonOffsetX, Screen.height - (float)Screen.height * .121f + NewsButtonOffsetY, (float)NewsButtonWidth, (float)NewsButtonHeight), news)) {
+                if (GUI.Button (new Rect (Screen.width * .70f - NewsButtonOffsetX, Screen.height - Screen.height * .121f + NewsButtonOffsetY, NewsButtonWidth, NewsButtonHeight), news)) {
                     playedclick = false;
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);
@@ -995,7 +995,7 @@ public class InfectionGame : MonoBehaviour
             }
             else 
             if (GameVars.changingbuttonnews == 1) {
-                if (GUI.Button (new Rect (Screen.width * .70f - NewsButtonOffsetX, Screen.height - (float)Screen.height * .121f + NewsButtonOffsetY, (float)NewsButtonWidth, (float)NewsButtonHeight), newsblue)) {
+                if (GUI.Button (new Rect (Screen.width * .70f - NewsButtonOffsetX, Screen.height - Screen.height * .121f + NewsButtonOffsetY, NewsButtonWidth, NewsButtonHeight), newsblue)) {
                     playedclick = false;
                     StartCoroutine (ReopenNewsDelay ());
                     if (!playedclick) {
@@ -1011,7 +1011,7 @@ public class InfectionGame : MonoBehaviour
                 }
             }
             if (GameVars.changingbuttonworld == 0) {
-                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - (float)Screen.height * .121f + WorldButtonOffsetY, (float)WorldButtonWidth, (float)WorldButtonHeight), world)) {
+                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - Screen.height * .121f + WorldButtonOffsetY, WorldButtonWidth, WorldButtonHeight), world)) {
                     playedclick = false;
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);
@@ -1031,7 +1031,7 @@ public class InfectionGame : MonoBehaviour
             }
             else 
             if (GameVars.changingbuttonworld == 1) {
-                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - (float)Screen.height * .121f + WorldButtonOffsetY, (float)WorldButtonWidth, (float)WorldButtonHeight), worldblue)) {
+                if (GUI.Button (new Rect (Screen.width * .77f - WorldButtonOffsetX, Screen.height - Screen.height * .121f + WorldButtonOffsetY, WorldButtonWidth, WorldButtonHeight), worldblue)) {
                     playedclick = false;
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);
@@ -1046,7 +1046,7 @@ public class InfectionGame : MonoBehaviour
                 }
             }
             if (GameVars.changingbuttondisplay == 0) {
-                if (GUI.Button (new Rect (Screen.width * .84f - DisplayButtonOffsetX, Screen.height - (float)Screen.height * .121f + DisplayButtonOffsetY, (float)DisplayButtonWidth, (float)DisplayButtonHeight), display)) {
+                if (GUI.Button (new Rect (Screen.width * .84f - DisplayButtonOffsetX, Screen.height - Screen.height * .121f + DisplayButtonOffsetY, DisplayButtonWidth, DisplayButtonHeight), display)) {
                     playedclick = false;
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);
@@ -1066,7 +1066,7 @@ public class InfectionGame : MonoBehaviour
             }
             else 
             if (GameVars.changingbuttondisplay == 1) {
-                if (GUI.Button (new Rect (Screen.width * .84f - DisplayButtonOffsetX, Screen.height - (float)Screen.height * .121f + DisplayButtonOffsetY, (float)DisplayButtonWidth, (float)DisplayButtonHeight), displayblue)) {
+                if (GUI.Button (new Rect (Screen.width * .84f - DisplayButtonOffsetX, Screen.height - Screen.height * .121f + DisplayButtonOffsetY, DisplayButtonWidth, DisplayButtonHeight), displayblue)) {
                     if (!playedclick) {
                         GetComponent<AudioSource> ().PlayOneShot (clickclick);
                         playedclick = true;
@@ -1081,7 +1081,7 @@ public class InfectionGame : MonoBehaviour
             }
         }
         if (new_test) {
-            if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 1.4f, (float)Screen.width * .15f, (float)Screen.height * .01f), "购买", buttoni2)) {
+            if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.4f, Screen.width * .15f, Screen.height * .01f), "购买", buttoni2)) {
                 new_perk = true;
                 played = false;
                 if (GameVars.numberofchar == 1) {
@@ -1300,11 +1300,11 @@ public class InfectionGame : MonoBehaviour
         }
         if (infoscreen) {
             GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
-            GUI.DrawTexture (new Rect ((float)0, (float)0, Screen.width, Screen.height), inf_b1, ScaleMode.StretchToFill, true, 10.0f);
+            GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), inf_b1, ScaleMode.StretchToFill, true, 10.0f);
             GUI.DrawTexture (new Rect (Screen.width * .02f, Screen.height * .04f, Screen.width * .96f, Screen.height * .92f), inf_b2, ScaleMode.StretchToFill, true, 10.0f);
             inf_font.fontSize = (int)(Screen.width * .024f);
             inf_back.fontSize = (int)(Screen.height * 0.09f);
-            GUI.Label (new Rect (Screen.width * .07f, Screen.height * .17f, Screen.width * 0.85f, (float)Screen.height), inf_text, inf_font);
+            GUI.Label (new Rect (Screen.width * .07f, Screen.height * .17f, Screen.width * 0.85f, Screen.height), inf_text, inf_font);
             if (GUI.Button (new Rect (Screen.width * .07f, Screen.height * .85f, Screen.width * .15f, Screen.height * .08f), "back", inf_back)) {
                 infoscreen = false;
             }
@@ -1312,76 +1312,76 @@ public class InfectionGame : MonoBehaviour
         if (GameVars.offensive == 1) {
             if (GameVars.slikadisplay == 1) {
                 playedclick = false;
-                pisava5.fontSize = (int)((float)Screen.height * .043f);
-                GUI.DrawTexture (new Rect (Screen.width * .16f, (float)Screen.height / 5, (float)Screen.width * .22f, (float)Screen.height * .3f), up, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .145f, (float)Screen.height / 1.8f, (float)Screen.width * .25f, (float)Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect ((float)Screen.width * .18f, (float)Screen.height / 1.92f, (float)Screen.width * .195f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .41f, (float)Screen.height / 1.85f, (float)Screen.width * .22f, (float)Screen.height * .3f), up, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .405f, (float)Screen.height / 3.8f, (float)Screen.width * .25f, (float)Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .44f, (float)Screen.height / 1.86f, (float)Screen.width * .2f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .44f, (float)Screen.height / 4.1f, (float)Screen.width * .15f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .44f, (float)Screen.height / 1.28f, (float)Screen.width * .13f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
+                pisava5.fontSize = (int)(Screen.height * .043f);
+                GUI.DrawTexture (new Rect (Screen.width * .16f, (float)Screen.height / 5, Screen.width * .22f, Screen.height * .3f), up, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .145f, Screen.height / 1.8f, Screen.width * .25f, Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .18f, Screen.height / 1.92f, Screen.width * .195f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .41f, Screen.height / 1.85f, Screen.width * .22f, Screen.height * .3f), up, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .405f, Screen.height / 3.8f, Screen.width * .25f, Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .44f, Screen.height / 1.86f, Screen.width * .2f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .44f, Screen.height / 4.1f, Screen.width * .15f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .44f, Screen.height / 1.28f, Screen.width * .13f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
                 if (GameVars.perk1prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk2prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk3prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .5f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk4prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .5f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk5prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .5f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk6prog != 2) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk7prog != 2) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk8prog != 2) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk9prog != 4) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.perk10prog != 4) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
-                if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), perk9)) {
+                if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), perk9)) {
                     if (!nomore9) {
                         stats = 10;
                         new_test = true;
                     }
                 }
-                if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), perk10)) {
+                if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), perk10)) {
                     if (!nomore10) {
                         stats = 11;
                         new_test = true;
                     }
                 }
-                if (GUI.Button (new Rect ((float)Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), perk12)) {
+                if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), perk12)) {
                     if (!nomore11) {
                         stats = 12;
                         new_test = true;
@@ -1390,7 +1390,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk1prog <= 5) {
                     int keyloggerLevel = GameVars.perk1prog;
                     if (keyloggerLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 3.53f, (float)Screen.width * .2f, (float)Screen.height * .2f), kelogger1)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 3.53f, Screen.width * .2f, Screen.height * .2f), kelogger1)) {
                             if (!nomore) {
                                 stats = 1;
                                 new_test = true;
@@ -1399,7 +1399,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (keyloggerLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 3.53f, (float)Screen.width * .2f, (float)Screen.height * .2f), kelogger2)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 3.53f, Screen.width * .2f, Screen.height * .2f), kelogger2)) {
                             if (!nomore) {
                                 stats = 1;
                                 new_test = true;
@@ -1408,7 +1408,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (keyloggerLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 3.53f, (float)Screen.width * .2f, (float)Screen.height * .2f), kelogger3)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 3.53f, Screen.width * .2f, Screen.height * .2f), kelogger3)) {
                             if (!nomore) {
                                 stats = 1;
                                 new_test = true;
@@ -1417,7 +1417,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (keyloggerLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 3.53f, (float)Screen.width * .2f, (float)Screen.height * .2f), kelogger4)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 3.53f, Screen.width * .2f, Screen.height * .2f), kelogger4)) {
                             if (!nomore) {
                                 stats = 1;
                                 new_test = true;
@@ -1426,7 +1426,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (keyloggerLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 3.53f, (float)Screen.width * .2f, (float)Screen.height * .2f), kelogger5)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 3.53f, Screen.width * .2f, Screen.height * .2f), kelogger5)) {
                             if (!nomore) {
                                 stats = 1;
                                 new_test = true;
@@ -1440,7 +1440,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk2prog <= 5) {
                     int socialLevel = GameVars.perk2prog;
                     if (socialLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 1.9f, (float)Screen.width * .2f, (float)Screen.height * .2f), social1)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.9f, Screen.width * .2f, Screen.height * .2f), social1)) {
                             if (!nomore2) {
                                 stats = 2;
                                 new_test = true;
@@ -1449,7 +1449,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (socialLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 1.9f, (float)Screen.width * .2f, (float)Screen.height * .2f), social2)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.9f, Screen.width * .2f, Screen.height * .2f), social2)) {
                             if (!nomore2) {
                                 stats = 2;
                                 new_test = true;
@@ -1458,7 +1458,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (socialLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 1.9f, (float)Screen.width * .2f, (float)Screen.height * .2f), social3)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.9f, Screen.width * .2f, Screen.height * .2f), social3)) {
                             if (!nomore2) {
                                 stats = 2;
                                 new_test = true;
@@ -1467,7 +1467,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (socialLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 1.9f, (float)Screen.width * .2f, (float)Screen.height * .2f), social4)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.9f, Screen.width * .2f, Screen.height * .2f), social4)) {
                             if (!nomore2) {
                                 stats = 2;
                                 new_test = true;
@@ -1476,7 +1476,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (socialLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 1.9f, (float)Screen.width * .2f, (float)Screen.height * .2f), social5)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.9f, Screen.width * .2f, Screen.height * .2f), social5)) {
                             if (!nomore2) {
                                 stats = 2;
                                 new_test = true;
@@ -1490,7 +1490,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk3prog <= 5) {
                     int stealerLevel = GameVars.perk3prog;
                     if (stealerLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), stealer1)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), stealer1)) {
                             if (!nomore3) {
                                 stats = 3;
                                 new_test = true;
@@ -1499,7 +1499,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (stealerLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), stealer2)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), stealer2)) {
                             if (!nomore3) {
                                 stats = 3;
                                 new_test = true;
@@ -1508,7 +1508,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (stealerLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), stealer3)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), stealer3)) {
                             if (!nomore3) {
                                 stats = 3;
                                 new_test = true;
@@ -1517,7 +1517,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (stealerLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), stealer4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), stealer4)) {
                             if (!nomore3) {
                                 stats = 3;
                                 new_test = true;
@@ -1526,7 +1526,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (stealerLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), stealer5)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), stealer5)) {
                             if (!nomore3) {
                                 stats = 3;
                                 new_test = true;
@@ -1540,7 +1540,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk4prog <= 5) {
                     int ipTrackerLevel = GameVars.perk4prog;
                     if (ipTrackerLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), iptracker1)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), iptracker1)) {
                             if (!nomore4) {
                                 stats = 4;
                                 new_test = true;
@@ -1549,7 +1549,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ipTrackerLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), iptracker2)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), iptracker2)) {
                             if (!nomore4) {
                                 stats = 4;
                                 new_test = true;
@@ -1558,7 +1558,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ipTrackerLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), iptracker3)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), iptracker3)) {
                             if (!nomore4) {
                                 stats = 4;
                                 new_test = true;
@@ -1567,7 +1567,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ipTrackerLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), iptracker4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), iptracker4)) {
                             if (!nomore4) {
                                 stats = 4;
                                 new_test = true;
@@ -1576,7 +1576,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ipTrackerLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), iptracker5)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), iptracker5)) {
                             if (!nomore4) {
                                 stats = 4;
                                 new_test = true;
@@ -1590,7 +1590,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk5prog <= 5) {
                     int firewallLevel = GameVars.perk5prog;
                     if (firewallLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), firewall1)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), firewall1)) {
                             if (!nomore5) {
                                 stats = 5;
                                 new_test = true;
@@ -1599,7 +1599,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (firewallLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), firewall2)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), firewall2)) {
                             if (!nomore5) {
                                 stats = 5;
                                 new_test = true;
@@ -1608,7 +1608,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (firewallLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), firewall3)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), firewall3)) {
                             if (!nomore5) {
                                 stats = 5;
                                 new_test = true;
@@ -1617,7 +1617,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (firewallLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), firewall4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), firewall4)) {
                             if (!nomore5) {
                                 stats = 5;
                                 new_test = true;
@@ -1626,7 +1626,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (firewallLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), firewall5)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), firewall5)) {
                             if (!nomore5) {
                                 stats = 5;
                                 new_test = true;
@@ -1640,7 +1640,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk7prog <= 5) {
                     int usbLevel = GameVars.perk7prog;
                     if (usbLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), usb1)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), usb1)) {
                             if (!nomore7) {
                                 stats = 7;
                                 new_test = true;
@@ -1649,7 +1649,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (usbLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), usb2)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), usb2)) {
                             if (!nomore7) {
                                 stats = 7;
                                 new_test = true;
@@ -1658,7 +1658,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (usbLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), usb3)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), usb3)) {
                             if (!nomore7) {
                                 stats = 7;
                                 new_test = true;
@@ -1667,7 +1667,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (usbLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), usb4)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), usb4)) {
                             if (!nomore7) {
                                 stats = 7;
                                 new_test = true;
@@ -1676,7 +1676,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (usbLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), usb5)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), usb5)) {
                             if (!nomore7) {
                                 stats = 7;
                                 new_test = true;
@@ -1690,7 +1690,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk8prog <= 5) {
                     int ratLevel = GameVars.perk8prog;
                     if (ratLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), rat1)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), rat1)) {
                             if (!nomore8) {
                                 stats = 9;
                                 new_test = true;
@@ -1699,7 +1699,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ratLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), rat2)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), rat2)) {
                             if (!nomore8) {
                                 stats = 9;
                                 new_test = true;
@@ -1708,7 +1708,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ratLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), rat3)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), rat3)) {
                             if (!nomore8) {
                                 stats = 9;
                                 new_test = true;
@@ -1717,7 +1717,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ratLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), rat4)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), rat4)) {
                             if (!nomore8) {
                                 stats = 9;
                                 new_test = true;
@@ -1726,7 +1726,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (ratLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), rat5)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), rat5)) {
                             if (!nomore8) {
                                 stats = 9;
                                 new_test = true;
@@ -1740,7 +1740,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk6prog <= 5) {
                     int facebookLevel = GameVars.perk6prog;
                     if (facebookLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), facebook1)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), facebook1)) {
                             if (!nomore6) {
                                 stats = 6;
                                 new_test = true;
@@ -1749,7 +1749,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (facebookLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), facebook2)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), facebook2)) {
                             if (!nomore6) {
                                 stats = 6;
                                 new_test = true;
@@ -1758,7 +1758,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (facebookLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), facebook3)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), facebook3)) {
                             if (!nomore6) {
                                 stats = 6;
                                 new_test = true;
@@ -1767,7 +1767,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (facebookLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), facebook4)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), facebook4)) {
                             if (!nomore6) {
                                 stats = 6;
                                 new_test = true;
@@ -1776,7 +1776,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (facebookLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), facebook5)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), facebook5)) {
                             if (!nomore6) {
                                 stats = 6;
                                 new_test = true;
@@ -1790,7 +1790,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk9prog <= 5) {
                     int skypeLevel = GameVars.perk9prog;
                     if (skypeLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), skype1)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), skype1)) {
                             if (!nomore9) {
                                 stats = 10;
                                 new_test = true;
@@ -1799,7 +1799,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (skypeLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), skype2)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), skype2)) {
                             if (!nomore9) {
                                 stats = 10;
                                 new_test = true;
@@ -1808,7 +1808,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (skypeLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), skype3)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), skype3)) {
                             if (!nomore9) {
                                 stats = 10;
                                 new_test = true;
@@ -1817,7 +1817,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (skypeLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), skype4)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), skype4)) {
                             if (!nomore9) {
                                 stats = 10;
                                 new_test = true;
@@ -1826,7 +1826,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (skypeLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), skype5)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), skype5)) {
                             if (!nomore9) {
                                 stats = 10;
                                 new_test = true;
@@ -1840,7 +1840,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk10prog <= 5) {
                     int autoDownloadLevel = GameVars.perk10prog;
                     if (autoDownloadLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), autodown1)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), autodown1)) {
                             if (!nomore10) {
                                 stats = 11;
                                 new_test = true;
@@ -1849,7 +1849,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (autoDownloadLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), autodown2)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), autodown2)) {
                             if (!nomore10) {
                                 stats = 11;
                                 new_test = true;
@@ -1858,7 +1858,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (autoDownloadLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), autodown3)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), autodown3)) {
                             if (!nomore10) {
                                 stats = 11;
                                 new_test = true;
@@ -1867,7 +1867,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (autoDownloadLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), autodown4)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), autodown4)) {
                             if (!nomore10) {
                                 stats = 11;
                                 new_test = true;
@@ -1876,7 +1876,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (autoDownloadLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), autodown5)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), autodown5)) {
                             if (!nomore10) {
                                 stats = 11;
                                 new_test = true;
@@ -1890,7 +1890,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.perk11prog <= 5) {
                     int cameraLevel = GameVars.perk11prog;
                     if (cameraLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), camera1)) {
+                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), camera1)) {
                             if (!nomore11) {
                                 stats = 12;
                                 new_test = true;
@@ -1899,7 +1899,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cameraLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), camera2)) {
+                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), camera2)) {
                             if (!nomore11) {
                                 stats = 12;
                                 new_test = true;
@@ -1908,7 +1908,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cameraLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), camera3)) {
+                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), camera3)) {
                             if (!nomore11) {
                                 stats = 12;
                                 new_test = true;
@@ -1917,7 +1917,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cameraLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), camera4)) {
+                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), camera4)) {
                             if (!nomore11) {
                                 stats = 12;
                                 new_test = true;
@@ -1926,7 +1926,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cameraLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), camera5)) {
+                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), camera5)) {
                             if (!nomore11) {
                                 stats = 12;
                                 new_test = true;
@@ -1939,122 +1939,122 @@ public class InfectionGame : MonoBehaviour
                     nomore11 = true;
                 }
                 if (GameVars.perk1prog == 0) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .04f, (float)Screen.height / 3.53f, (float)Screen.width * .2f, (float)Screen.height * .2f), peerk)) {
+                    if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 3.53f, Screen.width * .2f, Screen.height * .2f), peerk)) {
                         if (!nomore) {
                             stats = 1;
                             new_test = true;
                         }
                     }
                 }
-                GUI.Label (new Rect ((float)Screen.width * .115f, (float)Screen.height / 2.3f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (70 * (GameVars.perk1prog + 1)), pisava5);
+                GUI.Label (new Rect (Screen.width * .115f, Screen.height / 2.3f, Screen.width * .3f, Screen.height * .3f), "" + (70 * (GameVars.perk1prog + 1)), pisava5);
                 if (GameVars.perk2prog == 0) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .04f, (float)Screen.height / 1.9f, (float)Screen.width * .2f, (float)Screen.height * .2f), perk1)) {
+                    if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.9f, Screen.width * .2f, Screen.height * .2f), perk1)) {
                         if (!nomore2) {
                             stats = 2;
                             new_test = true;
                         }
                     }
                 }
-                GUI.Label (new Rect ((float)Screen.width * .115f, (float)Screen.height / 1.456f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (100 * (GameVars.perk2prog + 1)), pisava5);
+                GUI.Label (new Rect (Screen.width * .115f, Screen.height / 1.456f, Screen.width * .3f, Screen.height * .3f), "" + (100 * (GameVars.perk2prog + 1)), pisava5);
                 if (GameVars.perk1prog == 5) {
                     if (GameVars.perk3prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), perk2)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), perk2)) {
                             if (!nomore3) {
                                 stats = 3;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .369f, (float)Screen.height / 2.772f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (240 * (GameVars.perk3prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .369f, Screen.height / 2.772f, Screen.width * .3f, Screen.height * .3f), "" + (240 * (GameVars.perk3prog + 1)), pisava5);
                 }
                 if (GameVars.perk2prog == 5) {
                     if (GameVars.perk4prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), perk3)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), perk3)) {
                             if (!nomore4) {
                                 stats = 4;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .369f, (float)Screen.height / 1.68f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (270 * (GameVars.perk4prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .369f, Screen.height / 1.68f, Screen.width * .3f, Screen.height * .3f), "" + (270 * (GameVars.perk4prog + 1)), pisava5);
                 }
                 if (GameVars.perk2prog == 5) {
                     if (GameVars.perk5prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), perk4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), perk4)) {
                             if (!nomore5) {
                                 stats = 5;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .369f, (float)Screen.height / 1.22f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (400 * (GameVars.perk5prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .369f, Screen.height / 1.22f, Screen.width * .3f, Screen.height * .3f), "" + (400 * (GameVars.perk5prog + 1)), pisava5);
                 }
                 if (GameVars.perk5prog == 5) {
                     if (GameVars.perk8prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .5f, (float)Screen.height / 1.5f, (float)Screen.width * .2f, (float)Screen.height * .2f), perk6)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 1.5f, Screen.width * .2f, Screen.height * .2f), perk6)) {
                             if (!nomore8) {
                                 stats = 9;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .569f, (float)Screen.height / 1.22f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (1780 * (GameVars.perk8prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .569f, Screen.height / 1.22f, Screen.width * .3f, Screen.height * .3f), "" + (1780 * (GameVars.perk8prog + 1)), pisava5);
                 }
                 if (GameVars.perk3prog == 5) {
                     if (GameVars.perk7prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .5f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), perk7)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), perk7)) {
                             if (!nomore7) {
                                 stats = 7;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .569f, (float)Screen.height / 2.8f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (500 * (GameVars.perk7prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .569f, Screen.height / 2.8f, Screen.width * .3f, Screen.height * .3f), "" + (500 * (GameVars.perk7prog + 1)), pisava5);
                 }
                 if (GameVars.perk4prog == 5) {
                     if (GameVars.perk6prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .5f, (float)Screen.height / 2.3f, (float)Screen.width * .2f, (float)Screen.height * .2f), perk8)) {
+                        if (GUI.Button (new Rect (Screen.width * .5f, Screen.height / 2.3f, Screen.width * .2f, Screen.height * .2f), perk8)) {
                             if (!nomore6) {
                                 stats = 6;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .569f, (float)Screen.height / 1.67f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (500 * (GameVars.perk6prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .569f, Screen.height / 1.67f, Screen.width * .3f, Screen.height * .3f), "" + (500 * (GameVars.perk6prog + 1)), pisava5);
                 }
                 if (GameVars.perk6prog >= 2 && GameVars.perk7prog >= 2 && GameVars.perk8prog >= 2) {
                     if (GameVars.perk9prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 5, (float)Screen.width * .2f, (float)Screen.height * .2f), perk9)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 5, Screen.width * .2f, Screen.height * .2f), perk9)) {
                             if (!nomore9) {
                                 stats = 10;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .767f, (float)Screen.height / 2.8f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (650 * (GameVars.perk9prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .767f, Screen.height / 2.8f, Screen.width * .3f, Screen.height * .3f), "" + (650 * (GameVars.perk9prog + 1)), pisava5);
                     if (GameVars.perk10prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .7f, (float)Screen.height / 2, (float)Screen.width * .2f, (float)Screen.height * .2f), perk10)) {
+                        if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2, Screen.width * .2f, Screen.height * .2f), perk10)) {
                             if (!nomore10) {
                                 stats = 11;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .767f, (float)Screen.height / 1.52f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (750 * (GameVars.perk10prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .767f, Screen.height / 1.52f, Screen.width * .3f, Screen.height * .3f), "" + (750 * (GameVars.perk10prog + 1)), pisava5);
                 }
                 if (GameVars.perk9prog >= 4 && GameVars.perk10prog >= 4) {
                     if (GameVars.perk11prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .83f, (float)Screen.height / 3, (float)Screen.width * .2f, (float)Screen.height * .2f), perk12)) {
+                        if (GUI.Button (new Rect (Screen.width * .83f, (float)Screen.height / 3, Screen.width * .2f, Screen.height * .2f), perk12)) {
                             if (!nomore11) {
                                 stats = 12;
                                 new_test = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .897f, (float)Screen.height / 2.06f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (5000 * (GameVars.perk11prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .897f, Screen.height / 2.06f, Screen.width * .3f, Screen.height * .3f), "" + (5000 * (GameVars.perk11prog + 1)), pisava5);
                 }
                 if (new_test) {
-                    if (GUI.Button (new Rect (Screen.width * .54f, (float)Screen.height / 1.4f, (float)200, (float)50), "<size=40>取消</size>")) {
+                    if (GUI.Button (new Rect (Screen.width * .54f, Screen.height / 1.4f, 200, 50), "<size=40>取消</size>")) {
                         new_test = false;
                     }
                 }
@@ -2363,7 +2363,7 @@ public class InfectionGame : MonoBehaviour
                         }
                     }
                     GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
-                    if (GUI.Button (new Rect (Screen.width * .153f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "购买", buttoni2)) {
+                    if (GUI.Button (new Rect (Screen.width * .153f, Screen.height / 1.28f, Screen.width * .15f, Screen.height * .06f), "购买", buttoni2)) {
                         new_perk = true;
                         played = false;
                         if (GameVars.numberofchar == 1) {
@@ -2604,7 +2604,7 @@ public class InfectionGame : MonoBehaviour
                         GUI.backgroundColor = new Color (0f, 0f, 0f, 0f);
                         new_test = false;
                     }
-                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, Screen.height / 1.28f, Screen.width * .15f, Screen.height * .06f), "取消", buttoni2)) {
                         new_test = false;
                         played = false;
                     }
@@ -2613,7 +2613,7 @@ public class InfectionGame : MonoBehaviour
         }
         if (bought) {
             GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
-            if (GUI.Button (new Rect (Screen.width * .153f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "购买", buttoni2)) {
+            if (GUI.Button (new Rect (Screen.width * .153f, Screen.height / 1.28f, Screen.width * .15f, Screen.height * .06f), "购买", buttoni2)) {
                 played = false;
                 bought = false;
                 if (GameVars.numberofchar == 1) {
@@ -2752,8 +2752,8 @@ public class InfectionGame : MonoBehaviour
                     }
                 }
             }
-            buttoni2.fontSize = (int)((float)Screen.height * .07f);
-            if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 1.3f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
+            buttoni2.fontSize = (int)(Screen.height * .07f);
+            if (GUI.Button (new Rect (Screen.width * .7f, Screen.height / 1.3f, Screen.width * .15f, Screen.height * .06f), "取消", buttoni2)) {
                 played = false;
                 bought = false;
             }
@@ -2761,46 +2761,46 @@ public class InfectionGame : MonoBehaviour
         }
         if (GameVars.defensive == 1) {
             if (GameVars.slikadisplay == 1) {
-                pisava5.fontSize = (int)((float)Screen.height * .043f);
-                GUI.DrawTexture (new Rect (Screen.width * .17f, (float)Screen.height / 4.1f, (float)Screen.width * .2f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .44f, (float)Screen.height / 1.35f, (float)Screen.width * .25f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .427f, (float)Screen.height / 1.8f, (float)Screen.width * .25f, (float)Screen.height * .2f), up, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .44f, (float)Screen.height / 2.1f, (float)Screen.width * .25f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .15f, (float)Screen.height / 3.5f, (float)Screen.width * .25f, (float)Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .15f, (float)Screen.height / 1.8f, (float)Screen.width * .25f, (float)Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .4f, Screen.height * .2f, (float)Screen.width * .33f, (float)Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
+                pisava5.fontSize = (int)(Screen.height * .043f);
+                GUI.DrawTexture (new Rect (Screen.width * .17f, Screen.height / 4.1f, Screen.width * .2f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .44f, Screen.height / 1.35f, Screen.width * .25f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .427f, Screen.height / 1.8f, Screen.width * .25f, Screen.height * .2f), up, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .44f, Screen.height / 2.1f, Screen.width * .25f, Screen.height * .1f), straight, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .15f, Screen.height / 3.5f, Screen.width * .25f, Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .15f, Screen.height / 1.8f, Screen.width * .25f, Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .4f, Screen.height * .2f, Screen.width * .33f, Screen.height * .3f), down, ScaleMode.StretchToFill, true, 10.0f);
                 if (GameVars.dperk1prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.dperk2prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.dperk4prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.dperk5prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.dperk6prog != 5) {
-                    if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
-                    if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), locked)) {
+                    if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), locked)) {
                     }
                 }
                 if (GameVars.dperk1prog <= 5) {
                     int cookieLevel = GameVars.dperk1prog;
                     if (cookieLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), cookie1)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), cookie1)) {
                             if (!dnomore1) {
                                 dstats = 1;
                                 bought = true;
@@ -2809,7 +2809,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cookieLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), cookie2)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), cookie2)) {
                             if (!dnomore1) {
                                 dstats = 1;
                                 bought = true;
@@ -2818,7 +2818,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cookieLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), cookie3)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), cookie3)) {
                             if (!dnomore1) {
                                 dstats = 1;
                                 bought = true;
@@ -2827,7 +2827,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cookieLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), cookie4)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), cookie4)) {
                             if (!dnomore1) {
                                 dstats = 1;
                                 bought = true;
@@ -2836,7 +2836,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (cookieLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), cookie5)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), cookie5)) {
                             if (!dnomore1) {
                                 dstats = 1;
                                 bought = true;
@@ -2850,7 +2850,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.dperk2prog <= 5) {
                     int hiddenLevel = GameVars.dperk2prog;
                     if (hiddenLevel == 1) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden1)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hidden1)) {
                             if (!dnomore2) {
                                 dstats = 2;
                                 bought = true;
@@ -2859,7 +2859,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenLevel == 2) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden2)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hidden2)) {
                             if (!dnomore2) {
                                 dstats = 2;
                                 bought = true;
@@ -2868,7 +2868,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenLevel == 3) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden3)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hidden3)) {
                             if (!dnomore2) {
                                 dstats = 2;
                                 bought = true;
@@ -2877,7 +2877,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenLevel == 4) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden4)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hidden4)) {
                             if (!dnomore2) {
                                 dstats = 2;
                                 bought = true;
@@ -2886,7 +2886,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden5)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hidden5)) {
                             if (!dnomore2) {
                                 dstats = 2;
                                 bought = true;
@@ -2900,7 +2900,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.dperk3prog <= 5) {
                     int ipMaskLevel = GameVars.dperk3prog;
                     if (ipMaskLevel == 5) {
-                        if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 1.57f, (float)Screen.width * .2f, (float)Screen.height * .2f), ipmask1)) {
+                        if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.57f, Screen.width * .2f, Screen.height * .2f), ipmask1)) {
                             if (!dnomore3) {
                                 dstats = 3;
                                 bought = true;
@@ -2914,7 +2914,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.dperk4prog <= 5) {
                     int encryptionLevel = GameVars.dperk4prog;
                     if (encryptionLevel == 1) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), incr1)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), incr1)) {
                             if (!dnomore4) {
                                 dstats = 4;
                                 bought = true;
@@ -2923,7 +2923,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (encryptionLevel == 2) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), incr2)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), incr2)) {
                             if (!dnomore4) {
                                 dstats = 4;
                                 bought = true;
@@ -2932,7 +2932,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (encryptionLevel == 3) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), incr3)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), incr3)) {
                             if (!dnomore4) {
                                 dstats = 4;
                                 bought = true;
@@ -2941,7 +2941,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (encryptionLevel == 4) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), incr4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), incr4)) {
                             if (!dnomore4) {
                                 dstats = 4;
                                 bought = true;
@@ -2950,7 +2950,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (encryptionLevel == 5) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), incr5)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), incr5)) {
                             if (!dnomore4) {
                                 dstats = 4;
                                 bought = true;
@@ -2964,7 +2964,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.dperk5prog <= 5) {
                     int hiddenMoneyLevel = GameVars.dperk5prog;
                     if (hiddenMoneyLevel == 1) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hiddenmoney1)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hiddenmoney1)) {
                             if (!dnomore5) {
                                 dstats = 5;
                                 bought = true;
@@ -2973,7 +2973,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenMoneyLevel == 2) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hiddenmoney2)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hiddenmoney2)) {
                             if (!dnomore5) {
                                 dstats = 5;
                                 bought = true;
@@ -2982,7 +2982,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenMoneyLevel == 3) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hiddenmoney3)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hiddenmoney3)) {
                             if (!dnomore5) {
                                 dstats = 5;
                                 bought = true;
@@ -2991,7 +2991,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenMoneyLevel == 4) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hiddenmoney4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hiddenmoney4)) {
                             if (!dnomore5) {
                                 dstats = 5;
                                 bought = true;
@@ -3000,7 +3000,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenMoneyLevel == 5) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), hiddenmoney5)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), hiddenmoney5)) {
                             if (!dnomore5) {
                                 dstats = 5;
                                 bought = true;
@@ -3014,7 +3014,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.dperk6prog <= 5) {
                     int dynamicIpLevel = GameVars.dperk6prog;
                     if (dynamicIpLevel == 1) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), dynamicIP1)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), dynamicIP1)) {
                             if (!dnomore6) {
                                 dstats = 6;
                                 bought = true;
@@ -3023,7 +3023,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (dynamicIpLevel == 2) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), dynamicIP2)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), dynamicIP2)) {
                             if (!dnomore6) {
                                 dstats = 6;
                                 bought = true;
@@ -3032,7 +3032,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (dynamicIpLevel == 3) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), dynamicIP3)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), dynamicIP3)) {
                             if (!dnomore6) {
                                 dstats = 6;
                                 bought = true;
@@ -3041,7 +3041,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (dynamicIpLevel == 4) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), dynamicIP4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), dynamicIP4)) {
                             if (!dnomore6) {
                                 dstats = 6;
                                 bought = true;
@@ -3050,7 +3050,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (dynamicIpLevel == 5) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), dynamicIP5)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), dynamicIP5)) {
                             if (!dnomore6) {
                                 dstats = 6;
                                 bought = true;
@@ -3064,7 +3064,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.dperk7prog <= 5) {
                     int hiddenNetLevel = GameVars.dperk7prog;
                     if (hiddenNetLevel == 1) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden_attacking_net1)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), hidden_attacking_net1)) {
                             if (!dnomore7) {
                                 dstats = 7;
                                 bought = true;
@@ -3073,7 +3073,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenNetLevel == 2) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden_attacking_net2)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), hidden_attacking_net2)) {
                             if (!dnomore7) {
                                 dstats = 7;
                                 bought = true;
@@ -3082,7 +3082,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenNetLevel == 3) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden_attacking_net3)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), hidden_attacking_net3)) {
                             if (!dnomore7) {
                                 dstats = 7;
                                 bought = true;
@@ -3091,7 +3091,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenNetLevel == 4) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden_attacking_net4)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), hidden_attacking_net4)) {
                             if (!dnomore7) {
                                 dstats = 7;
                                 bought = true;
@@ -3100,7 +3100,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (hiddenNetLevel == 5) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), hidden_attacking_net5)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), hidden_attacking_net5)) {
                             if (!dnomore7) {
                                 dstats = 7;
                                 bought = true;
@@ -3114,7 +3114,7 @@ public class InfectionGame : MonoBehaviour
                 if (GameVars.dperk8prog <= 5) {
                     int traceEraserLevel = GameVars.dperk8prog;
                     if (traceEraserLevel == 1) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), transaction_trace_eraeser1)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), transaction_trace_eraeser1)) {
                             if (!dnomore8) {
                                 dstats = 8;
                                 bought = true;
@@ -3123,7 +3123,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (traceEraserLevel == 2) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), transaction_trace_eraeser2)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), transaction_trace_eraeser2)) {
                             if (!dnomore8) {
                                 dstats = 8;
                                 bought = true;
@@ -3132,7 +3132,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (traceEraserLevel == 3) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), transaction_trace_eraeser3)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), transaction_trace_eraeser3)) {
                             if (!dnomore8) {
                                 dstats = 8;
                                 bought = true;
@@ -3141,7 +3141,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (traceEraserLevel == 4) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), transaction_trace_eraeser4)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), transaction_trace_eraeser4)) {
                             if (!dnomore8) {
                                 dstats = 8;
                                 bought = true;
@@ -3150,7 +3150,7 @@ public class InfectionGame : MonoBehaviour
                     }
                     else 
                     if (traceEraserLevel == 5) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), transaction_trace_eraeser5)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), transaction_trace_eraeser5)) {
                             if (!dnomore8) {
                                 dstats = 8;
                                 bought = true;
@@ -3162,82 +3162,82 @@ public class InfectionGame : MonoBehaviour
                     dnomore8 = true;
                 }
                 if (GameVars.dperk1prog == 0) {
-                    if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk1)) {
+                    if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), dperk1)) {
                         if (!dnomore1) {
                             dstats = 1;
                             bought = true;
                         }
                     }
                 }
-                GUI.Label (new Rect ((float)Screen.width * .12f, (float)Screen.height / 2.9f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (200 * (GameVars.dperk1prog + 1)), pisava5);
+                GUI.Label (new Rect (Screen.width * .12f, Screen.height / 2.9f, Screen.width * .3f, Screen.height * .3f), "" + (200 * (GameVars.dperk1prog + 1)), pisava5);
                 if (GameVars.dperk2prog == 0) {
-                    if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk2)) {
+                    if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), dperk2)) {
                         if (!dnomore2) {
                             dstats = 2;
                             bought = true;
                         }
                     }
                 }
-                GUI.Label (new Rect ((float)Screen.width * .12f, (float)Screen.height / 1.75f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (250 * (GameVars.dperk2prog + 1)), pisava5);
+                GUI.Label (new Rect (Screen.width * .12f, Screen.height / 1.75f, Screen.width * .3f, Screen.height * .3f), "" + (250 * (GameVars.dperk2prog + 1)), pisava5);
                 if (GameVars.dperk3prog == 0) {
-                    if (GUI.Button (new Rect (Screen.width * .04f, (float)Screen.height / 1.57f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk3)) {
+                    if (GUI.Button (new Rect (Screen.width * .04f, Screen.height / 1.57f, Screen.width * .2f, Screen.height * .2f), dperk3)) {
                         if (!dnomore3) {
                             dstats = 3;
                             bought = true;
                         }
                     }
                 }
-                GUI.Label (new Rect ((float)Screen.width * .12f, (float)Screen.height / 1.26f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (20 * (GameVars.dperk3prog + 1)), pisava5);
+                GUI.Label (new Rect (Screen.width * .12f, Screen.height / 1.26f, Screen.width * .3f, Screen.height * .3f), "" + (20 * (GameVars.dperk3prog + 1)), pisava5);
                 if (GameVars.dperk1prog == 5) {
                     if (GameVars.dperk4prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 5.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk4)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 5.4f, Screen.width * .2f, Screen.height * .2f), dperk4)) {
                             if (!dnomore4) {
                                 dstats = 4;
                                 bought = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .375f, (float)Screen.height / 2.9f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (700 * (GameVars.dperk4prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .375f, Screen.height / 2.9f, Screen.width * .3f, Screen.height * .3f), "" + (700 * (GameVars.dperk4prog + 1)), pisava5);
                     if (GameVars.dperk5prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk5)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), dperk5)) {
                             if (!dnomore5) {
                                 dstats = 5;
                                 bought = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .375f, (float)Screen.height / 1.75f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (900 * (GameVars.dperk5prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .375f, Screen.height / 1.75f, Screen.width * .3f, Screen.height * .3f), "" + (900 * (GameVars.dperk5prog + 1)), pisava5);
                 }
                 if (GameVars.dperk2prog == 5) {
                     if (GameVars.dperk6prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .3f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk6)) {
+                        if (GUI.Button (new Rect (Screen.width * .3f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), dperk6)) {
                             if (!dnomore6) {
                                 dstats = 6;
                                 bought = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .375f, (float)Screen.height / 1.26f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (1100 * (GameVars.dperk6prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .375f, Screen.height / 1.26f, Screen.width * .3f, Screen.height * .3f), "" + (1100 * (GameVars.dperk6prog + 1)), pisava5);
                 }
                 if (GameVars.dperk4prog >= 4 && GameVars.dperk5prog >= 4 && GameVars.dperk6prog >= 4) {
                     if (GameVars.dperk7prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 1.56f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk7)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 1.56f, Screen.width * .2f, Screen.height * .2f), dperk7)) {
                             if (!dnomore7) {
                                 dstats = 7;
                                 bought = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .69f, (float)Screen.height / 1.26f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (1400 * (GameVars.dperk7prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .69f, Screen.height / 1.26f, Screen.width * .3f, Screen.height * .3f), "" + (1400 * (GameVars.dperk7prog + 1)), pisava5);
                     if (GameVars.dperk8prog == 0) {
-                        if (GUI.Button (new Rect ((float)Screen.width * .6f, (float)Screen.height / 2.4f, (float)Screen.width * .2f, (float)Screen.height * .2f), dperk8)) {
+                        if (GUI.Button (new Rect (Screen.width * .6f, Screen.height / 2.4f, Screen.width * .2f, Screen.height * .2f), dperk8)) {
                             if (!dnomore8) {
                                 dstats = 8;
                                 bought = true;
                             }
                         }
                     }
-                    GUI.Label (new Rect ((float)Screen.width * .69f, (float)Screen.height / 1.74f, (float)Screen.width * .3f, (float)Screen.height * .3f), "" + (2000 * (GameVars.dperk8prog + 1)), pisava5);
+                    GUI.Label (new Rect (Screen.width * .69f, Screen.height / 1.74f, Screen.width * .3f, Screen.height * .3f), "" + (2000 * (GameVars.dperk8prog + 1)), pisava5);
                 }
                 if (bought) {
                     if (!played) {
@@ -3249,11 +3249,11 @@ public class InfectionGame : MonoBehaviour
                 }
                 if (bought) {
                     GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
-                    if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
+                    if (GUI.Button (new Rect (Screen.width * .7f, Screen.height / 1.28f, Screen.width * .15f, Screen.height * .06f), "取消", buttoni2)) {
                         bought = false;
                         played = false;
                     }
-                    if (GUI.Button (new Rect (Screen.width * .153f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "购买", buttoni2)) {
+                    if (GUI.Button (new Rect (Screen.width * .153f, Screen.height / 1.28f, Screen.width * .15f, Screen.height * .06f), "购买", buttoni2)) {
                         played = false;
                         new_perk = true;
                         GameVars.perksupgraded++;
@@ -3529,7 +3529,7 @@ public class InfectionGame : MonoBehaviour
                 if (showinfocpu == 1) {
                     GUI.DrawTexture (new Rect (Screen.width * .15f, Screen.height * .15f, Screen.width * .7f, Screen.height * .7f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
                     GUI.DrawTexture (new Rect (Screen.width * .16f, Screen.height * .17f, Screen.width * .68f, Screen.height * .66f), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
-                    if (GUI.Button (new Rect (Screen.width * .38f, (float)Screen.height / 1.28f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
+                    if (GUI.Button (new Rect (Screen.width * .38f, Screen.height / 1.28f, Screen.width * .15f, Screen.height * .06f), "取消", buttoni2)) {
                         showinfocpu = 0;
                         tekst = "";
                     }
@@ -3539,24 +3539,24 @@ public class InfectionGame : MonoBehaviour
                 if (showinfotemp == 1) {
                     GUI.DrawTexture (new Rect (Screen.width * .15f, Screen.height * .15f, Screen.width * .7f, Screen.height * .7f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
                     GUI.DrawTexture (new Rect (Screen.width * .16f, Screen.height * .17f, Screen.width * .68f, Screen.height * .66f), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
-                    if (GUI.Button (new Rect (Screen.width * .38f, (float)Screen.height / 1.3f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
+                    if (GUI.Button (new Rect (Screen.width * .38f, Screen.height / 1.3f, Screen.width * .15f, Screen.height * .06f), "取消", buttoni2)) {
                         showinfotemp = 0;
                         tekst = "";
                     }
                     pisavatekst.fontSize = (int)(Screen.width * 0.025f);
                     GUI.TextField (new Rect (Screen.width * .2f, Screen.height * .25f, Screen.width * .5f, Screen.height * .5f), "" + tekst, pisavatekst);
                 }
-                GUI.Label (new Rect (Screen.width * .45f, (float)Screen.height / 1.5f, Screen.width * .7f, Screen.height * .15f), "风扇", pisava22);
-                GUI.Label (new Rect (Screen.width * .45f, (float)Screen.height / 3.5f, Screen.width * .7f, Screen.height * .15f), "CPU", pisava22);
-                buttoni22.fontSize = (int)((float)Screen.height * .07f);
-                GUI.DrawTexture (new Rect (Screen.width * .45f, (float)Screen.height / 2.5f, (float)(30 + GameVars.progression), (float)Screen.height * .04f), cpubar, ScaleMode.StretchToFill, true, 10.0f);
-                GUI.DrawTexture (new Rect (Screen.width * .45f, (float)Screen.height / 1.27f, (float)(30 + GameVars.progression1), (float)Screen.height * .04f), cpubar, ScaleMode.StretchToFill, true, 10.0f);
-                if (GUI.Button (new Rect (Screen.width * .2f, (float)Screen.height / 4, (float)Screen.width * .2f, (float)Screen.height * .23f), cpu)) {
+                GUI.Label (new Rect (Screen.width * .45f, Screen.height / 1.5f, Screen.width * .7f, Screen.height * .15f), "风扇", pisava22);
+                GUI.Label (new Rect (Screen.width * .45f, Screen.height / 3.5f, Screen.width * .7f, Screen.height * .15f), "CPU", pisava22);
+                buttoni22.fontSize = (int)(Screen.height * .07f);
+                GUI.DrawTexture (new Rect (Screen.width * .45f, Screen.height / 2.5f, 30 + GameVars.progression, Screen.height * .04f), cpubar, ScaleMode.StretchToFill, true, 10.0f);
+                GUI.DrawTexture (new Rect (Screen.width * .45f, Screen.height / 1.27f, 30 + GameVars.progression1, Screen.height * .04f), cpubar, ScaleMode.StretchToFill, true, 10.0f);
+                if (GUI.Button (new Rect (Screen.width * .2f, (float)Screen.height / 4, Screen.width * .2f, Screen.height * .23f), cpu)) {
                 }
-                if (GUI.Button (new Rect (Screen.width * .2f, (float)Screen.height / 1.6f, (float)Screen.width * .2f, (float)Screen.height * .23f), fan)) {
+                if (GUI.Button (new Rect (Screen.width * .2f, Screen.height / 1.6f, Screen.width * .2f, Screen.height * .23f), fan)) {
                 }
                 GUI.backgroundColor = new Color (1f, 1f, 1f, 1f);
-                if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 2.6f, (float)Screen.width * .04f, (float)Screen.height * .08f), "+", buttoni22)) {
+                if (GUI.Button (new Rect (Screen.width * .7f, Screen.height / 2.6f, Screen.width * .04f, Screen.height * .08f), "+", buttoni22)) {
                     if (GameVars.money > GameVars.moneyreq * 243) {
                         if (!(GameVars.progression > Screen.width * .18f)) {
                             new_perk = true;
@@ -3570,18 +3570,18 @@ public class InfectionGame : MonoBehaviour
                         nobuy = 1;
                     }
                 }
-                if (GUI.Button (new Rect (Screen.width * .75f, (float)Screen.height / 2.6f, (float)Screen.width * .04f, (float)Screen.height * .08f), "i", buttoni22)) {
+                if (GUI.Button (new Rect (Screen.width * .75f, Screen.height / 2.6f, Screen.width * .04f, Screen.height * .08f), "i", buttoni22)) {
                     showinfocpu = 1;
                     tekst = "升级CPU从而提升入侵能力。";
                 }
-                if (GUI.Button (new Rect (Screen.width * .4f, (float)Screen.height / 2.6f, (float)Screen.width * .04f, (float)Screen.height * .08f), "-", buttoni22)) {
+                if (GUI.Button (new Rect (Screen.width * .4f, Screen.height / 2.6f, Screen.width * .04f, Screen.height * .08f), "-", buttoni22)) {
                     if (GameVars.progression > 0) {
                         GameVars.money += (GameVars.moneyreq - 1) * 243;
                         GameVars.moneyreq--;
                         GameVars.progression = (int)(GameVars.progression - Screen.width * .03f);
                     }
                 }
-                if (GUI.Button (new Rect (Screen.width * .7f, (float)Screen.height / 1.3f, (float)Screen.width * .04f, (float)Screen.height * .08f), "+", buttoni22)) {
+                if (GUI.Button (new Rect (Screen.width * .7f, Screen.height / 1.3f, Screen.width * .04f, Screen.height * .08f), "+", buttoni22)) {
                     if (GameVars.money > GameVars.moneyreq1 * 243) {
                         if (!(GameVars.progression1 > Screen.width * .18f)) {
                             GameVars.money -= GameVars.moneyreq1 * 243;
@@ -3595,11 +3595,11 @@ public class InfectionGame : MonoBehaviour
                         nobuy = 1;
                     }
                 }
-                if (GUI.Button (new Rect (Screen.width * .75f, (float)Screen.height / 1.3f, (float)Screen.width * .04f, (float)Screen.height * .08f), "i", buttoni22)) {
+                if (GUI.Button (new Rect (Screen.width * .75f, Screen.height / 1.3f, Screen.width * .04f, Screen.height * .08f), "i", buttoni22)) {
                     showinfotemp = 1;
                     tekst = "添加风扇来加速冷却。";
                 }
-                if (GUI.Button (new Rect (Screen.width * .4f, (float)Screen.height / 1.3f, (float)Screen.width * .04f, (float)Screen.height * .08f), "-", buttoni22)) {
+                if (GUI.Button (new Rect (Screen.width * .4f, Screen.height / 1.3f, Screen.width * .04f, Screen.height * .08f), "-", buttoni22)) {
                     if (GameVars.progression1 > 0) {
                         GameVars.money += (GameVars.moneyreq1 - 1) * 243;
                         GameVars.moneyreq1--;
@@ -3607,14 +3607,14 @@ public class InfectionGame : MonoBehaviour
                     }
                 }
                 GUI.backgroundColor = new Color (0f, 0f, 0f, 0f);
-                GUI.Label (new Rect (Screen.width * .55f, (float)Screen.height / 2.5f, (float)700, 150), "" + (GameVars.moneyreq * 243) + "$", pisava22);
-                GUI.Label (new Rect (Screen.width * .55f, (float)Screen.height / 1.27f, (float)700, 150), "" + (GameVars.moneyreq1 * 243) + "$", pisava22);
+                GUI.Label (new Rect (Screen.width * .55f, Screen.height / 2.5f, 700, 150), "" + (GameVars.moneyreq * 243) + "$", pisava22);
+                GUI.Label (new Rect (Screen.width * .55f, Screen.height / 1.27f, 700, 150), "" + (GameVars.moneyreq1 * 243) + "$", pisava22);
                 if (showinfocpu == 1) {
                     GUI.DrawTexture (new Rect (Screen.width * .15f, Screen.height * .15f, Screen.width * .7f, Screen.height * .7f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
                     GUI.DrawTexture (new Rect (Screen.width * .16f, Screen.height * .17f, Screen.width * .68f, Screen.height * .66f), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
                     buttoni2.fontSize = (int)(Screen.height * 0.07f);
-                    GUI.DrawTexture (new Rect (Screen.width * .39f, (float)Screen.height / 1.3f, (float)Screen.width * .16f, (float)Screen.height * .07f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
-                    if (GUI.Button (new Rect (Screen.width * .4f, (float)Screen.height / 1.3f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
+                    GUI.DrawTexture (new Rect (Screen.width * .39f, Screen.height / 1.3f, Screen.width * .16f, Screen.height * .07f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
+                    if (GUI.Button (new Rect (Screen.width * .4f, Screen.height / 1.3f, Screen.width * .15f, Screen.height * .06f), "取消", buttoni2)) {
                         showinfocpu = 0;
                         tekst = "";
                     }
@@ -3624,8 +3624,8 @@ public class InfectionGame : MonoBehaviour
                 if (showinfotemp == 1) {
                     GUI.DrawTexture (new Rect (Screen.width * .15f, Screen.height * .15f, Screen.width * .7f, Screen.height * .7f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
                     GUI.DrawTexture (new Rect (Screen.width * .16f, Screen.height * .17f, Screen.width * .68f, Screen.height * .66f), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
-                    GUI.DrawTexture (new Rect (Screen.width * .39f, (float)Screen.height / 1.3f, (float)Screen.width * .16f, (float)Screen.height * .07f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
-                    if (GUI.Button (new Rect (Screen.width * .4f, (float)Screen.height / 1.3f, (float)Screen.width * .15f, (float)Screen.height * .06f), "取消", buttoni2)) {
+                    GUI.DrawTexture (new Rect (Screen.width * .39f, Screen.height / 1.3f, Screen.width * .16f, Screen.height * .07f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
+                    if (GUI.Button (new Rect (Screen.width * .4f, Screen.height / 1.3f, Screen.width * .15f, Screen.height * .06f), "取消", buttoni2)) {
                         showinfotemp = 0;
                         tekst = "";
                     }
