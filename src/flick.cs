@@ -18,8 +18,7 @@ public class flick : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool n = true;
-		if ((ListSystem.overflow == n)
+		if ((ListSystem.overflow)
 					&&(Input.GetMouseButton(0))
 					&&(GameVars.slikanews == 1)
 					&&(!(ListSystem.news_box))
@@ -27,10 +26,10 @@ public class flick : MonoBehaviour
 					&&(!(Input.mousePosition.x > (Screen.width * 0.83f)))
 					&&(!(Input.mousePosition.y < (Screen.height * 0.12f)))
 					&&(!(Input.mousePosition.y > (Screen.height * 0.78f)))){
-			if (flag0 == n){
+			if (flag0){
 				
 				mouseY = Input.mousePosition.y;
-				flag0 = !n;
+				flag0 = false;
 			}
 			pos_delta -= (Input.mousePosition.y - mouseY);
 			mouseY = Input.mousePosition.y;

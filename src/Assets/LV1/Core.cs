@@ -162,7 +162,7 @@ public class Core : UnityEngine.MonoBehaviour {
 				PixelX = UnityEngine.Random.Range(0, img_pix_magic.width);
 				pixel_color = img_pix_magic.GetPixel(PixelX,PixelY);
 				if (spawn_rand == 1) {
-					if (pixel_color == new UnityEngine.Color(1, 0, 0, 1)) {
+					if (pixel_color == red) {
 						System.Array.Resize<float>(ref GameVars.SAmericaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) + 1);
 						System.Array.Resize<float>(ref GameVars.SAmericaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_y) + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
@@ -201,7 +201,7 @@ public class Core : UnityEngine.MonoBehaviour {
 					}
 				}
 				else if (spawn_rand == 3) {
-					if (pixel_color == new UnityEngine.Color(0, 0, 1, 1)) {
+					if (pixel_color == blue) {
 						System.Array.Resize<float>(ref GameVars.AfricaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) + 1);
 						System.Array.Resize<float>(ref GameVars.AfricaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_y) + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
@@ -220,7 +220,7 @@ public class Core : UnityEngine.MonoBehaviour {
 					}
 				}
 				else if (spawn_rand == 4) {
-					if (pixel_color == new UnityEngine.Color(1, 1, 0, 1)) {
+					if (pixel_color == yellow) {
 						System.Array.Resize<float>(ref GameVars.AustraliaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) + 1);
 						System.Array.Resize<float>(ref GameVars.AustraliaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_y) + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
@@ -239,7 +239,7 @@ public class Core : UnityEngine.MonoBehaviour {
 					}
 				}
 				else if (spawn_rand == 5) {
-					if (pixel_color == new UnityEngine.Color(0, 1, 1, 1)) {
+					if (pixel_color == cyan) {
 						System.Array.Resize<float>(ref GameVars.AsiaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) + 1);
 						System.Array.Resize<float>(ref GameVars.AsiaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_y) + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
@@ -258,7 +258,7 @@ public class Core : UnityEngine.MonoBehaviour {
 					}
 				}
 				else if (spawn_rand == 6) {
-					if (pixel_color == new UnityEngine.Color(1, 0, 1, 1)) {
+					if (pixel_color == magenta) {
 						System.Array.Resize<float>(ref GameVars.EUInf_x , UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) + 1);
 						System.Array.Resize<float>(ref GameVars.EUInf_y , UnityScript.Lang.Extensions.get_length(GameVars.EUInf_y) + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
