@@ -8,8 +8,7 @@ public class AF_boss_1 : UnityEngine.MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool a = true;
-		if (HackTargetPanel.SA_flag0 == a)
+		if (HackTargetPanel.SA_flag0)
 		{
 			HackTargetPanel.clicked_AF = 9;
 		}

@@ -7,11 +7,10 @@ public class BossClickHandler
 :
  MonoBehaviour
 {
-	public virtual new void  OnMouseDown () 
+	public virtual void OnMouseDown ()
 	{
-		bool isActive = true;
 		
-		if (HackingMinigame2.SA_flag0 == isActive)
+		if (HackingMinigame2.SA_flag0)
 		{
 			HackingMinigame2.clicked = 9;
 		}

@@ -1,8 +1,7 @@
 [System.Serializable]
 public class ClickHandler1 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 1;
 		}
 		
@@ -12,8 +11,7 @@ public class ClickHandler1 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler10 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 10;		}
 		
 	}
@@ -22,8 +20,7 @@ public class ClickHandler10 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler11 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 11;		}
 		
 	}
@@ -32,8 +29,7 @@ public class ClickHandler11 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler2 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 2;		}
 		
 	}
@@ -42,8 +38,7 @@ public class ClickHandler2 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler3 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 3;		}
 		
 	}
@@ -52,8 +47,7 @@ public class ClickHandler3 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler4 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 4;		}
 		
 	}
@@ -62,8 +56,7 @@ public class ClickHandler4 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler5 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 5;		}
 		
 	}
@@ -72,8 +65,7 @@ public class ClickHandler5 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler6 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 6;		}
 		
 	}
@@ -82,8 +74,7 @@ public class ClickHandler6 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler7 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 7;		}
 		
 	}
@@ -92,8 +83,7 @@ public class ClickHandler7 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler8 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 8;		}
 		
 	}
@@ -102,8 +92,7 @@ public class ClickHandler8 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickHandler9 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool active = true;
-		if ( HackingMinigame.SA_flag0 == active)		{
+		if ( HackingMinigame.SA_flag0)		{
 			HackingMinigame.clicked_AS = 9;		}
 		
 	}

@@ -5,8 +5,7 @@ public class ClickResetBehaviour : UnityEngine.MonoBehaviour {
 	public ClickResetBehaviour() {
 	}
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (IntrusionController.SA_flag0 == active) {
+		if (IntrusionController.SA_flag0) {
 			IntrusionController.clicked_AU = 0;
 		}
 	}

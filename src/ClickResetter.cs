@@ -9,8 +9,7 @@ public class ClickResetter : MonoBehaviour
 
     public void OnMouseDown()
     {
-        var flagSet = true;
-        if (HackingMinigame.SA_flag0 == flagSet)
+        if (HackingMinigame.SA_flag0)
         {
             HackingMinigame.clicked_AS = 0;
         }

@@ -11,9 +11,8 @@ public class ClickResetter2 : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        bool flag = true;
 
-        if (HackTargetScreen.SA_flag0 == flag)
+        if (HackTargetScreen.SA_flag0)
         {
             HackTargetScreen.clicked_EU = 0;
         }

@@ -6,8 +6,7 @@ public class ClickSlot9 : MonoBehaviour
 {
     public virtual void OnMouseDown()
     {
-        bool isActive = true;
-        if (IntrusionController.SA_flag0 == isActive)
+        if (IntrusionController.SA_flag0)
         {
             IntrusionController.clicked_AU = 9;
         }

@@ -8,8 +8,7 @@ public class ClickTarget4 : UnityEngine.MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool a = true;
-		if (HackTargetPanel.SA_flag0 == a)
+		if (HackTargetPanel.SA_flag0)
 		{
 			HackTargetPanel.clicked_AF = 4;
 		}

@@ -1,8 +1,7 @@
 [System.Serializable]
 public class ClickTargetEU1 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 1;
 		}
 	}
@@ -11,8 +10,7 @@ public class ClickTargetEU1 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU2 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 2;
 		}
 	}
@@ -21,8 +19,7 @@ public class ClickTargetEU2 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU3 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 3;
 		}
 	}
@@ -31,8 +28,7 @@ public class ClickTargetEU3 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU4 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 4;
 		}
 	}
@@ -41,8 +37,7 @@ public class ClickTargetEU4 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU5 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 5;
 		}
 	}
@@ -51,8 +46,7 @@ public class ClickTargetEU5 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU6 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 6;
 		}
 	}
@@ -61,8 +55,7 @@ public class ClickTargetEU6 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU7 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 7;
 		}
 	}
@@ -71,8 +64,7 @@ public class ClickTargetEU7 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU8 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 8;
 		}
 	}
@@ -81,8 +73,7 @@ public class ClickTargetEU8 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU9 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 9;
 		}
 	}
@@ -91,8 +82,7 @@ public class ClickTargetEU9 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU10 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 10;
 		}
 	}
@@ -101,8 +91,7 @@ public class ClickTargetEU10 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU11 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 11;
 		}
 	}
@@ -111,8 +100,7 @@ public class ClickTargetEU11 : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class ClickTargetEU12 : UnityEngine.MonoBehaviour {
 	public virtual void OnMouseDown()	{
-		bool flag = true;
-		if (HackTargetScreen.SA_flag0 == flag)		{
+		if (HackTargetScreen.SA_flag0)		{
 			HackTargetScreen.clicked_EU = 12;
 		}
 	}

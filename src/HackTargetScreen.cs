@@ -87,7 +87,6 @@ public class HackTargetScreen : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var pz = true;
 		
 		if((infectedTargets[11] == 1) && (infectedTargets[12] == 1) && (GameVars.kontinent == "欧洲"))
 		{
@@ -509,7 +508,7 @@ public class HackTargetScreen : MonoBehaviour
 		
 		
 		
-		if(SA_flag1 == pz)
+		if(SA_flag1)
 		{
 			if(!SA_flag0)
 			{
@@ -588,7 +587,7 @@ public class HackTargetScreen : MonoBehaviour
 			this.end = true;
 		}
 		
-		if(this.end == pz)
+		if(this.end)
 		{
 			this.hackProgress = 0;
 		}
@@ -596,7 +595,6 @@ public class HackTargetScreen : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		var isOn = true;
 		
 		
 		//ranks
@@ -639,7 +637,7 @@ public class HackTargetScreen : MonoBehaviour
 			
 			GUI.DrawTexture(new Rect(Screen.width * 0.595f,Screen.height * 0.5f,Screen.width * 0.35f,Screen.height * 0.05f),bar_bg);
 			
-			if(SA_flag0 == isOn)
+			if(SA_flag0)
 			{
 				if(!(this.chance >= 0.4f))
 				{
@@ -660,7 +658,7 @@ public class HackTargetScreen : MonoBehaviour
 			else
 			{
 				GUI.DrawTexture(new Rect(Screen.width * 0.6f,Screen.height * 0.51f,Screen.width * 0.34f * hackProgress,Screen.height * 0.03f),bar);
-				if(SA_flag1 == isOn)
+				if(SA_flag1)
 				{
 					pisava2.fontSize = (int) (Screen.width * 0.012f);
 					GUI.Label(new Rect(Screen.width * 0.595f,Screen.height * 0.57f,Screen.width * 1,Screen.height * 0.03f),this.hack_txt,pisava2);
@@ -670,7 +668,7 @@ public class HackTargetScreen : MonoBehaviour
 			button.fontSize = (int) (Screen.width * 0.02f);
 			if(GUI.Button(new Rect(Screen.width * 0.67f,Screen.height * 0.65f,Screen.width * 0.2f,Screen.height * 0.07f),b_txt,button))
 			{
-				if(SA_flag0 == isOn)
+				if(SA_flag0)
 				{
 					SA_flag0 = false;
 					SA_flag1 = false;
@@ -710,7 +708,7 @@ public class HackTargetScreen : MonoBehaviour
 			StartCoroutine_Auto(this.wait());
 		}
 		
-		if(end == isOn)
+		if(end)
 		{
 			GUI.DrawTexture(new Rect(Screen.width * 0.15f,Screen.height * 0.15f,Screen.width * 0.7f,Screen.height * 0.7f),box);
 			GUI.DrawTexture(new Rect(Screen.width * 0.16f,Screen.height * 0.17f,Screen.width * 0.68f,Screen.height * 0.66f),bg_box);

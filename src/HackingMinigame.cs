@@ -81,7 +81,6 @@ public class HackingMinigame : MonoBehaviour
     
     public void Update()
     {
-        bool alwaysTrue = true;
 
 	    if(TargetInfiltrated[10] == 1 && TargetInfiltrated[11] == 1 && GameVars.kontinent == "亚洲")
 	    {
@@ -465,7 +464,7 @@ public class HackingMinigame : MonoBehaviour
 	    {
 	    	SA_flag1 = true;
 	    }
-	    if((SA_flag1 == alwaysTrue) && (SA_flag0 == false) && (HackProgress < 1) && (end == false))
+	    if((SA_flag1) && (SA_flag0 == false) && (HackProgress < 1) && (end == false))
 	    {
 	        b_txt = "侵入中";
 	        HackingSound.playhack = 1;
@@ -527,7 +526,7 @@ public class HackingMinigame : MonoBehaviour
 	    	end = true;
 	    }
 	    	
-	    if(end == alwaysTrue)
+	    if(end)
 	    {
 	    	HackProgress = 0;
 	    }
@@ -535,7 +534,6 @@ public class HackingMinigame : MonoBehaviour
 
 	public void OnGUI () 
 	{
-	    var alwaysTrue = true;
 	    GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f,Screen.height * 0.2f),"",bossGui);
 	    GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f,Screen.height * 0.4f),"",bossGui);
 	    GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f,Screen.height * 0.2f),"",icon_bg);
@@ -568,7 +566,7 @@ public class HackingMinigame : MonoBehaviour
 	    	font2.fontSize = (int)(Screen.width * 0.022f);
 	    	GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f),"成功可能" + HackingMinigame2.chance_indicator,font2);
 	    	GUI.DrawTexture (new Rect (Screen.width * 0.62f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10.0F);
-	    	if(SA_flag0 == alwaysTrue)
+	    	if(SA_flag0)
 	    	{
 		    	if(chance < 0.4f)
 		    	{
@@ -589,7 +587,7 @@ public class HackingMinigame : MonoBehaviour
 	    	else
 	    	{
 	    		GUI.DrawTexture (new Rect (Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10.0F);
-	    		if(SA_flag1 == alwaysTrue)
+	    		if(SA_flag1)
 	    		{
 	    			pisava2.fontSize = (int)(Screen.width * 0.012f);
          			GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt,pisava2);
@@ -630,7 +628,7 @@ public class HackingMinigame : MonoBehaviour
             GameVars.loadingbar1 = 1;
             StartCoroutine_Auto(ReturnToMenuAfterDelay());
         }
-	    if(end == alwaysTrue)
+	    if(end)
 	    {
 	    	GUI.DrawTexture (new Rect (Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10.0F);
 	    	GUI.DrawTexture (new Rect (Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10.0F);

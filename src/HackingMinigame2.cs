@@ -82,7 +82,6 @@ public class HackingMinigame2 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool ns = true;
 		int a;
 		int b;
 		for (a = 0; a < pcs_inf.Length; a++)
@@ -148,18 +147,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float e = PcSlot0.transform.position.x;
 			Vector3 f = selected.transform.position;
-			float g;
-			f.x = System.Convert.ToSingle(g = e);
-			Vector3 i;
-			selected.transform.position = i = f;
-			float j = PcSlot0.transform.position.y;
+			f.x = PcSlot0.transform.position.x;
+			selected.transform.position = f;
 			Vector3 m = selected.transform.position;
-			float n;
-			m.y = System.Convert.ToSingle(n = j);
-			Vector3 r;
-			selected.transform.position = r = m;
+			m.y = PcSlot0.transform.position.y;
+			selected.transform.position = m;
 		}
 		else if (c == 1)
 		{
@@ -174,18 +167,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float w = PcSlot1.transform.position.x;
 			Vector3 y = selected.transform.position;
-			float z;
-			y.x = System.Convert.ToSingle(z = w);
-			Vector3 af;
-			selected.transform.position = af = y;
-			float @as = PcSlot1.transform.position.y;
+			y.x = PcSlot1.transform.position.x;
+			selected.transform.position = y;
 			Vector3 bg = selected.transform.position;
-			float by;
-			bg.y = System.Convert.ToSingle(by = @as);
-			Vector3 @do;
-			selected.transform.position = @do = bg;
+			bg.y = PcSlot1.transform.position.y;
+			selected.transform.position = bg;
 		}
 		else if (c == 2)
 		{
@@ -200,18 +187,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float fw = PcSlot2.transform.position.x;
 			Vector3 fx = selected.transform.position;
-			float fy;
-			fx.x = System.Convert.ToSingle(fy = fw);
-			Vector3 fz;
-			selected.transform.position = fz = fx;
-			float ga = PcSlot2.transform.position.y;
+			fx.x = PcSlot2.transform.position.x;
+			selected.transform.position = fx;
 			Vector3 gb = selected.transform.position;
-			float gc;
-			gb.y = System.Convert.ToSingle(gc = ga);
-			Vector3 gd;
-			selected.transform.position = gd = gb;
+			gb.y = PcSlot2.transform.position.y;
+			selected.transform.position = gb;
 		}
 		else if (c == 3)
 		{
@@ -226,18 +207,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float ge = PcSlot3.transform.position.x;
 			Vector3 gf = selected.transform.position;
-			float gg;
-			gf.x = System.Convert.ToSingle(gg = ge);
-			Vector3 gh;
-			selected.transform.position = gh = gf;
-			float gi = PcSlot3.transform.position.y;
+			gf.x = PcSlot3.transform.position.x;
+			selected.transform.position = gf;
 			Vector3 gj = selected.transform.position;
-			float gk;
-			gj.y = System.Convert.ToSingle(gk = gi);
-			Vector3 gl;
-			selected.transform.position = gl = gj;
+			gj.y = PcSlot3.transform.position.y;
+			selected.transform.position = gj;
 		}
 		else if (c == 4)
 		{
@@ -252,18 +227,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float gm = PcSlot4.transform.position.x;
 			Vector3 gn = selected.transform.position;
-			float go;
-			gn.x = System.Convert.ToSingle(go = gm);
-			Vector3 gp;
-			selected.transform.position = gp = gn;
-			float gq = PcSlot4.transform.position.y;
+			gn.x = PcSlot4.transform.position.x;
+			selected.transform.position = gn;
 			Vector3 gr = selected.transform.position;
-			float gs;
-			gr.y = System.Convert.ToSingle(gs = gq);
-			Vector3 gt;
-			selected.transform.position = gt = gr;
+			gr.y = PcSlot4.transform.position.y;
+			selected.transform.position = gr;
 		}
 		else if (c == 5)
 		{
@@ -278,18 +247,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float gu = PcSlot5.transform.position.x;
 			Vector3 gv = selected.transform.position;
-			float gw;
-			gv.x = System.Convert.ToSingle(gw = gu);
-			Vector3 gx;
-			selected.transform.position = gx = gv;
-			float gy = PcSlot5.transform.position.y;
+			gv.x = PcSlot5.transform.position.x;
+			selected.transform.position = gv;
 			Vector3 gz = selected.transform.position;
-			float ha;
-			gz.y = System.Convert.ToSingle(ha = gy);
-			Vector3 hb;
-			selected.transform.position = hb = gz;
+			gz.y = PcSlot5.transform.position.y;
+			selected.transform.position = gz;
 		}
 		else if (c == 6)
 		{
@@ -304,18 +267,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float hc = PcSlot6.transform.position.x;
 			Vector3 hd = selected.transform.position;
-			float he;
-			hd.x = System.Convert.ToSingle(he = hc);
-			Vector3 hf;
-			selected.transform.position = hf = hd;
-			float hg = PcSlot6.transform.position.y;
+			hd.x = PcSlot6.transform.position.x;
+			selected.transform.position = hd;
 			Vector3 hh = selected.transform.position;
-			float hi;
-			hh.y = System.Convert.ToSingle(hi = hg);
-			Vector3 hj;
-			selected.transform.position = hj = hh;
+			hh.y = PcSlot6.transform.position.y;
+			selected.transform.position = hh;
 		}
 		else if (c == 7)
 		{
@@ -330,18 +287,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float hk = PcSlot7.transform.position.x;
 			Vector3 hl = selected.transform.position;
-			float hm;
-			hl.x = System.Convert.ToSingle(hm = hk);
-			Vector3 hn;
-			selected.transform.position = hn = hl;
-			float ho = PcSlot7.transform.position.y;
+			hl.x = PcSlot7.transform.position.x;
+			selected.transform.position = hl;
 			Vector3 hp = selected.transform.position;
-			float hq;
-			hp.y = System.Convert.ToSingle(hq = ho);
-			Vector3 hr;
-			selected.transform.position = hr = hp;
+			hp.y = PcSlot7.transform.position.y;
+			selected.transform.position = hp;
 		}
 		else if (c == 8)
 		{
@@ -356,18 +307,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			boss.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float hs = PcSlot8.transform.position.x;
 			Vector3 ht = selected.transform.position;
-			float hu;
-			ht.x = System.Convert.ToSingle(hu = hs);
-			Vector3 hv;
-			selected.transform.position = hv = ht;
-			float hw = PcSlot8.transform.position.y;
+			ht.x = PcSlot8.transform.position.x;
+			selected.transform.position = ht;
 			Vector3 hx = selected.transform.position;
-			float hy;
-			hx.y = System.Convert.ToSingle(hy = hw);
-			Vector3 hz;
-			selected.transform.position = hz = hx;
+			hx.y = PcSlot8.transform.position.y;
+			selected.transform.position = hx;
 		}
 		else if (c == 9)
 		{
@@ -382,18 +327,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			selected.transform.localScale = new Vector3(5, 5, 1);
-			float ia = boss.transform.position.x;
 			Vector3 ib = selected.transform.position;
-			float ic;
-			ib.x = System.Convert.ToSingle(ic = ia);
-			Vector3 id;
-			selected.transform.position = id = ib;
-			float ie = boss.transform.position.y;
+			ib.x = boss.transform.position.x;
+			selected.transform.position = ib;
 			Vector3 ig = selected.transform.position;
-			float ih;
-			ig.y = System.Convert.ToSingle(ih = ie);
-			Vector3 ii;
-			selected.transform.position = ii = ig;
+			ig.y = boss.transform.position.y;
+			selected.transform.position = ig;
 		}
 		else
 		{
@@ -407,18 +346,12 @@ public class HackingMinigame2 : MonoBehaviour
 			PcSlot7.transform.localScale = org;
 			PcSlot8.transform.localScale = org;
 			boss.transform.localScale = org;
-			int ij = -1000;
 			Vector3 ik = selected.transform.position;
-			float il;
-			ik.x = System.Convert.ToSingle(il = ij);
-			Vector3 im;
-			selected.transform.position = im = ik;
-			int @in = -1000;
+			ik.x = -1000;
+			selected.transform.position = ik;
 			Vector3 io = selected.transform.position;
-			float ip;
-			io.y = System.Convert.ToSingle(ip = @in);
-			Vector3 iq;
-			selected.transform.position = iq = io;
+			io.y = -1000;
+			selected.transform.position = io;
 		}
 		d = 3;
 		if (!SA_flag1)
@@ -429,7 +362,7 @@ public class HackingMinigame2 : MonoBehaviour
 		{
 			SA_flag1 = true;
 		}
-		if (SA_flag1 == ns)
+		if (SA_flag1)
 		{
 			if (!SA_flag0)
 			{
@@ -497,7 +430,7 @@ public class HackingMinigame2 : MonoBehaviour
 			}
 			end = true;
 		}
-		if (end == ns)
+		if (end)
 		{
 			HackProgress = 0;
 		}
@@ -505,7 +438,6 @@ public class HackingMinigame2 : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool c = true;
 		GUI.Box(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.45f, Screen.height * 0.2f), string.Empty, bossGui);
 		GUI.Box(new Rect(Screen.width * 0.5f, Screen.height * 0.37f, Screen.width * 0.45f, Screen.height * 0.4f), string.Empty, bossGui);
 		GUI.Box(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
@@ -534,7 +466,7 @@ public class HackingMinigame2 : MonoBehaviour
 			font2.fontSize = (int) (Screen.width * 0.022f);
 			GUI.Label(new Rect(Screen.width * 0.55f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "成功可能" + chance_indicator, font2);
 			GUI.DrawTexture(new Rect(Screen.width * 0.55f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10);
-			if (SA_flag0 == c)
+			if (SA_flag0)
 			{
 				if (!(chance >= 0.4f))
 				{
@@ -555,7 +487,7 @@ public class HackingMinigame2 : MonoBehaviour
 			else
 			{
 				GUI.DrawTexture(new Rect(Screen.width * 0.555f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10);
-				if (SA_flag1 == c)
+				if (SA_flag1)
 				{
 					pisava2.fontSize = (int) (Screen.width * 0.012f);
 					GUI.Label(new Rect(Screen.width * 0.55f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
@@ -564,7 +496,7 @@ public class HackingMinigame2 : MonoBehaviour
 			button.fontSize = (int) (Screen.width * 0.02f);
 			if (GUI.Button(new Rect(Screen.width * 0.625f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.07f), b_txt, button))
 			{
-				if (SA_flag0 == c)
+				if (SA_flag0)
 				{
 					SA_flag0 = false;
 					SA_flag1 = false;
@@ -599,7 +531,7 @@ public class HackingMinigame2 : MonoBehaviour
 			GameVars.loadingbar1 = 1;
 			StartCoroutine(LoadMainLevelAfterDelay());
 		}
-		if (end == c)
+		if (end)
 		{
 			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10);
 			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10);

@@ -121,7 +121,7 @@ public class IntrusionController : MonoBehaviour
     
     public GUIStyle b_back_style;
     
-    public Vector3 org = new UnityEngine.Vector3(0.15f, 0.15f, (float) 1);
+    public Vector3 org = new UnityEngine.Vector3(0.15f, 0.15f, 1f);
     
     public void Start()
     {
@@ -131,7 +131,6 @@ public class IntrusionController : MonoBehaviour
     
     public void Update()
     {
-        bool nr = true;
         if ((IntrusionController.PcInfiltrated[9] == 1) && (GameVars.kontinent == "Australia"))
         {
             GameVars.kontinent = "亚洲";
@@ -190,7 +189,7 @@ public class IntrusionController : MonoBehaviour
         int selectedIndex = IntrusionController.clicked_AU;
         if ((selectedIndex == 0))
         {
-            PcTarget0.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget0.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget1.transform.localScale = org;
             PcTarget2.transform.localScale = org;
             PcTarget3.transform.localScale = org;
@@ -200,7 +199,7 @@ public class IntrusionController : MonoBehaviour
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget0.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -213,7 +212,7 @@ public class IntrusionController : MonoBehaviour
         else if ((selectedIndex == 1))
         {
             PcTarget0.transform.localScale = org;
-            PcTarget1.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget1.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget2.transform.localScale = org;
             PcTarget3.transform.localScale = org;
             PcTarget4.transform.localScale = org;
@@ -222,7 +221,7 @@ public class IntrusionController : MonoBehaviour
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget1.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -236,7 +235,7 @@ public class IntrusionController : MonoBehaviour
         {
             PcTarget0.transform.localScale = org;
             PcTarget1.transform.localScale = org;
-            PcTarget2.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget2.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget3.transform.localScale = org;
             PcTarget4.transform.localScale = org;
             PcTarget5.transform.localScale = org;
@@ -244,7 +243,7 @@ public class IntrusionController : MonoBehaviour
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget2.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -259,14 +258,14 @@ public class IntrusionController : MonoBehaviour
             PcTarget0.transform.localScale = org;
             PcTarget1.transform.localScale = org;
             PcTarget2.transform.localScale = org;
-            PcTarget3.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget3.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget4.transform.localScale = org;
             PcTarget5.transform.localScale = org;
             PcTarget6.transform.localScale = org;
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget3.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -282,13 +281,13 @@ public class IntrusionController : MonoBehaviour
             PcTarget1.transform.localScale = org;
             PcTarget2.transform.localScale = org;
             PcTarget3.transform.localScale = org;
-            PcTarget4.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget4.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget5.transform.localScale = org;
             PcTarget6.transform.localScale = org;
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget4.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -305,12 +304,12 @@ public class IntrusionController : MonoBehaviour
             PcTarget2.transform.localScale = org;
             PcTarget3.transform.localScale = org;
             PcTarget4.transform.localScale = org;
-            PcTarget5.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget5.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget6.transform.localScale = org;
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget5.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -328,11 +327,11 @@ public class IntrusionController : MonoBehaviour
             PcTarget3.transform.localScale = org;
             PcTarget4.transform.localScale = org;
             PcTarget5.transform.localScale = org;
-            PcTarget6.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget6.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget6.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -351,10 +350,10 @@ public class IntrusionController : MonoBehaviour
             PcTarget4.transform.localScale = org;
             PcTarget5.transform.localScale = org;
             PcTarget6.transform.localScale = org;
-            PcTarget7.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget7.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             PcTarget8.transform.localScale = org;
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget7.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -374,9 +373,9 @@ public class IntrusionController : MonoBehaviour
             PcTarget5.transform.localScale = org;
             PcTarget6.transform.localScale = org;
             PcTarget7.transform.localScale = org;
-            PcTarget8.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
+            PcTarget8.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
             BossTarget.transform.localScale = org;
-            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, (float) 1);
+            selected.transform.localScale = new UnityEngine.Vector3(2.204443f, 2.204443f, 1f);
             float targetX = PcTarget8.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -397,8 +396,8 @@ public class IntrusionController : MonoBehaviour
             PcTarget6.transform.localScale = org;
             PcTarget7.transform.localScale = org;
             PcTarget8.transform.localScale = org;
-            BossTarget.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, (float) 1);
-            selected.transform.localScale = new UnityEngine.Vector3((float) 5, (float) 5, (float) 1);
+            BossTarget.transform.localScale = new UnityEngine.Vector3(0.23f, 0.23f, 1f);
+            selected.transform.localScale = new UnityEngine.Vector3(5f, 5f, 1f);
             float targetX = BossTarget.transform.position.x;
             Vector3 positionX = selected.transform.position;
             positionX.x = targetX;
@@ -440,7 +439,7 @@ public class IntrusionController : MonoBehaviour
             SA_flag1 = true;
         }
         
-        if ((SA_flag1 == nr) && !SA_flag0 && !(HackProgress >= 1) && !end)
+        if (SA_flag1 && !SA_flag0 && !(HackProgress >= 1) && !end)
         {
             b_txt = "侵入中";
             HackingSound.playhack = 1;
@@ -509,7 +508,7 @@ public class IntrusionController : MonoBehaviour
             end = true;
         }
         
-        if ((end == nr))
+        if (end)
         {
             HackProgress = 0;
         }
@@ -518,72 +517,71 @@ public class IntrusionController : MonoBehaviour
     
     public void OnGUI()
     {
-        bool b = true;
-        GUI.Box(new UnityEngine.Rect((float) Screen.width * 0.6f, (float) Screen.height * 0.15f, (float) Screen.width * 0.5f, (float) Screen.height * 0.2f), string.Empty, bossGui);
-        GUI.Box(new UnityEngine.Rect((float) Screen.width * 0.6f, (float) Screen.height * 0.37f, (float) Screen.width * 0.5f, (float) Screen.height * 0.4f), string.Empty, bossGui);
-        GUI.Box(new UnityEngine.Rect((float) Screen.width * 0.6f, (float) Screen.height * 0.15f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), string.Empty, icon_bg);
+        GUI.Box(new UnityEngine.Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), string.Empty, bossGui);
+        GUI.Box(new UnityEngine.Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), string.Empty, bossGui);
+        GUI.Box(new UnityEngine.Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
         if ((((IntrusionController.clicked_AU == 9) && (IntrusionController.PcInfiltrated[9] == 1))))
         {
-            GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.6f, (float) Screen.height * 0.15f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), text_boss_off, ScaleMode.StretchToFill, true, (float) 10);
+            GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_boss_off, ScaleMode.StretchToFill, true, 10f);
         }
         else if (((IntrusionController.clicked_AU == 9) || ((IntrusionController.clicked_AU == 9))))
         {
-            GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.6f, (float) Screen.height * 0.15f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), boss_icon, ScaleMode.StretchToFill, true, (float) 10);
+            GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), boss_icon, ScaleMode.StretchToFill, true, 10f);
         }
         
         if ((IntrusionController.clicked_AU < 9))
         {
             if ((IntrusionController.PcInfiltrated[IntrusionController.clicked_AU] == 1))
             {
-                GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.6f, (float) Screen.height * 0.15f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), text_pc_off, ScaleMode.StretchToFill, true, (float) 10);
+                GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_pc_off, ScaleMode.StretchToFill, true, 10f);
             }
             else
             {
-                GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.6f, (float) Screen.height * 0.15f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), pc_icon, ScaleMode.StretchToFill, true, (float) 10);
+                GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), pc_icon, ScaleMode.StretchToFill, true, 10f);
             }
             
         }
         
         font.fontSize = (int)(Screen.width * 0.03f);
-        GUI.Label(new UnityEngine.Rect((float) Screen.width * 0.68f, (float) Screen.height * 0.15f, (float) Screen.width * 0.34f, (float) Screen.height * 0.18f), ((System.Object)(pcs_name[IntrusionController.clicked_AU])).ToString(), font);
+        GUI.Label(new UnityEngine.Rect(Screen.width * 0.68f, Screen.height * 0.15f, Screen.width * 0.34f, Screen.height * 0.18f), ((System.Object)(pcs_name[IntrusionController.clicked_AU])).ToString(), font);
         EfficiencyDivisor = RuntimeServices.UnboxSingle(PcEfficiencies[IntrusionController.clicked_AU]);
         chance = GameVars.Efficiency / EfficiencyDivisor;
         if ((IntrusionController.PcInfiltrated[IntrusionController.clicked_AU] == 0))
         {
             font2.fontSize = (int)(Screen.width * 0.022f);
-            GUI.Label(new UnityEngine.Rect((float) Screen.width * 0.62f, (float) Screen.height * 0.35f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), "成功可能" + HackingMinigame2.chance_indicator, font2);
-            GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.62f, (float) Screen.height * 0.5f, (float) Screen.width * 0.35f, (float) Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, (float) 10);
-            if ((SA_flag0 == b))
+            GUI.Label(new UnityEngine.Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "成功可能" + HackingMinigame2.chance_indicator, font2);
+            GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.62f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
+            if (SA_flag0)
             {
                 if ((chance < 0.4f))
                 {
-                    GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.625f, (float) Screen.height * 0.51f, (float) Screen.width * 0.0825f, (float) Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, (float) 10);
+                    GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * 0.0825f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
                     HackingMinigame2.chance_indicator = "低";
                 }
                 else if ((chance >= 0.4f) && (chance <= 0.75f))
                 {
-                    GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.625f, (float) Screen.height * 0.51f, (float) Screen.width * 0.17921053f, (float) Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, (float) 10);
+                    GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * 0.17921053f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
                     HackingMinigame2.chance_indicator = "中";
                 }
                 else if ((chance > 0.75f))
                 {
-                    GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.625f, (float) Screen.height * 0.51f, (float) Screen.width * 0.28666666f, (float) Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, (float) 10);
+                    GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * 0.28666666f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
                     HackingMinigame2.chance_indicator = "高";
                 }
             }
             else
             {
-                GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.625f, (float) Screen.height * 0.51f, (float) Screen.width * (0.34f * HackProgress), (float) Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, (float) 10);
-                if ((SA_flag1 == b))
+                GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+                if (SA_flag1)
                 {
                     pisava2.fontSize = (int)(Screen.width * 0.012f);
-                    GUI.Label(new UnityEngine.Rect((float) Screen.width * 0.62f, (float) Screen.height * 0.57f, (float) (Screen.width * 1), (float) Screen.height * 0.03f), hack_txt, pisava2);
+                    GUI.Label(new UnityEngine.Rect(Screen.width * 0.62f, Screen.height * 0.57f, Screen.width, Screen.height * 0.03f), hack_txt, pisava2);
                 }
                 
             }
             
             button.fontSize = (int)(Screen.width * 0.02f);
-            if ((((GUI.Button(new UnityEngine.Rect((float) Screen.width * 0.7f, (float) Screen.height * 0.65f, (float) Screen.width * 0.2f, (float) Screen.height * 0.07f), b_txt, button)) && (SA_flag0 == b))))
+            if (GUI.Button(new UnityEngine.Rect(Screen.width * 0.7f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.07f), b_txt, button) && SA_flag0)
             {
                 SA_flag0 = false;
                 SA_flag1 = false;
@@ -594,40 +592,40 @@ public class IntrusionController : MonoBehaviour
         else if ((IntrusionController.PcInfiltrated[IntrusionController.clicked_AU] == 1))
         {
             font2.fontSize = (int)(Screen.width * 0.025f);
-            GUI.Label(new UnityEngine.Rect((float) Screen.width * 0.61f, (float) Screen.height * 0.45f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), "目标已侵入。", font2);
+            GUI.Label(new UnityEngine.Rect(Screen.width * 0.61f, Screen.height * 0.45f, Screen.width * 0.1f, Screen.height * 0.2f), "目标已侵入。", font2);
         }
         else if ((IntrusionController.clicked_AU >= 9))
         {
             font2.fontSize = (int)(Screen.width * 0.022f);
-            GUI.Label(new UnityEngine.Rect((float) Screen.width * 0.62f, (float) Screen.height * 0.4f, (float) Screen.width * 0.1f, (float) Screen.height * 0.2f), "保护很强\n需要手工接入", font2);
+            GUI.Label(new UnityEngine.Rect(Screen.width * 0.62f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), "保护很强\n需要手工接入", font2);
         }
         
-        GUI.DrawTexture(new UnityEngine.Rect((float) 0, (float) Screen.height-(float) Screen.height * 0.088f, (float) Screen.width, (float) (Screen.height) * 2), bot_bar, ScaleMode.StretchToFill, true, (float) 10);
-        GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.02f, (float) Screen.height-(float) Screen.height * 0.082f, (float) Screen.width * 0.05f, (float) Screen.height * 0.085f), money, ScaleMode.StretchToFill, true, (float) 10);
+        GUI.DrawTexture(new UnityEngine.Rect(0, Screen.height - Screen.height * 0.088f, Screen.width, Screen.height * 2), bot_bar, ScaleMode.StretchToFill, true, 10f);
+        GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.02f, Screen.height - Screen.height * 0.082f, Screen.width * 0.05f, Screen.height * 0.085f), money, ScaleMode.StretchToFill, true, 10f);
         font3.fontSize = (int)(Screen.width * 0.03f);
         if ((GameVars.numberofchar == 1))
         {
-            GUI.Label(new UnityEngine.Rect((float) Screen.width * 0.083f, (float) Screen.height-(float) Screen.height * 0.078f, (float) Screen.width * 0.3f, (float) Screen.height * 0.06f), GameVars.money + " $", font3);
+            GUI.Label(new UnityEngine.Rect(Screen.width * 0.083f, Screen.height - Screen.height * 0.078f, Screen.width * 0.3f, Screen.height * 0.06f), GameVars.money + " $", font3);
         }
         else if ((GameVars.numberofchar == 2))
         {
-            GUI.Label(new UnityEngine.Rect((float) Screen.width * 0.074f, (float) Screen.height-(float) 33, (float) 400, (float) 100), GameVars.money1 + " $", font3);
+            GUI.Label(new UnityEngine.Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameVars.money1 + " $", font3);
         }
         
         GameVars.loadingbar = 0;
-        if ((GUI.Button(new UnityEngine.Rect((float) Screen.width * 0.8f, (float) Screen.height-Screen.height * 0.087f, (float) (Screen.width) * 0.066f, (float) (Screen.height) * 0.085f), b_back, b_back_style)))
+        if ((GUI.Button(new UnityEngine.Rect(Screen.width * 0.8f, Screen.height - Screen.height * 0.087f, Screen.width * 0.066f, Screen.height * 0.085f), b_back, b_back_style)))
         {
             GameVars.loadingbar1 = 1;
             StartCoroutine(wait());
         }
         
-        if ((end == b))
+        if (end)
         {
-            GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.15f, (float) Screen.height * 0.15f, (float) Screen.width * 0.7f, (float) Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, (float) 10);
-            GUI.DrawTexture(new UnityEngine.Rect((float) Screen.width * 0.16f, (float) Screen.height * 0.17f, (float) Screen.width * 0.68f, (float) Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, (float) 10);
+            GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10f);
+            GUI.DrawTexture(new UnityEngine.Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10f);
             pisava2.fontSize = (int)(Screen.width * 0.025f);
-            GUI.TextField(new UnityEngine.Rect((float) Screen.width * 0.2f, (float) Screen.height * 0.2f, (float) Screen.width * 0.6f, (float) Screen.height * 0.5f), result_txt, pisava2);
-            if ((GUI.Button(new UnityEngine.Rect((float) Screen.width * 0.18f, (float) Screen.height * 0.725f, (float) Screen.width * 0.2f, (float) Screen.height * 0.075f), "Ok", button)))
+            GUI.TextField(new UnityEngine.Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.5f), result_txt, pisava2);
+            if ((GUI.Button(new UnityEngine.Rect(Screen.width * 0.18f, Screen.height * 0.725f, Screen.width * 0.2f, Screen.height * 0.075f), "Ok", button)))
             {
                 if (((IntrusionController.clicked_AU == 9) && !(rand_chance > _chance)))
                 {
@@ -651,7 +649,7 @@ public class IntrusionController : MonoBehaviour
     public IEnumerator wait()
     {
         
-        yield return new WaitForSeconds((float) 1);
+        yield return new WaitForSeconds(1);
         UnityEngine.Application.LoadLevel(1);
     }
     

@@ -138,7 +138,6 @@ public class IntrusionController4 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		int num = 0;
 		while (num < Extensions.get_length(TargetStatuses))
 		{
@@ -556,11 +555,11 @@ public class IntrusionController4 : MonoBehaviour
 		{
 			timer += 1 * Time.deltaTime;
 		}
-		if (timer >= (float)time)
+		if (timer >= time)
 		{
 			SA_flag1 = true;
 		}
-		if (SA_flag1 == flag && !SA_flag0 && HackProgress < 1 && !end)
+		if (SA_flag1 && !SA_flag0 && HackProgress < 1 && !end)
 		{
 			b_txt = "侵入中";
 			HackProgress += (0.01f * Time.deltaTime) / 0.3f;
@@ -606,7 +605,7 @@ public class IntrusionController4 : MonoBehaviour
 			}
 			end = true;
 		}
-		if (end == flag)
+		if (end)
 		{
 			HackProgress = 0;
 		}
@@ -614,69 +613,68 @@ public class IntrusionController4 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
-		GUI.Box(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.15f, (float)Screen.width * 0.5f, (float)Screen.height * 0.2f), string.Empty, bossGui);
-		GUI.Box(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.37f, (float)Screen.width * 0.5f, (float)Screen.height * 0.4f), string.Empty, bossGui);
-		GUI.Box(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), string.Empty, icon_bg);
+		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), string.Empty, bossGui);
+		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), string.Empty, bossGui);
+		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
 		if (clicked_EU == 11 && TargetStatuses[11] == 1 || clicked_EU == 12 && TargetStatuses[12] == 1)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), text_boss_off, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_boss_off, ScaleMode.StretchToFill, true, 10f);
 		}
 		else if (clicked_EU == 11 || clicked_EU == 12)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), boss_icon, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), boss_icon, ScaleMode.StretchToFill, true, 10f);
 		}
 		if (clicked_EU < 11)
 		{
 			if (TargetStatuses[clicked_EU] == 1)
 			{
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), text_pc_off, ScaleMode.StretchToFill, true, 10f);
+				GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_pc_off, ScaleMode.StretchToFill, true, 10f);
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), pc_icon, ScaleMode.StretchToFill, true, 10f);
+				GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), pc_icon, ScaleMode.StretchToFill, true, 10f);
 			}
 		}
-		font.fontSize = (int)((float)Screen.width * 0.03f);
-		GUI.Label(new Rect((float)Screen.width * 0.675f, (float)Screen.height * 0.15f, (float)Screen.width * 0.34f, (float)Screen.height * 0.18f), pcs_name[clicked_EU].ToString(), font);
+		font.fontSize = (int)(Screen.width * 0.03f);
+		GUI.Label(new Rect(Screen.width * 0.675f, Screen.height * 0.15f, Screen.width * 0.34f, Screen.height * 0.18f), pcs_name[clicked_EU].ToString(), font);
 		EfficiencyDivisor = RuntimeServices.UnboxSingle(PcEfficiencies[clicked_EU]);
 		chance = GameVars.Efficiency / EfficiencyDivisor;
 		if (TargetStatuses[clicked_EU] == 0)
 		{
-			font2.fontSize = (int)((float)Screen.width * 0.022f);
-			GUI.Label(new Rect((float)Screen.width * 0.625f, (float)Screen.height * 0.35f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), RuntimeServices.op_Addition("成功可能", HackingMinigame2.chance_indicator), font2);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.625f, (float)Screen.height * 0.5f, (float)Screen.width * 0.35f, (float)Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
-			if (SA_flag0 == flag)
+			font2.fontSize = (int)(Screen.width * 0.022f);
+			GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), RuntimeServices.op_Addition("成功可能", HackingMinigame2.chance_indicator), font2);
+			GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
+			if (SA_flag0)
 			{
 				if (chance < 0.4f)
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.63f, (float)Screen.height * 0.51f, (float)Screen.width * 0.0825f, (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.63f, Screen.height * 0.51f, Screen.width * 0.0825f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
 					HackingMinigame2.chance_indicator = "低";
 				}
 				else if (chance >= 0.4f && chance <= 0.75f)
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.63f, (float)Screen.height * 0.51f, (float)Screen.width * 0.17921053f, (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.63f, Screen.height * 0.51f, Screen.width * 0.17921053f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
 					HackingMinigame2.chance_indicator = "中";
 				}
 				else if (chance > 0.75f)
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.63f, (float)Screen.height * 0.51f, (float)Screen.width * 0.28666666f, (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.63f, Screen.height * 0.51f, Screen.width * 0.28666666f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
 					HackingMinigame2.chance_indicator = "高";
 				}
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.63f, (float)Screen.height * 0.51f, (float)Screen.width * (0.34f * HackProgress), (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
-				if (SA_flag1 == flag)
+				GUI.DrawTexture(new Rect(Screen.width * 0.63f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+				if (SA_flag1)
 				{
-					pisava2.fontSize = (int)((float)Screen.width * 0.012f);
-					GUI.Label(new Rect((float)Screen.width * 0.625f, (float)Screen.height * 0.57f, Screen.width * 1, (float)Screen.height * 0.03f), hack_txt, pisava2);
+					pisava2.fontSize = (int)(Screen.width * 0.012f);
+					GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
 				}
 			}
-			button.fontSize = (int)((float)Screen.width * 0.02f);
-			if (GUI.Button(new Rect((float)Screen.width * 0.7f, (float)Screen.height * 0.65f, (float)Screen.width * 0.2f, (float)Screen.height * 0.05f), b_txt, button))
+			button.fontSize = (int)(Screen.width * 0.02f);
+			if (GUI.Button(new Rect(Screen.width * 0.7f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.05f), b_txt, button))
 			{
-				if (SA_flag0 == flag)
+				if (SA_flag0)
 				{
 					SA_flag0 = false;
 					SA_flag1 = false;
@@ -686,46 +684,46 @@ public class IntrusionController4 : MonoBehaviour
 		}
 		else if (TargetStatuses[clicked_EU] == 1)
 		{
-			font2.fontSize = (int)((float)Screen.width * 0.025f);
-			GUI.Label(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.45f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), "已侵入的目标", font2);
+			font2.fontSize = (int)(Screen.width * 0.025f);
+			GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.45f, Screen.width * 0.1f, Screen.height * 0.2f), "已侵入的目标", font2);
 		}
 		else if (clicked_EU >= 11)
 		{
-			font2.fontSize = (int)((float)Screen.width * 0.022f);
-			GUI.Label(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.4f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), "保护很强\n需要手工接入", font2);
+			font2.fontSize = (int)(Screen.width * 0.022f);
+			GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), "保护很强\n需要手工接入", font2);
 		}
 		GUI.DrawTexture(new Rect(0, Screen.height - 50, Screen.width, 50), bot_bar, ScaleMode.StretchToFill, true, 10f);
 		GUI.DrawTexture(new Rect(20, Screen.height - 50, 50, 50), this.money, ScaleMode.StretchToFill, true, 10f);
-		font3.fontSize = (int)((float)Screen.width * 0.02f);
+		font3.fontSize = (int)(Screen.width * 0.02f);
 		if (GameVars.numberofchar == 1)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.3f, (float)(Screen.height - 33), 400f, 100f), RuntimeServices.op_Addition("角色名", GameVars.stringToEdit), font3);
+			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400f, 100f), RuntimeServices.op_Addition("角色名", GameVars.stringToEdit), font3);
 		}
 		else if (GameVars.numberofchar == 2)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.3f, (float)(Screen.height - 33), 400f, 100f), RuntimeServices.op_Addition("角色名", GameVars.stringToEdit1), font3);
+			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400f, 100f), RuntimeServices.op_Addition("角色名", GameVars.stringToEdit1), font3);
 		}
 		if (GameVars.numberofchar == 1)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.074f, (float)(Screen.height - 33), 400f, 100f), RuntimeServices.op_Addition((object)GameVars.money, " $"), font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400f, 100f), RuntimeServices.op_Addition(GameVars.money, " $"), font3);
 		}
 		else if (GameVars.numberofchar == 2)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.074f, (float)(Screen.height - 33), 400f, 100f), RuntimeServices.op_Addition((object)GameVars.money1, " $"), font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400f, 100f), RuntimeServices.op_Addition(GameVars.money1, " $"), font3);
 		}
 		GameVars.loadingbar = 0;
-		if (GUI.Button(new Rect((float)Screen.width * 0.9f, Screen.height - 50, 50f, 50f), b_back, b_back_style))
+		if (GUI.Button(new Rect(Screen.width * 0.9f, Screen.height - 50, 50f, 50f), b_back, b_back_style))
 		{
 			GameVars.loadingbar1 = 1;
 			StartCoroutine_Auto(wait());
 		}
-		if (end == flag)
+		if (end)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10f);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.16f, (float)Screen.height * 0.17f, (float)Screen.width * 0.68f, (float)Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10f);
-			pisava2.fontSize = (int)((float)Screen.width * 0.025f);
-			GUI.TextField(new Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.2f, (float)Screen.width * 0.6f, (float)Screen.height * 0.5f), result_txt, pisava2);
-			if (GUI.Button(new Rect((float)Screen.width * 0.18f, (float)Screen.height * 0.75f, (float)Screen.width * 0.2f, (float)Screen.height * 0.05f), "Ok", button))
+			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10f);
+			pisava2.fontSize = (int)(Screen.width * 0.025f);
+			GUI.TextField(new Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.5f), result_txt, pisava2);
+			if (GUI.Button(new Rect(Screen.width * 0.18f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.05f), "Ok", button))
 			{
 				if (clicked_EU >= 11 && rand_chance <= _chance)
 				{
@@ -733,7 +731,7 @@ public class IntrusionController4 : MonoBehaviour
 				}
 				HackProgress = 0;
 				SA_flag0 = true;
-				SA_flag1 = flag;
+				SA_flag1 = true;
 				b_txt = "开始进攻";
 				_chance = 0;
 				rand_chance = 0;

@@ -70,7 +70,6 @@ CompromisedFlags = PlayerPrefsX.GetIntArray("AF_inf" , 0 , 10);
 }
 
 void Update () {
-bool f = true;
 if(CompromisedFlags[9] == 1)
 	{
 	GameVars.kontinent = "Australia";
@@ -377,7 +376,7 @@ if(timer >= time)
 	SA_flag1 = true;
 	}
 
-if(SA_flag1 == f && SA_flag0 == false && HackProgress < 1 && end == false)
+if(SA_flag1 && SA_flag0 == false && HackProgress < 1 && end == false)
 	{
 	b_txt = "侵入中";
 	HackProgress += 0.01f * Time.deltaTime / 0.3f;
@@ -437,7 +436,6 @@ if(end == true)
 
 
 void OnGUI () {
-bool a = true;
 	//chance indicator
 	GUI.Box (new Rect(Screen.width * 0.55f , Screen.height * 0.15f , Screen.width * 0.4f , Screen.height * 0.2f) , "" , bossGui);
 	GUI.Box (new Rect(Screen.width * 0.55f , Screen.height * 0.37f , Screen.width * 0.4f , Screen.height * 0.4f) , "" , bossGui);
@@ -467,7 +465,7 @@ bool a = true;
 		font2.fontSize = (int)(Screen.width * 0.022f);
 		GUI.Label (new Rect(Screen.width * 0.57f , Screen.height * 0.35f , Screen.width * 0.1f , Screen.height * 0.2f) ,"成功可能" + HackingMinigame2.chance_indicator , font2);
 		GUI.DrawTexture( new Rect ( Screen.width * 0.57f , Screen.height * 0.5f , Screen.width * 0.35f , Screen.height * 0.05f ) , bar_bg,ScaleMode.StretchToFill,true,10.0f);
-		if(SA_flag0 == a)
+		if(SA_flag0)
 			{
 			if(chance < 0.4f)
 				{
@@ -488,7 +486,7 @@ bool a = true;
 		else if(SA_flag0 == false)
 			{
 			GUI.DrawTexture( new Rect ( Screen.width * 0.575f , Screen.height * 0.51f , Screen.width * 0.34f * HackProgress, Screen.height * 0.03f ) , bar ,ScaleMode.StretchToFill,true,10.0f);
-			if(SA_flag1 == a)
+			if(SA_flag1)
 				{
 				pisava2.fontSize = (int)(Screen.width * 0.012f);
 				GUI.Label ( new Rect(  Screen.width * 0.57f , Screen.height * 0.57f , Screen.width * 1 , Screen.height * 0.03f ) , hack_txt , pisava2);
@@ -498,7 +496,7 @@ bool a = true;
 		button.fontSize=(int)(Screen.width * 0.02f);
 		if(GUI.Button(new Rect(Screen.width*0.645f, Screen.height*0.65f, Screen.width*0.2f,Screen.height*0.05f),b_txt, button))
  			{
- 			if(SA_flag0 == a)
+ 			if(SA_flag0)
 				{
 				SA_flag0 = false;
 				SA_flag1 = false;

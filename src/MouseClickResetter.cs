@@ -11,8 +11,7 @@ public class MouseClickResetter : UnityEngine.MonoBehaviour
 	
 	public void OnMouseDown()
 	{
-		bool isActive = true;
-		if (HackTargetPanel.SA_flag0 == isActive)
+		if (HackTargetPanel.SA_flag0)
 		{
 			HackTargetPanel.clicked_AF = 0;
 		}

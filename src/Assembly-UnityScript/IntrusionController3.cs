@@ -131,7 +131,6 @@ public class IntrusionController3 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool nr = true;
         if (PcBreachedFlags[9] == 1)
         {
             GameVars.kontinent = "亚洲";
@@ -437,7 +436,7 @@ public class IntrusionController3 : MonoBehaviour
         {
             SA_flag1 = true;
         }
-        if (SA_flag1 == nr && !SA_flag0 && !(BreachProgress >= 1) && !end)
+        if (SA_flag1 && !SA_flag0 && !(BreachProgress >= 1) && !end)
         {
             b_txt = "侵入中";
             BreachProgress += 0.01f * Time.deltaTime / 0.3f;
@@ -488,7 +487,7 @@ public class IntrusionController3 : MonoBehaviour
             }
             end = true;
         }
-        if (end == nr)
+        if (end)
         {
             BreachProgress = 0;
         }
@@ -496,7 +495,6 @@ public class IntrusionController3 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool b = true;
         GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), string.Empty, bossGui);
         GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), string.Empty, bossGui);
         GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
@@ -528,7 +526,7 @@ public class IntrusionController3 : MonoBehaviour
             font2.fontSize = (int)(Screen.width * 0.022f);
             GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "成功可能" + HackingMinigame2.chance_indicator, font2);
             GUI.DrawTexture(new Rect(Screen.width * 0.62f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg);
-            if (SA_flag0 == b)
+            if (SA_flag0)
             {
                 if (!(chance >= 0.4f))
                 {
@@ -549,7 +547,7 @@ public class IntrusionController3 : MonoBehaviour
             else
             {
                 GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * (0.34f * BreachProgress), Screen.height * 0.03f), bar);
-                if (SA_flag1 == b)
+                if (SA_flag1)
                 {
                     pisava2.fontSize = (int)(Screen.width * 0.012f);
                     GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
@@ -558,7 +556,7 @@ public class IntrusionController3 : MonoBehaviour
             button.fontSize = (int)(Screen.width * 0.02f);
             if (GUI.Button(new Rect(Screen.width * 0.7f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.05f), b_txt, button))
             {
-                if (SA_flag0 == b)
+                if (SA_flag0)
                 {
                     SA_flag0 = false;
                     SA_flag1 = false;
@@ -601,7 +599,7 @@ public class IntrusionController3 : MonoBehaviour
             GameVars.loadingbar1 = 1;
             StartCoroutine(WaitAndLoadLevel());
         }
-        if (end == b)
+        if (end)
         {
             GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box);
             GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box);

@@ -75,7 +75,6 @@ public class IntrusionController2 : MonoBehaviour
     
     public virtual void Update()
     {
-        var pf = true;
         int i;
         int a;
         for (a = 0; a < IntrusionStatus.Length; a++)
@@ -401,7 +400,7 @@ public class IntrusionController2 : MonoBehaviour
         {
             SA_flag1 = true;
         }
-        if (SA_flag1 == pf)
+        if (SA_flag1)
         {
             if (!SA_flag0)
             {
@@ -456,7 +455,7 @@ public class IntrusionController2 : MonoBehaviour
             }
             end = true;
         }
-        if (end == pf)
+        if (end)
         {
             HackProgress = 0;
         }
@@ -464,7 +463,6 @@ public class IntrusionController2 : MonoBehaviour
     
     public virtual void OnGUI()
     {
-        var b = true;
         GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), string.Empty, bossGui);
         GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), string.Empty, bossGui);
         GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
@@ -496,7 +494,7 @@ public class IntrusionController2 : MonoBehaviour
             font2.fontSize = (int) (Screen.width * 0.022f);
             GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), RuntimeServices.op_Addition("成功可能", HackingMinigame2.chance_indicator), font2);
             GUI.DrawTexture(new Rect(Screen.width * 0.62f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
-            if (SA_flag0 == b)
+            if (SA_flag0)
             {
                 if (!(chance >= 0.4f))
                 {
@@ -517,7 +515,7 @@ public class IntrusionController2 : MonoBehaviour
             else
             {
                 GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
-                if (SA_flag1 == b)
+                if (SA_flag1)
                 {
                     pisava2.fontSize = (int) (Screen.width * 0.012f);
                     GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
@@ -526,7 +524,7 @@ public class IntrusionController2 : MonoBehaviour
             button.fontSize = (int) (Screen.width * 0.02f);
             if (GUI.Button(new Rect(Screen.width * 0.7f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.05f), b_txt, button))
             {
-                if (SA_flag0 == b)
+                if (SA_flag0)
                 {
                     SA_flag0 = false;
                     SA_flag1 = false;
@@ -569,7 +567,7 @@ public class IntrusionController2 : MonoBehaviour
             GameVars.loadingbar1 = 1;
             StartCoroutine_Auto(wait());
         }
-        if (end == b)
+        if (end)
         {
             GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10f);
             GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10f);

@@ -81,7 +81,6 @@ public class IntrusionController5: MonoBehaviour {
 	}
 	
 	void Update () {
-		bool flg = true;
 		//broken into machines get their sprites changed
 		for (int i =0; i< PcInfiltrated.Length; i++){
 			if (PcInfiltrated[i] == 1){
@@ -303,7 +302,7 @@ public class IntrusionController5: MonoBehaviour {
 		if (timer >= TMP) SA_flag1 = true; //attack starts after "var TMP = ...". An attack waits var TMP secs before beginning.
 		
 		//during the attack the button changes text and the color changes progressivly
-		if (SA_flag1 == flg){
+		if (SA_flag1){
 			if (!SA_flag0 && HackProgress < 1 && end == false) {
 			b_txt = "侵入中";
 			
@@ -369,12 +368,11 @@ public class IntrusionController5: MonoBehaviour {
 				}
 			end = true; //enable the result screen
 			}
-		if (end == flg) HackProgress = 0; //when the result is shown the color change bar resets
+		if (end) HackProgress = 0; //when the result is shown the color change bar resets
 		
 		}
 	
 	void OnGUI () {
-		bool flg = true;
 		//big box, when the button on top is pressed
 		GUI.Box(new Rect((Screen.width /2),(Screen.height/2-(Screen.height * 0.35f))/2,Screen.width * 0.45f,Screen.height*0.2f),"",bossGui);
 		GUI.Box(new Rect((Screen.width /2),(Screen.height/2-(Screen.height * 0.04f))/2,Screen.width * 0.45f,Screen.height*0.4f),"",bossGui);
@@ -411,7 +409,7 @@ public class IntrusionController5: MonoBehaviour {
 			GUI.DrawTexture(new Rect((Screen.width /2)  - (Screen.width * 0.05f),(Screen.height/2 + (Screen.height * 0.08f))/2,Screen.width * 0.35f,Screen.height*0.05f), bar_bg, ScaleMode.StretchToFill, true, 10);
 			
 			
-			if (SA_flag0 == flg ){//if attack hasn't begun yet
+			if (SA_flag0 ){//if attack hasn't begun yet
 				if (chance < 0.4){
 					GUI.DrawTexture(new Rect((Screen.width /2) - (Screen.width * 0.045f),(Screen.height/2 + (Screen.height * 0.102f))/2,Screen.width * 0.35f*0.25f,Screen.height*0.03f), bar, ScaleMode.StretchToFill, true, 10);
 					chance_indicator = "低";
@@ -426,7 +424,7 @@ public class IntrusionController5: MonoBehaviour {
 			}else{ //after attack has started
 			
 			GUI.DrawTexture(new Rect((Screen.width /2) - (Screen.width * 0.045f),(Screen.height/2 + (Screen.height * 0.102f))/2 ,(Screen.width * 0.34f)*HackProgress,Screen.height*0.03f), bar, ScaleMode.StretchToFill, true, 10);
-			if (SA_flag1 == flg){ //when attack starts the "hack_txt" gets displayed below
+			if (SA_flag1){ //when attack starts the "hack_txt" gets displayed below
 				pisava2.fontSize = (int)(Screen.width * 0.012f);
 				GUI.Label   (new Rect((Screen.width /2)- (Screen.width * 0.05f),Screen.height/2 - (Screen.height * 0.12f)/2,Screen.width*1,Screen.height * 0.03f),hack_txt,pisava2);
 				}
@@ -434,7 +432,7 @@ public class IntrusionController5: MonoBehaviour {
 			button.fontSize = (int)(Screen.width * 0.02f);
 			//start attack button
 			if (GUI.Button (new Rect((Screen.width /2) - (Screen.width * 0.125f),Screen.height/1.36f-(Screen.height * 0.05f),Screen.width * 0.2f,Screen.height * 0.05f),b_txt,button)) {
-				if (SA_flag0 == flg ){
+				if (SA_flag0 ){
 				SA_flag0 = false;
 				GameVars.setPC_inst.gameObject.GetComponent<AudioSource>().Stop();
 				dontlower = 1;
@@ -481,7 +479,7 @@ public class IntrusionController5: MonoBehaviour {
 		//end of going back.	
 		
 		//RESULT SCREEN
-		if (end == flg){
+		if (end){
 			GUI.DrawTexture(new Rect((Screen.width *0.15f),(Screen.height * 0.15f),Screen.width *0.7f,Screen.height *0.7f),box, ScaleMode.StretchToFill, true, 10);
 			GUI.DrawTexture(new Rect((Screen.width *0.16f),(Screen.height * 0.17f),Screen.width *0.68f,Screen.height *0.66f),bg_box, ScaleMode.StretchToFill, true, 10);
 			pisava2.fontSize = (int)(Screen.width * 0.025f);

@@ -132,7 +132,6 @@ public class HackTargetPanel : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		if (HackTargetPanel.PcInfiltrated[9] == 1 && GameVars.kontinent == "非洲")
 		{
 			GameVars.kontinent = "Australia";
@@ -181,7 +180,7 @@ public class HackTargetPanel : MonoBehaviour
 		{
 			this.SA_flag1 = true;
 		}
-		if (this.SA_flag1 == flag && !HackTargetPanel.SA_flag0 && !(this.HackProgress >= 1) && !this.end)
+		if (this.SA_flag1 && !HackTargetPanel.SA_flag0 && !(this.HackProgress >= 1) && !this.end)
 		{
 			this.b_txt = "侵入中";
 			HackingSound.playhack = 1;
@@ -242,7 +241,7 @@ public class HackTargetPanel : MonoBehaviour
 			}
 			this.end = true;
 		}
-		if (this.end == flag)
+		if (this.end)
 		{
 			this.HackProgress = 0;
 		}
@@ -250,7 +249,6 @@ public class HackTargetPanel : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool flag = true;
 		GUI.Box(new Rect(Screen.width * 0.55f, Screen.height * 0.15f, Screen.width * 0.425f, Screen.height * 0.2f), string.Empty, this.bossGui);
 		GUI.Box(new Rect(Screen.width * 0.55f, Screen.height * 0.37f, Screen.width * 0.425f, Screen.height * 0.4f), string.Empty, this.bossGui);
 		GUI.Box(new Rect(Screen.width * 0.55f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, this.icon_bg);
@@ -279,7 +277,7 @@ public class HackTargetPanel : MonoBehaviour
 			this.font2.fontSize = (int)(Screen.width * 0.022f);
 			GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "成功可能" + HackingMinigame2.chance_indicator, this.font2);
 			GUI.DrawTexture(new Rect(Screen.width * 0.57f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), this.bar_bg, ScaleMode.StretchToFill, true, 10f);
-			if (HackTargetPanel.SA_flag0 == flag)
+			if (HackTargetPanel.SA_flag0)
 			{
 				if (!(this.chance >= 0.4f))
 				{
@@ -300,14 +298,14 @@ public class HackTargetPanel : MonoBehaviour
 			else
 			{
 				GUI.DrawTexture(new Rect(Screen.width * 0.575f, Screen.height * 0.51f, Screen.width * (0.34f * this.HackProgress), Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
-				if (this.SA_flag1 == flag)
+				if (this.SA_flag1)
 				{
 					this.pisava2.fontSize = (int)(Screen.width * 0.012f);
 					GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), this.hack_txt, this.pisava2);
 				}
 			}
 			this.button.fontSize = (int)(Screen.width * 0.02f);
-			if (GUI.Button(new Rect(Screen.width * 0.645f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.07f), this.b_txt, this.button) && HackTargetPanel.SA_flag0 == flag)
+			if (GUI.Button(new Rect(Screen.width * 0.645f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.07f), this.b_txt, this.button) && HackTargetPanel.SA_flag0)
 			{
 				HackTargetPanel.SA_flag0 = false;
 				this.SA_flag1 = false;
@@ -341,7 +339,7 @@ public class HackTargetPanel : MonoBehaviour
 			GameVars.loadingbar1 = 1;
 			this.StartCoroutine(this.WaitThenLoadLevel());
 		}
-		if (this.end == flag)
+		if (this.end)
 		{
 			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), this.box, ScaleMode.StretchToFill, true, 10f);
 			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), this.bg_box, ScaleMode.StretchToFill, true, 10f);

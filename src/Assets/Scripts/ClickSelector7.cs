@@ -8,8 +8,7 @@ public class ClickSelector7 : MonoBehaviour
     }
     public void OnMouseDown()
     {
-        bool expected = true;
-        if (HackingMinigame2.SA_flag0 == expected)
+        if (HackingMinigame2.SA_flag0)
         {
             HackingMinigame2.clicked = 7;
         }
