@@ -54,39 +54,39 @@ public class Char : MonoBehaviour {
 	public GUIStyle font3;
 	void	OnGUI (){
 		if(note == 1){
-			gumbek.fontSize= (int) (((float) Screen.width)*(0.02f));
-			GUI.DrawTexture(new Rect(((float) Screen.width)*(0.28f),((float) Screen.height)*(0.335f),((float) Screen.width)*(0.5f),((float) Screen.height)*(0.41f)), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
-			GUI.DrawTexture(new Rect(((float) Screen.width)*(0.29f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.48f),((float) Screen.height)*(0.38f)), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
-			if(GUI.Button(new Rect(((float) Screen.width)*(0.6f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "OK", gumbek)){
+			gumbek.fontSize= (int)(Screen.width*0.02f);
+			GUI.DrawTexture(new Rect(Screen.width*0.28f,Screen.height*0.335f,Screen.width*0.5f,Screen.height*0.41f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
+			GUI.DrawTexture(new Rect(Screen.width*0.29f,Screen.height*0.35f,Screen.width*0.48f,Screen.height*0.38f), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
+			if(GUI.Button(new Rect(Screen.width*0.6f,Screen.height*0.4f,Screen.width*0.2f,Screen.height*0.56f), "OK", gumbek)){
 				test = 1;
 			}
-			if(GUI.Button(new Rect(((float) Screen.width)*(0.26f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "取消", gumbek)){
+			if(GUI.Button(new Rect(Screen.width*0.26f,Screen.height*0.4f,Screen.width*0.2f,Screen.height*0.56f), "取消", gumbek)){
 				note = 0;
 			}
-			GUI.Label(new Rect(((float) Screen.width)*(0.33f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.3f)), "你的当前进度将丢失。确定么？", fontfont);
+			GUI.Label(new Rect(Screen.width*0.33f,Screen.height*0.35f,Screen.width*0.4f,Screen.height*0.3f), "你的当前进度将丢失。确定么？", fontfont);
 		}
 		if(test == 1){
-			GUI.DrawTexture(new Rect(((float) 0),((float) 0),((float) Screen.width),((float) Screen.height)), back, ScaleMode.StretchToFill, true, 10.0f);
-			GUI.Label(new Rect(((float) Screen.width)*(0.33f),((float) (Screen.height / 3)),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.2f)), "<size=30>输入角色姓名!</size>", pisava4);
-			GameVars.stringToEdit = GUI.TextField(new Rect(((float) Screen.width)*(0.3f),(Screen.height / 2.7f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.15f)), GameVars.stringToEdit, 8);
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), back, ScaleMode.StretchToFill, true, 10.0f);
+			GUI.Label(new Rect(Screen.width*0.33f,Screen.height / 3,Screen.width*0.4f,Screen.height*0.2f), "<size=30>输入角色姓名!</size>", pisava4);
+			GameVars.stringToEdit = GUI.TextField(new Rect(Screen.width*0.3f,(Screen.height / 2.7f),Screen.width*0.4f,Screen.height*0.15f), GameVars.stringToEdit, 8);
 		}
 		policajjj = PlayerPrefs.GetInt("policaj");
 		PlayerPrefs.SetInt("policaj",GameVars.policaj);
-		pisava5.fontSize= (int) (((float) Screen.width)*(0.07f));
+		pisava5.fontSize= (int)(Screen.width*0.07f);
 		pisava2.fontSize = Screen.width*2;
-		pisava2.fontSize= (int) (((float) Screen.height)*(0.07f));
-		pisava.fontSize= (int) (((float) Screen.height)*(0.05f));
-		pisava3.fontSize= (int) (((float) Screen.height)*(0.03f));
-		pisava4.fontSize= (int) (((float) Screen.height)*(0.03f));
-		pisava87.fontSize= (int) (((float) Screen.height)*(0.05f));
-		font2.fontSize= (int) (((float) Screen.height)*(0.03f));
-		font1.fontSize= (int) (((float) Screen.height)*(0.03f));
-		GUI.DrawTexture(new Rect(((float) 0),((float) 0),((float) Screen.width),((float) Screen.height)), background, ScaleMode.StretchToFill, true, 10.0f);
+		pisava2.fontSize= (int)(Screen.height*0.07f);
+		pisava.fontSize= (int)(Screen.height*0.05f);
+		pisava3.fontSize= (int)(Screen.height*0.03f);
+		pisava4.fontSize= (int)(Screen.height*0.03f);
+		pisava87.fontSize= (int)(Screen.height*0.05f);
+		font2.fontSize= (int)(Screen.height*0.03f);
+		font1.fontSize= (int)(Screen.height*0.03f);
+		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), background, ScaleMode.StretchToFill, true, 10.0f);
 		back2.wrapMode = TextureWrapMode.Repeat;
-		GUI.DrawTextureWithTexCoords(new Rect(((float) Screen.width)*(0.11f),((float) Screen.height)*(0.1f),((float) Screen.width)*(0.8f),((float) Screen.height)*(0.8f)), back2, new Rect(((float) 0),((float) 0),((float) Screen.width)*(1.4f) / back2.width,((float) Screen.height)*(1.5f) / back2.height));
+		GUI.DrawTextureWithTexCoords(new Rect(Screen.width*0.11f,Screen.height*0.1f,Screen.width*0.8f,Screen.height*0.8f), back2, new Rect(0,0,Screen.width*1.4f / back2.width,Screen.height*1.5f / back2.height));
 		if(checking == 0){
-			GUI.backgroundColor = new Color(((float) 0),((float) 0),((float) 0),((float) 0));
-			if(GUI.Button(new Rect(((float) Screen.width)*(0.12f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero1)){
+			GUI.backgroundColor = new Color(0,0,0,0);
+			if(GUI.Button(new Rect(Screen.width*0.12f,Screen.height / 4.9f,Screen.width*0.26f,Screen.height*0.73f), hero1)){
 				herostyle = "trojan";
 				if(GameVars.firstrun != 0){
 					note = 1;
@@ -95,7 +95,7 @@ public class Char : MonoBehaviour {
 					test = 1;
 				}
 			}
-			if(GUI.Button(new Rect(((float) Screen.width)*(0.38f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero2)){
+			if(GUI.Button(new Rect(Screen.width*0.38f,Screen.height / 4.9f,Screen.width*0.26f,Screen.height*0.73f), hero2)){
 				herostyle = "worm";
 				if(GameVars.firstrun != 0){
 					note = 1;
@@ -104,7 +104,7 @@ public class Char : MonoBehaviour {
 					test = 1;
 				}
 			}
-			if(GUI.Button(new Rect(((float) Screen.width)*(0.64f),Screen.height / 4.9f,((float) Screen.width)*(0.26f),((float) Screen.height)*(0.73f)), hero3)){
+			if(GUI.Button(new Rect(Screen.width*0.64f,Screen.height / 4.9f,Screen.width*0.26f,Screen.height*0.73f), hero3)){
 				herostyle = "creeper";
 				if(GameVars.firstrun != 0){
 					note = 1;
@@ -113,21 +113,21 @@ public class Char : MonoBehaviour {
 					test = 1;
 				}
 			}
-			GUI.Label(new Rect(((float) Screen.width)*(0.26f),((float) Screen.height)*(0.12f),((float) Screen.width)*(0.3f),((float) Screen.height)*(0.3f)), "人物选择界面", pisava2);
-			font3.fontSize= (int) (((float) Screen.width)*(0.02f));
+			GUI.Label(new Rect(Screen.width*0.26f,Screen.height*0.12f,Screen.width*0.3f,Screen.height*0.3f), "人物选择界面", pisava2);
+			font3.fontSize= (int)(Screen.width*0.02f);
 			if(note == 1){
-				gumbek.fontSize= (int) (((float) Screen.width)*(0.02f));
-				GUI.DrawTexture(new Rect(((float) Screen.width)*(0.28f),((float) Screen.height)*(0.335f),((float) Screen.width)*(0.5f),((float) Screen.height)*(0.41f)), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
-				GUI.DrawTexture(new Rect(((float) Screen.width)*(0.29f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.48f),((float) Screen.height)*(0.38f)), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
-				if(GUI.Button(new Rect(((float) Screen.width)*(0.6f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "OK", gumbek)){
+				gumbek.fontSize= (int)(Screen.width*0.02f);
+				GUI.DrawTexture(new Rect(Screen.width*0.28f,Screen.height*0.335f,Screen.width*0.5f,Screen.height*0.41f), news_boxB, ScaleMode.StretchToFill, true, 10.0f);
+				GUI.DrawTexture(new Rect(Screen.width*0.29f,Screen.height*0.35f,Screen.width*0.48f,Screen.height*0.38f), news_boxB2, ScaleMode.StretchToFill, true, 10.0f);
+				if(GUI.Button(new Rect(Screen.width*0.6f,Screen.height*0.4f,Screen.width*0.2f,Screen.height*0.56f), "OK", gumbek)){
 					test = 1;
 				}
-				if(GUI.Button(new Rect(((float) Screen.width)*(0.26f),((float) Screen.height)*(0.4f),((float) Screen.width)*(0.2f),((float) Screen.height)*(0.56f)), "取消", gumbek)){
+				if(GUI.Button(new Rect(Screen.width*0.26f,Screen.height*0.4f,Screen.width*0.2f,Screen.height*0.56f), "取消", gumbek)){
 					note = 0;
 				}
-				GUI.Label(new Rect(((float) Screen.width)*(0.33f),((float) Screen.height)*(0.35f),((float) Screen.width)*(0.4f),((float) Screen.height)*(0.3f)), "你的当前进度将丢失。确定么？", fontfont);
+				GUI.Label(new Rect(Screen.width*0.33f,Screen.height*0.35f,Screen.width*0.4f,Screen.height*0.3f), "你的当前进度将丢失。确定么？", fontfont);
 			}
-			if(GUI.Button(new Rect(((float) (Screen.width * 0)),((float) (Screen.height * 0)),((float) Screen.width)*(0.07f),((float) Screen.height)*(0.1f)), buttonback)){
+			if(GUI.Button(new Rect(Screen.width * 0,Screen.height * 0,Screen.width*0.07f,Screen.height*0.1f), buttonback)){
 				Application.LoadLevel(0);
 			}
 			if(test == 1){
@@ -228,18 +228,18 @@ public class Char : MonoBehaviour {
 				
 				Application.LoadLevel(8);
 			}
-			GUI.backgroundColor = new Color(((float) 1),((float) 1),((float) 1),((float) 1));
+			GUI.backgroundColor = new Color(1,1,1,1);
 		}
 		pname = PlayerPrefs.GetString("name");
 		pname1 = PlayerPrefs.GetString("name1");
-		GUI.backgroundColor = new Color(((float) 1),((float) 1),((float) 1),((float) 1));
-		buttoni2.fontSize= (int) (((float) Screen.width)*(0.018f));
+		GUI.backgroundColor = new Color(1,1,1,1);
+		buttoni2.fontSize= (int)(Screen.width*0.018f);
 		if(tekts == 1){
-			StartCoroutine(lol());
+			StartCoroutine(characternotice());
 		}
 	}
-	public IEnumerator lol (){
-		GUI.Label(new Rect(((float) Screen.width)*(0.4f),Screen.height / 1.7f,((float) 400),((float) 100)), "<color=white><size=30>请先建立你的角色</size></color>");
+	public IEnumerator characternotice (){
+		GUI.Label(new Rect(Screen.width*0.4f,Screen.height / 1.7f,400,100), "<color=white><size=30>请先建立你的角色</size></color>");
 		yield return new WaitForSeconds(2);
 		tekts = 0;
 	}

@@ -110,31 +110,31 @@ public class MainMenu : MonoBehaviour
 			random13= UnityEngine.Random.Range(0,Screen.width);
 			random14= UnityEngine.Random.Range(1800,2700);
 		}
-		a += (int)(2.1f);
+		a += 2;
 		if ( a>=600+random2){
 			a=0;
 		}
-		b += (int)(2.1f);
+		b += 2;
 		if ( b>=600+random4){
 			b=0;
 		}
-		c += (int)(2.1f);
+		c += 2;
 		if ( c>=600+random6){
 			c=0;
 		}
-		d += (int)(2.1f);
+		d += 2;
 		if ( d>=600+random8){
 			d=0;
 		}
-		e += (int)(2.1f);
+		e += 2;
 		if ( e>=600+random10){
 			e=0;
 		}
-		f += (int)(2.1f);
+		f += 2;
 		if ( f>=600+random12){
 			f=0;
 		}
-		g += (int)(2.1f);
+		g += 2;
 		if ( g>=600+random14){
 			g=0;
 		}
@@ -225,13 +225,13 @@ public class MainMenu : MonoBehaviour
 			AudioListener.volume=1;
 		}
 		if (tekts==1) {
-			StartCoroutine(lol());
+			StartCoroutine(characternotice());
 		}
 		pisava2.fontSize=(int)(Screen.width*0.02f);
 		GUI.Label(new UnityEngine.Rect(0,Screen.height/1.15f,Screen.width*0.4f,Screen.height*0.1f),"示例汉化组荣誉出品",pisava2);
 	}
 	
-	public virtual IEnumerator  lol ()
+	public virtual IEnumerator  characternotice ()
 	{
 		
 		GUI.DrawTexture(new UnityEngine.Rect(Screen.width*0.25f,Screen.height*0.4f,Screen.width*0.51f,Screen.height*0.25f),news_boxB,ScaleMode.StretchToFill,true,10.0f);
