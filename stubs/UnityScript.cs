@@ -65,9 +65,7 @@ namespace UnityScript.Lang
 
 	public static class UnityBuiltins
 	{
-		public static int parseInt(int value) { return value; }
 		public static int parseInt(float value) { return (int)Math.Floor(value); }
-		public static int parseInt(double value) { return (int)Math.Floor(value); }
 	}
 }
 
