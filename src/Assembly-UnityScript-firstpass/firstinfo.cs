@@ -21,7 +21,7 @@ public virtual void Start (){
 
 }
 public virtual void Update (){
-StartCoroutine(funkcija());
+StartCoroutine(typetext());
 
 }
 
@@ -38,7 +38,7 @@ public virtual void OnGUI ()
   }
 }
 
-public virtual IEnumerator funkcija (){
+public virtual IEnumerator typetext (){
   while(i <text.Length){
   text2 += text[i];
 i++;
