@@ -427,8 +427,8 @@ public class ListSystem : UnityEngine.MonoBehaviour
 	{
 		for (int i = UnityScript.Lang.Extensions.get_length(arr) - 1; i > 0; i--)
 		{
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition("i: ", i));
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition("arr[i]: ", arr[i]));
+			UnityEngine.Debug.Log("i: " + i);
+			UnityEngine.Debug.Log("arr[i]: " + arr[i]);
 			arr[i] = arr[i - 1];
 		}
 	}

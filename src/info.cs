@@ -34,15 +34,14 @@ public class info : UnityEngine.MonoBehaviour
     }
     public void Start()
     {
-        info.IP1 = ((object)UnityEngine.Random.Range(0, 255));
-        info.IP2 = ((object)UnityEngine.Random.Range(0, 255));
-        info.IP3 = ((object)UnityEngine.Random.Range(0, 255));
-        info.IP4 = ((object)UnityEngine.Random.Range(0, 255));
+        info.IP1 = UnityEngine.Random.Range(0, 255);
+        info.IP2 = UnityEngine.Random.Range(0, 255);
+        info.IP3 = UnityEngine.Random.Range(0, 255);
+        info.IP4 = UnityEngine.Random.Range(0, 255);
         this.random = UnityEngine.Random.Range(0, 6);
     }
     public void OnGUI()
     {
-        bool isOpen = true;
         if (GameVars.slikaworld == 1)
         {
             UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty, this.backg);
@@ -57,7 +56,7 @@ public class info : UnityEngine.MonoBehaviour
             if (GameVars.numberofchar == 1)
             {
                 this.font.fontSize = (int)((float)UnityEngine.Screen.height * 0.05f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("效能", ((object)GameVars.Efficiency))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "效能" + GameVars.Efficiency, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.31f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.315f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Efficiency / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.4f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.025f, (float)UnityEngine.Screen.height * 0.05f), string.Empty, this.btn_inf))
@@ -84,49 +83,49 @@ public class info : UnityEngine.MonoBehaviour
                     this.info_screen = true;
                     this.inf_txt = "跟踪能力代表在别人追踪你地理位置时你的躲避能力。主要是躲避FBI。当你的追踪指数到达100，你将会很快被FBI抓到因而游戏结束。换句话说，如果不想输的话，这个数据越低越好。";
                 }
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("覆盖性", ((object)GameVars.Spreadability))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "覆盖性" + GameVars.Spreadability, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.465f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Spreadability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("检测能力", ((object)GameVars.Detectability))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "检测能力" + GameVars.Detectability, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.61f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.615f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Detectability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("跟踪能力", ((object)GameVars.Traceability))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "跟踪能力" + GameVars.Traceability, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.76f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.765f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Traceability / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
             }
             else if (GameVars.numberofchar == 2)
             {
                 this.font.fontSize = (int)((float)UnityEngine.Screen.height * 0.05f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("效能", ((object)GameVars.Efficiency1))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "效能" + GameVars.Efficiency1, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.31f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.315f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Efficiency1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("覆盖性", ((object)GameVars.Spreadability1))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.4f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "覆盖性" + GameVars.Spreadability1, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.465f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Spreadability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("检测能力", ((object)GameVars.Detectability1))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.55f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "检测能力" + GameVars.Detectability1, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.61f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.615f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Detectability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("跟踪能力", ((object)GameVars.Traceability1))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.7f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "跟踪能力" + GameVars.Traceability1, this.font);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.08f, (float)UnityEngine.Screen.height * 0.76f, (float)UnityEngine.Screen.width * 0.35f, (float)UnityEngine.Screen.height * 0.023f), this.color, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                 UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.083f, (float)UnityEngine.Screen.height * 0.765f, (float)UnityEngine.Screen.width * (0.345f * (GameVars.Traceability1 / 100)), (float)UnityEngine.Screen.height * 0.012f), this.color2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
             }
             if (GameVars.numberofchar == 1)
             {
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.33f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("金钱：", ((object)GameVars.money)), "$")), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.41f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已感染：", ((object)UnityScript.Lang.UnityBuiltins.parseInt(GameVars.Num_Infected)))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.49f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("金币：", ((object)GameVars.coin))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.57f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已解锁大陆：", ((object)Core.num))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.65f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已击败Boss：", ((object)GameVars.boss_n_def))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.73f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已升级特权：", ((object)GameVars.perksupgraded))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.33f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "金钱：" + GameVars.money + "$", this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.41f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已感染：" + UnityScript.Lang.UnityBuiltins.parseInt(GameVars.Num_Infected), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.49f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "金币：" + GameVars.coin, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.57f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已解锁大陆：" + Core.num, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.65f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已击败Boss：" + GameVars.boss_n_def, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.73f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已升级特权：" + GameVars.perksupgraded, this.font);
                 if (GameVars.mask == 0)
                 {
-                    UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("IP地址：", ((object)GameVars.ipadress1)), "."), ((object)GameVars.ipadress2)), "."), ((object)GameVars.ipadress3)), "."), ((object)GameVars.ipadress4))), this.font);
+                    UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "IP地址：" + GameVars.ipadress1 + "." + GameVars.ipadress2 + "." + GameVars.ipadress3 + "." + GameVars.ipadress4, this.font);
                 }
                 else if (GameVars.mask == 1)
                 {
-                    UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("IP地址：", info.IP1), "."), info.IP2), "."), info.IP3), "."), info.IP4)), this.font);
+                    UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "IP地址：" + info.IP1 + "." + info.IP2 + "." + info.IP3 + "." + info.IP4, this.font);
                 }
-                if (this.info_screen == isOpen)
+                if (this.info_screen)
                 {
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), this.inf_b1, UnityEngine.ScaleMode.StretchToFill, true, 10f);
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.02f, (float)UnityEngine.Screen.height * 0.04f, (float)UnityEngine.Screen.width * 0.96f, (float)UnityEngine.Screen.height * 0.92f), this.inf_b2, UnityEngine.ScaleMode.StretchToFill, true, 10f);
@@ -141,13 +140,13 @@ public class info : UnityEngine.MonoBehaviour
             }
             else if (GameVars.numberofchar == 2)
             {
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.81f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("level1:  ", ((object)GameVars.level1))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("金钱：", ((object)GameVars.money1))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.32f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("已感染：", ((object)GameVars.infectedall))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.39f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("尚未感染：", ((object)GameVars.not_infected))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Infected/min:  ", ((object)GameVars.infectedpermin))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.53f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Money/min:  ", ((object)GameVars.moneypermin))), this.font);
-                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.6f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), System.Convert.ToString(RuntimeServices.op_Addition("Money/infected:  ", ((object)GameVars.moneyperinfection))), this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.81f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "level1:  " + GameVars.level1, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.25f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "金钱：" + GameVars.money1, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.32f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已感染：" + GameVars.infectedall, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.39f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "尚未感染：" + GameVars.not_infected, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.46f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "Infected/min:  " + GameVars.infectedpermin, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.53f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "Money/min:  " + GameVars.moneypermin, this.font);
+                UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.6f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "Money/infected:  " + GameVars.moneyperinfection, this.font);
                 UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.67f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已击败Boss：", this.font);
                 UnityEngine.GUI.Label(new UnityEngine.Rect((float)UnityEngine.Screen.width * 0.53f, (float)UnityEngine.Screen.height * 0.74f, (float)UnityEngine.Screen.width * 0.43f, (float)UnityEngine.Screen.height * 0.8f), "已升级特权：", this.font);
             }
