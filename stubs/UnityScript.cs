@@ -77,9 +77,6 @@ namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		public static string op_Addition(string a, string b) { return a + b; }
-		public static string op_Addition(string a, object b) { return a + b; }
-		public static string op_Addition(object a, string b) { return a + b; }
 		public static float UnboxSingle(object value) { return Convert.ToSingle(value); }
 	}
 }

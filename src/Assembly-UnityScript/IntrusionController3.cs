@@ -587,11 +587,11 @@ public class IntrusionController3 : MonoBehaviour
         }
         if (GameVars.numberofchar == 1)
         {
-            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400f, 100f), (object)GameVars.money + " $", font3);
+            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400f, 100f), GameVars.money + " $", font3);
         }
         else if (GameVars.numberofchar == 2)
         {
-            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400f, 100f), (object)GameVars.money1 + " $", font3);
+            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400f, 100f), GameVars.money1 + " $", font3);
         }
         GameVars.loadingbar = 0;
         if (GUI.Button(new Rect(Screen.width * 0.9f, Screen.height - 50, 50f, 50f), b_back, b_back_style))

@@ -438,20 +438,20 @@ public class IntrusionController2 : MonoBehaviour
                 if (clicked_AS >= 10)
                 {
                     Functions.Give_Reward();
-                    result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("你已成功侵入目标", GameVars.txt_award), "\n"), GameVars.txt_NOTaward);
+                    result_txt = "你已成功侵入目标" + GameVars.txt_award + "\n" + GameVars.txt_NOTaward;
                     GameVars.boss_n_def++;
                     PlayerPrefs.SetInt("bosses_defeated", GameVars.boss_n_def);
                 }
                 else
                 {
                     Functions.Give_Reward();
-                    result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("你成功侵入了目标，获得了经验和知识。但你依然需要警惕。", GameVars.txt_award), "\n"), GameVars.txt_NOTaward);
+                    result_txt = "你成功侵入了目标，获得了经验和知识。但你依然需要警惕。" + GameVars.txt_award + "\n" + GameVars.txt_NOTaward;
                 }
             }
             else
             {
                 Functions.Give_Penalty();
-                result_txt = RuntimeServices.op_Addition("侵入失败，毫无疑问你只能放弃。让我们希望FBI不会介入。", GameVars.txt_NOTaward);
+                result_txt = "侵入失败，毫无疑问你只能放弃。让我们希望FBI不会介入。" + GameVars.txt_NOTaward;
             }
             end = true;
         }
@@ -492,7 +492,7 @@ public class IntrusionController2 : MonoBehaviour
         if (IntrusionStatus[clicked_AS] == 0)
         {
             font2.fontSize = (int) (Screen.width * 0.022f);
-            GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), RuntimeServices.op_Addition("成功可能", HackingMinigame2.chance_indicator), font2);
+            GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "成功可能" + HackingMinigame2.chance_indicator, font2);
             GUI.DrawTexture(new Rect(Screen.width * 0.62f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
             if (SA_flag0)
             {
@@ -547,19 +547,19 @@ public class IntrusionController2 : MonoBehaviour
         font3.fontSize = (int) (Screen.width * 0.02f);
         if (GameVars.numberofchar == 1)
         {
-            GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400, 100), RuntimeServices.op_Addition("角色名", GameVars.stringToEdit), font3);
+            GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400, 100), "角色名" + GameVars.stringToEdit, font3);
         }
         else if (GameVars.numberofchar == 2)
         {
-            GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400, 100), RuntimeServices.op_Addition("角色名", GameVars.stringToEdit1), font3);
+            GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400, 100), "角色名" + GameVars.stringToEdit1, font3);
         }
         if (GameVars.numberofchar == 1)
         {
-            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), RuntimeServices.op_Addition((object) GameVars.money, " $"), font3);
+            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameVars.money + " $", font3);
         }
         else if (GameVars.numberofchar == 2)
         {
-            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), RuntimeServices.op_Addition((object) GameVars.money1, " $"), font3);
+            GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameVars.money1 + " $", font3);
         }
         GameVars.loadingbar = 0;
         if (GUI.Button(new Rect(Screen.width * 0.9f, Screen.height - 50, 50, 50), b_back, b_back_style))
