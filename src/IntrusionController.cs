@@ -136,7 +136,7 @@ public class IntrusionController : MonoBehaviour
             GameVars.kontinent = "亚洲";
         }
         
-        for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array) (IntrusionController.PcInfiltrated)); (i)++)
+        for (int i = 0; i < IntrusionController.PcInfiltrated.Length; i++)
         {
             if ((IntrusionController.PcInfiltrated[i] == 1))
             {

@@ -139,7 +139,7 @@ public class IntrusionController4 : MonoBehaviour
 	public virtual void Update()
 	{
 		int num = 0;
-		while (num < Extensions.get_length(TargetStatuses))
+		while (num < TargetStatuses.Length)
 		{
 			if (TargetStatuses[num] == 1)
 			{

@@ -70,7 +70,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public ListSystem()
 	{
-		scrollBoxY = UnityScript.Lang.Extensions.get_length(GameVars.news) * 50 + 10;
+		scrollBoxY = GameVars.news.Length * 50 + 10;
 	}
 
 	public virtual void Start()
@@ -87,10 +87,10 @@ public class ListSystem : UnityEngine.MonoBehaviour
 			pisava.fontSize = (int)(Screen.height * 0.1f);
 			UnityEngine.GUI.Box(new UnityEngine.Rect(0f, -50f, Screen.width, Screen.height), string.Empty, back);
 			UnityEngine.GUI.Box(new UnityEngine.Rect((float)Screen.width * 0.18f, 0f, (float)Screen.width * 0.63f, Screen.height), string.Empty, list_bg);
-			overflow = (((float)Screen.height * 0.13f + UnityScript.Lang.Extensions.get_length(GameVars.news) * 50 + 10f <= (float)Screen.height - 50f) ? false : true);
+			overflow = (float)Screen.height * 0.13f + GameVars.news.Length * 50 + 10f > (float)Screen.height - 50f;
 			buttoni.fontSize = (int)((float)Screen.height * 0.07f);
 			buttoni2.fontSize = (int)((float)Screen.height * 0.07f);
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.news); i++)
+			for (int i = 0; i < GameVars.news.Length; i++)
 			{
 				if (!news_box && UnityEngine.GUI.Button(new UnityEngine.Rect((float)Screen.width * 0.21f, (float)((float)Screen.height * 0.13f + i * ((float)Screen.height * 0.085f)) + 10f + scrollPos, (float)Screen.width * 0.55f, (float)Screen.height * 0.07f), GameVars.news_tittle[i], buttoni))
 				{
@@ -425,7 +425,7 @@ public class ListSystem : UnityEngine.MonoBehaviour
 
 	public virtual void shift_array_str(string[] arr)
 	{
-		for (int i = UnityScript.Lang.Extensions.get_length(arr) - 1; i > 0; i--)
+		for (int i = arr.Length - 1; i > 0; i--)
 		{
 			UnityEngine.Debug.Log("i: " + i);
 			UnityEngine.Debug.Log("arr[i]: " + arr[i]);

@@ -45,7 +45,7 @@ public class OnClick_Events : MonoBehaviour
 		if (changeScene.canMouseDown) {
 			if (!new_event) {
 				new_event = true;
-				event_selector = UnityEngine.Random.Range (0, Extensions.get_length (GameVars.events));
+				event_selector = UnityEngine.Random.Range (0, GameVars.events.Length);
 				event_txt = GameVars.events [event_selector] [0];
 				state = "start";
 			}

@@ -58,11 +58,6 @@ namespace UnityScript.Lang
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 	}
 
-	public static class Extensions
-	{
-		public static int get_length(System.Array a) { return a.Length; }
-	}
-
 	public static class UnityBuiltins
 	{
 		public static int parseInt(float value) { return (int)Math.Floor(value); }

@@ -75,42 +75,42 @@ public class Core : UnityEngine.MonoBehaviour {
 		GameVars.testingcont = 0;
 		UnityEngine.Application.targetFrameRate = GameVars.FPS;
 		green = new UnityEngine.Color(1, 0, 0, 1);
-		for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x); i++) {
+		for (int i = 0; i < GameVars.SAmericaInf_x.Length; i++) {
 			sa_vmesn = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(GameVars.SAmericaInf_x[i],GameVars.SAmericaInf_y[i],-0.01f), UnityEngine.Quaternion.identity));
 			sa_vmesn.name = ("SA" + System.Convert.ToString(SA_num));
 			SA_dot_names.push(("SA" + System.Convert.ToString(SA_num)));
 			SA_num++;
 			SouthAmericaLastName = ("SA" + SA_num);
 		}
-		for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x); i++) {
+		for (int i = 0; i < GameVars.NAmericaInf_x.Length; i++) {
 			na_vmesn = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(GameVars.NAmericaInf_x[i],GameVars.NAmericaInf_y[i],-0.01f), UnityEngine.Quaternion.identity));
 			na_vmesn.name = ("NA" + System.Convert.ToString(NA_num));
 			NA_dot_names.push(("NA" + System.Convert.ToString(NA_num)));
 			NA_num++;
 			NorthAmericaLastName = ("NA" + NA_num);
 		}
-		for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x); i++) {
+		for (int i = 0; i < GameVars.AfricaInf_x.Length; i++) {
 			af_vmesn = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(GameVars.AfricaInf_x[i],GameVars.AfricaInf_y[i],-0.01f), UnityEngine.Quaternion.identity));
 			af_vmesn.name = ("AF" + System.Convert.ToString(AF_num));
 			AF_dot_names.push(("AF" + System.Convert.ToString(AF_num)));
 			AF_num++;
 			AfricaLastName = ("AF" + AF_num);
 		}
-		for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x); i++) {
+		for (int i = 0; i < GameVars.AustraliaInf_x.Length; i++) {
 			au_vmesn = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(GameVars.AustraliaInf_x[i],GameVars.AustraliaInf_y[i],-0.01f), UnityEngine.Quaternion.identity));
 			au_vmesn.name = ("AU" + System.Convert.ToString(AU_num));
 			AU_dot_names.push(("AU" + System.Convert.ToString(AU_num)));
 			AU_num++;
 			AustraliaLastName = ("AU" + AU_num);
 		}
-		for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x); i++) {
+		for (int i = 0; i < GameVars.AsiaInf_x.Length; i++) {
 			as_vmesn = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(GameVars.AsiaInf_x[i],GameVars.AsiaInf_y[i],-0.01f), UnityEngine.Quaternion.identity));
 			as_vmesn.name = ("AS" + System.Convert.ToString(AS_num));
 			AS_dot_names.push(("AS" + System.Convert.ToString(AS_num)));
 			AS_num++;
 			AsiaLastName = ("AS" + AS_num);
 		}
-		for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x); i++) {
+		for (int i = 0; i < GameVars.EUInf_x.Length; i++) {
 			eu_vmesn = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(GameVars.EUInf_x[i],GameVars.EUInf_y[i],-0.01f), UnityEngine.Quaternion.identity));
 			eu_vmesn.name = ("欧盟" + System.Convert.ToString(EU_num));
 			EU_dot_names.push(("欧盟" + System.Convert.ToString(EU_num)));
@@ -163,16 +163,16 @@ public class Core : UnityEngine.MonoBehaviour {
 				pixel_color = img_pix_magic.GetPixel(PixelX,PixelY);
 				if (spawn_rand == 1) {
 					if (pixel_color == red) {
-						System.Array.Resize<float>(ref GameVars.SAmericaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) + 1);
-						System.Array.Resize<float>(ref GameVars.SAmericaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_y) + 1);
+						System.Array.Resize<float>(ref GameVars.SAmericaInf_x , GameVars.SAmericaInf_x.Length + 1);
+						System.Array.Resize<float>(ref GameVars.SAmericaInf_y , GameVars.SAmericaInf_y.Length + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
 						a_gameobject.name = SouthAmericaLastName;
 						SA_dot_names.push(SouthAmericaLastName);
 						SA_num++;
 						SouthAmericaLastName = ("SA" + SA_num);
-						GameVars.SAmericaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) - 1)] = PixelX;
+						GameVars.SAmericaInf_x[(GameVars.SAmericaInf_x.Length - 1)] = PixelX;
 						PlayerPrefsX.SetFloatArray("PIKE0_x", GameVars.SAmericaInf_x);
-						GameVars.SAmericaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_y) - 1)] = PixelY;
+						GameVars.SAmericaInf_y[(GameVars.SAmericaInf_y.Length - 1)] = PixelY;
 						PlayerPrefsX.SetFloatArray("PIKE0_y", GameVars.SAmericaInf_y);
 						core_state = "waiting";
 						inf_timer = 0;
@@ -183,16 +183,16 @@ public class Core : UnityEngine.MonoBehaviour {
 				else if (spawn_rand == 2) {
 					if (pixel_color == new UnityEngine.Color(0, 1, 0, 1)) {
 						UnityEngine.Debug.Log("bam");
-						System.Array.Resize<float>(ref GameVars.NAmericaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) + 1);
-						System.Array.Resize<float>(ref GameVars.NAmericaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_y) + 1);
+						System.Array.Resize<float>(ref GameVars.NAmericaInf_x , GameVars.NAmericaInf_x.Length + 1);
+						System.Array.Resize<float>(ref GameVars.NAmericaInf_y , GameVars.NAmericaInf_y.Length + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
 						a_gameobject.name = NorthAmericaLastName;
 						NA_dot_names.push(NorthAmericaLastName);
 						NA_num++;
 						NorthAmericaLastName = ("NA" + NA_num);
-						GameVars.NAmericaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) - 1)] = PixelX;
+						GameVars.NAmericaInf_x[(GameVars.NAmericaInf_x.Length - 1)] = PixelX;
 						PlayerPrefsX.SetFloatArray("PIKE1_x", GameVars.NAmericaInf_x);
-						GameVars.NAmericaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_y) - 1)] = PixelY;
+						GameVars.NAmericaInf_y[(GameVars.NAmericaInf_y.Length - 1)] = PixelY;
 						PlayerPrefsX.SetFloatArray("PIKE1_y", GameVars.NAmericaInf_y);
 						core_state = "waiting";
 						inf_timer = 0;
@@ -202,16 +202,16 @@ public class Core : UnityEngine.MonoBehaviour {
 				}
 				else if (spawn_rand == 3) {
 					if (pixel_color == blue) {
-						System.Array.Resize<float>(ref GameVars.AfricaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) + 1);
-						System.Array.Resize<float>(ref GameVars.AfricaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_y) + 1);
+						System.Array.Resize<float>(ref GameVars.AfricaInf_x , GameVars.AfricaInf_x.Length + 1);
+						System.Array.Resize<float>(ref GameVars.AfricaInf_y , GameVars.AfricaInf_y.Length + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
 						a_gameobject.name = AfricaLastName;
 						AF_dot_names.push(AfricaLastName);
 						AF_num++;
 						AfricaLastName = ("AF" + AF_num);
-						GameVars.AfricaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) - 1)] = PixelX;
+						GameVars.AfricaInf_x[(GameVars.AfricaInf_x.Length - 1)] = PixelX;
 						PlayerPrefsX.SetFloatArray("PIKE2_x", GameVars.AfricaInf_x);
-						GameVars.AfricaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_y) - 1)] = PixelY;
+						GameVars.AfricaInf_y[(GameVars.AfricaInf_y.Length - 1)] = PixelY;
 						PlayerPrefsX.SetFloatArray("PIKE2_y", GameVars.AfricaInf_y);
 						core_state = "waiting";
 						inf_timer = 0;
@@ -221,16 +221,16 @@ public class Core : UnityEngine.MonoBehaviour {
 				}
 				else if (spawn_rand == 4) {
 					if (pixel_color == yellow) {
-						System.Array.Resize<float>(ref GameVars.AustraliaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) + 1);
-						System.Array.Resize<float>(ref GameVars.AustraliaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_y) + 1);
+						System.Array.Resize<float>(ref GameVars.AustraliaInf_x , GameVars.AustraliaInf_x.Length + 1);
+						System.Array.Resize<float>(ref GameVars.AustraliaInf_y , GameVars.AustraliaInf_y.Length + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
 						a_gameobject.name = AustraliaLastName;
 						AU_dot_names.push(AustraliaLastName);
 						AU_num++;
 						AustraliaLastName = ("AU" + AU_num);
-						GameVars.AustraliaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) - 1)] = PixelX;
+						GameVars.AustraliaInf_x[(GameVars.AustraliaInf_x.Length - 1)] = PixelX;
 						PlayerPrefsX.SetFloatArray("PIKE3_x", GameVars.AustraliaInf_x);
-						GameVars.AustraliaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_y) - 1)] = PixelY;
+						GameVars.AustraliaInf_y[(GameVars.AustraliaInf_y.Length - 1)] = PixelY;
 						PlayerPrefsX.SetFloatArray("PIKE3_y", GameVars.AustraliaInf_y);
 						core_state = "waiting";
 						inf_timer = 0;
@@ -240,16 +240,16 @@ public class Core : UnityEngine.MonoBehaviour {
 				}
 				else if (spawn_rand == 5) {
 					if (pixel_color == cyan) {
-						System.Array.Resize<float>(ref GameVars.AsiaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) + 1);
-						System.Array.Resize<float>(ref GameVars.AsiaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_y) + 1);
+						System.Array.Resize<float>(ref GameVars.AsiaInf_x , GameVars.AsiaInf_x.Length + 1);
+						System.Array.Resize<float>(ref GameVars.AsiaInf_y , GameVars.AsiaInf_y.Length + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
 						a_gameobject.name = AsiaLastName;
 						AS_dot_names.push(AsiaLastName);
 						AS_num++;
 						AsiaLastName = ("AS" + AS_num);
-						GameVars.AsiaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) - 1)] = PixelX;
+						GameVars.AsiaInf_x[(GameVars.AsiaInf_x.Length - 1)] = PixelX;
 						PlayerPrefsX.SetFloatArray("PIKE4_x", GameVars.AsiaInf_x);
-						GameVars.AsiaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_y) - 1)] = PixelY;
+						GameVars.AsiaInf_y[(GameVars.AsiaInf_y.Length - 1)] = PixelY;
 						PlayerPrefsX.SetFloatArray("PIKE4_y", GameVars.AsiaInf_y);
 						core_state = "waiting";
 						inf_timer = 0;
@@ -259,16 +259,16 @@ public class Core : UnityEngine.MonoBehaviour {
 				}
 				else if (spawn_rand == 6) {
 					if (pixel_color == magenta) {
-						System.Array.Resize<float>(ref GameVars.EUInf_x , UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) + 1);
-						System.Array.Resize<float>(ref GameVars.EUInf_y , UnityScript.Lang.Extensions.get_length(GameVars.EUInf_y) + 1);
+						System.Array.Resize<float>(ref GameVars.EUInf_x , GameVars.EUInf_x.Length + 1);
+						System.Array.Resize<float>(ref GameVars.EUInf_y , GameVars.EUInf_y.Length + 1);
 						a_gameobject = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(dot, new UnityEngine.Vector3(PixelX, PixelY, -0.01f), UnityEngine.Quaternion.identity));
 						a_gameobject.name = EuropeLastName;
 						EU_dot_names.push(EuropeLastName);
 						EU_num++;
 						EuropeLastName = ("欧盟" + EU_num);
-						GameVars.EUInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) - 1)] = PixelX;
+						GameVars.EUInf_x[(GameVars.EUInf_x.Length - 1)] = PixelX;
 						PlayerPrefsX.SetFloatArray("PIKE5_x", GameVars.EUInf_x);
-						GameVars.EUInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.EUInf_y) - 1)] = PixelY;
+						GameVars.EUInf_y[(GameVars.EUInf_y.Length - 1)] = PixelY;
 						PlayerPrefsX.SetFloatArray("PIKE5_y", GameVars.EUInf_y);
 						core_state = "waiting";
 						inf_timer = 0;
@@ -281,91 +281,91 @@ public class Core : UnityEngine.MonoBehaviour {
 		if (core_state == "生成中") {
 			if (stanje == "bris") {
 				if (delete_rand == 1) {
-					if (UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) > 0) {
+					if (GameVars.SAmericaInf_x.Length > 0) {
 						rand = Functions.Rand(0, SA_dot_names.length);
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(SA_dot_names[rand]))));
 						SA_dot_names[rand] = SA_dot_names[(SA_dot_names.length - 1)];
 						SA_dot_names.splice(SA_dot_names.length - 1, 1);
-						GameVars.SAmericaInf_x[rand] = GameVars.SAmericaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) - 1)];
-						System.Array.Resize<float>(ref GameVars.SAmericaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_x) - 1);
+						GameVars.SAmericaInf_x[rand] = GameVars.SAmericaInf_x[(GameVars.SAmericaInf_x.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.SAmericaInf_x , GameVars.SAmericaInf_x.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE0_x", GameVars.SAmericaInf_x);
-						GameVars.SAmericaInf_y[rand] = GameVars.SAmericaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_y) - 1)];
-						System.Array.Resize<float>(ref GameVars.SAmericaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.SAmericaInf_y) - 1);
+						GameVars.SAmericaInf_y[rand] = GameVars.SAmericaInf_y[(GameVars.SAmericaInf_y.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.SAmericaInf_y , GameVars.SAmericaInf_y.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE0_y", GameVars.SAmericaInf_y);
 						del_queue++;
 					}
 				}
 				else if (delete_rand == 2) {
-					if (UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) > 0) {
+					if (GameVars.NAmericaInf_x.Length > 0) {
 						rand = Functions.Rand(0, NA_dot_names.length);
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(NA_dot_names[rand]))));
 						NA_dot_names[rand] = NA_dot_names[(NA_dot_names.length - 1)];
 						NA_dot_names.splice(NA_dot_names.length - 1, 1);
-						GameVars.NAmericaInf_x[rand] = GameVars.NAmericaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) - 1)];
-						System.Array.Resize<float>(ref GameVars.NAmericaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_x) - 1);
+						GameVars.NAmericaInf_x[rand] = GameVars.NAmericaInf_x[(GameVars.NAmericaInf_x.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.NAmericaInf_x , GameVars.NAmericaInf_x.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE1_x", GameVars.NAmericaInf_x);
-						GameVars.NAmericaInf_y[rand] = GameVars.NAmericaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_y) - 1)];
-						System.Array.Resize<float>(ref GameVars.NAmericaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.NAmericaInf_y) - 1);
+						GameVars.NAmericaInf_y[rand] = GameVars.NAmericaInf_y[(GameVars.NAmericaInf_y.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.NAmericaInf_y , GameVars.NAmericaInf_y.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE1_y", GameVars.NAmericaInf_y);
 						del_queue++;
 					}
 				}
 				else if (delete_rand == 3) {
-					if (UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) > 0) {
+					if (GameVars.AfricaInf_x.Length > 0) {
 						rand = Functions.Rand(0, AF_dot_names.length);
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(AF_dot_names[rand]))));
 						AF_dot_names[rand] = AF_dot_names[(AF_dot_names.length - 1)];
 						AF_dot_names.splice(AF_dot_names.length - 1, 1);
-						GameVars.AfricaInf_x[rand] = GameVars.AfricaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) - 1)];
-						System.Array.Resize<float>(ref GameVars.AfricaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_x) - 1);
+						GameVars.AfricaInf_x[rand] = GameVars.AfricaInf_x[(GameVars.AfricaInf_x.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.AfricaInf_x , GameVars.AfricaInf_x.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE2_x", GameVars.AfricaInf_x);
-						GameVars.AfricaInf_y[rand] = GameVars.AfricaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_y) - 1)];
-						System.Array.Resize<float>(ref GameVars.AfricaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AfricaInf_y) - 1);
+						GameVars.AfricaInf_y[rand] = GameVars.AfricaInf_y[(GameVars.AfricaInf_y.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.AfricaInf_y , GameVars.AfricaInf_y.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE2_y", GameVars.AfricaInf_y);
 						del_queue++;
 					}
 				}
 				else if (delete_rand == 4) {
-					if (UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) > 0) {
+					if (GameVars.AustraliaInf_x.Length > 0) {
 						rand = Functions.Rand(0, AU_dot_names.length);
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(AU_dot_names[rand]))));
 						AU_dot_names[rand] = AU_dot_names[(AU_dot_names.length - 1)];
 						AU_dot_names.splice(AU_dot_names.length - 1, 1);
-						GameVars.AustraliaInf_x[rand] = GameVars.AustraliaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) - 1)];
-						System.Array.Resize<float>(ref GameVars.AustraliaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_x) - 1);
+						GameVars.AustraliaInf_x[rand] = GameVars.AustraliaInf_x[(GameVars.AustraliaInf_x.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.AustraliaInf_x , GameVars.AustraliaInf_x.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE3_x", GameVars.AustraliaInf_x);
-						GameVars.AustraliaInf_y[rand] = GameVars.AustraliaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_y) - 1)];
-						System.Array.Resize<float>(ref GameVars.AustraliaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AustraliaInf_y) - 1);
+						GameVars.AustraliaInf_y[rand] = GameVars.AustraliaInf_y[(GameVars.AustraliaInf_y.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.AustraliaInf_y , GameVars.AustraliaInf_y.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE3_y", GameVars.AustraliaInf_y);
 						del_queue++;
 					}
 				}
 				else if (delete_rand == 5) {
-					if (UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) > 0) {
+					if (GameVars.AsiaInf_x.Length > 0) {
 						rand = Functions.Rand(0, AS_dot_names.length);
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(AS_dot_names[rand]))));
 						AS_dot_names[rand] = AS_dot_names[(AS_dot_names.length - 1)];
 						AS_dot_names.splice(AS_dot_names.length - 1, 1);
-						GameVars.AsiaInf_x[rand] = GameVars.AsiaInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) - 1)];
-						System.Array.Resize<float>(ref GameVars.AsiaInf_x , UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_x) - 1);
+						GameVars.AsiaInf_x[rand] = GameVars.AsiaInf_x[(GameVars.AsiaInf_x.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.AsiaInf_x , GameVars.AsiaInf_x.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE4_x", GameVars.AsiaInf_x);
-						GameVars.AsiaInf_y[rand] = GameVars.AsiaInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_y) - 1)];
-						System.Array.Resize<float>(ref GameVars.AsiaInf_y , UnityScript.Lang.Extensions.get_length(GameVars.AsiaInf_y) - 1);
+						GameVars.AsiaInf_y[rand] = GameVars.AsiaInf_y[(GameVars.AsiaInf_y.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.AsiaInf_y , GameVars.AsiaInf_y.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE4_y", GameVars.AsiaInf_y);
 						del_queue++;
 					}
 				}
 				else if (delete_rand == 6) {
-					if (UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) > 0) {
+					if (GameVars.EUInf_x.Length > 0) {
 						rand = Functions.Rand(0, EU_dot_names.length);
 						UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(((string)(EU_dot_names[rand]))));
 						EU_dot_names[rand] = EU_dot_names[(EU_dot_names.length - 1)];
 						EU_dot_names.splice(EU_dot_names.length - 1, 1);
-						GameVars.EUInf_x[rand] = GameVars.EUInf_x[(UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) - 1)];
-						System.Array.Resize<float>(ref GameVars.EUInf_x , UnityScript.Lang.Extensions.get_length(GameVars.EUInf_x) - 1);
+						GameVars.EUInf_x[rand] = GameVars.EUInf_x[(GameVars.EUInf_x.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.EUInf_x , GameVars.EUInf_x.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE5_x", GameVars.EUInf_x);
-						GameVars.EUInf_y[rand] = GameVars.EUInf_y[(UnityScript.Lang.Extensions.get_length(GameVars.EUInf_y) - 1)];
-						System.Array.Resize<float>(ref GameVars.EUInf_y , UnityScript.Lang.Extensions.get_length(GameVars.EUInf_y) - 1);
+						GameVars.EUInf_y[rand] = GameVars.EUInf_y[(GameVars.EUInf_y.Length - 1)];
+						System.Array.Resize<float>(ref GameVars.EUInf_y , GameVars.EUInf_y.Length - 1);
 						PlayerPrefsX.SetFloatArray("PIKE5_y", GameVars.EUInf_y);
 						del_queue++;
 					}
