@@ -675,11 +675,11 @@ public class InfectionGame : MonoBehaviour
                 resizey = 0;
                 hit = 1;
                 NewsMessagePending = 0;
-                if (Core.num == 1) {
-                    ip.tekstbar = "你现在拥有" + Core.num + "开启大陆";
+                if (Core.unlocked_continents == 1) {
+                    ip.tekstbar = "你现在拥有" + Core.unlocked_continents + "开启大陆";
                 }
                 else {
-                    ip.tekstbar = "你现在拥有" + Core.num + " unlocked continents";
+                    ip.tekstbar = "你现在拥有" + Core.unlocked_continents + " unlocked continents";
                 }
                 newspause ();
             }
@@ -690,11 +690,11 @@ public class InfectionGame : MonoBehaviour
                 resizey = 0;
                 hit = 1;
                 NewsMessagePending = 0;
-                if (Core.num > 1) {
-                    ip.tekstbar = "尚未解锁" + (6 - Core.num) + "大陆";
+                if (Core.unlocked_continents > 1) {
+                    ip.tekstbar = "尚未解锁" + (6 - Core.unlocked_continents) + "大陆";
                 }
                 else {
-                    ip.tekstbar = "尚未解锁" + (6 - Core.num) + "大陆";
+                    ip.tekstbar = "尚未解锁" + (6 - Core.unlocked_continents) + "大陆";
                 }
                 newspause ();
             }

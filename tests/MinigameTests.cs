@@ -100,7 +100,7 @@ public class MinigameTests
 		Assert.Equal(1, GameVars.boss_n_def);
 		Back();
 		Game.Frames(1);
-		Assert.Equal(2, Core.num);
+		Assert.Equal(2, Core.unlocked_continents);
 	}
 
 	[Fact]

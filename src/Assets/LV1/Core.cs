@@ -18,7 +18,7 @@ public class Core : UnityEngine.MonoBehaviour {
 	public UnityEngine.Texture2D img_pix_magic;
 	public static string core_state = @"waiting";
 	public string prejsni = @"add";
-	public static int num = 0;
+	public static int unlocked_continents = 0;
 	public string SouthAmericaLastName = @"SA0";
 	public string NorthAmericaLastName = @"NA0";
 	public string AfricaLastName = @"AF0";
@@ -123,22 +123,22 @@ public class Core : UnityEngine.MonoBehaviour {
 		UnityEngine.PlayerPrefs.SetInt("stevilo", GameVars.z);
 		inf_timer = inf_timer + (double)GameVars.ips * GameVars.Spreadability * UnityEngine.Time.deltaTime;
 		if (GameVars.kontinent == "南美") {
-			num = 1;
+			unlocked_continents = 1;
 		}
 		if (GameVars.kontinent == "北美") {
-			num = 2;
+			unlocked_continents = 2;
 		}
 		if (GameVars.kontinent == "非洲") {
-			num = 3;
+			unlocked_continents = 3;
 		}
 		if (GameVars.kontinent == "Australia") {
-			num = 4;
+			unlocked_continents = 4;
 		}
 		if (GameVars.kontinent == "亚洲") {
-			num = 5;
+			unlocked_continents = 5;
 		}
 		if (GameVars.kontinent == "欧盟") {
-			num = 6;
+			unlocked_continents = 6;
 		}
 		if (inf_timer > GameVars.dpi) {
 			if (core_state == "waiting") {
@@ -151,8 +151,8 @@ public class Core : UnityEngine.MonoBehaviour {
 				else {
 					stanje = "bris";
 				}
-				delete_rand = UnityEngine.Random.Range(1, num + 1);
-				spawn_rand = UnityEngine.Random.Range(1, num + 1);
+				delete_rand = UnityEngine.Random.Range(1, unlocked_continents + 1);
+				spawn_rand = UnityEngine.Random.Range(1, unlocked_continents + 1);
 				core_state = "生成中";
 			}
 		}
